@@ -361,7 +361,7 @@ public partial class CDungeon : MonoBehaviour {
 					// The key image layer is stored before the help screen opens. HelpDispSW true
 					// makes Update return at the top from the next frame.
 					KDB.HelpHkeyLy = (short)GameObject.Find("KeyImageR").layer;
-					GameObject.Find("HelpScript").SendMessage("HelpDisp", (short)2101);	//ヘルプ表示
+					GameObject.Find("HelpScript").SendMessage("HelpDisp", 2101);	//ヘルプ表示
 				}
 			}
 			// Toggles KDBEzySW between 0 and 1; any other value is left as it is. Both branches

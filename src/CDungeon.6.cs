@@ -1,6 +1,6 @@
 using UnityEngine;
 using System;
-using UDB;
+using static CUserDataBase;
 
 // 3Dダンジョン画面情報表示 SC_CDungeon
 public partial class CDungeon : MonoBehaviour {

@@ -1,5 +1,5 @@
 using UnityEngine;
-using CDB;
+using static CDataBase;
 
 public partial class CDungeon : MonoBehaviour {
 	#region Declare

@@ -1,10 +1,6 @@
 using UnityEngine;
 using System;
 
-using CDB = CDataBase;
-using UDB = CUserDataBase;
-using KDB = CKakinDataBase;
-using CD = CConvert;
 using CK = CKansu;
 using CK2 = CKansu2;
 

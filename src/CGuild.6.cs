@@ -166,7 +166,7 @@ public partial class CGuild : MonoBehaviour
 	}
 	
 	// 一覧表の背景色を解除する
-	void ItiranHyouColorCng(short PosCD)
+	void ItiranHyouColorCng(int PosCD)
 	{
 		// キャラクターのいる場所を解除する
 		GameObject.Find("I001a").guiText.material.color = KDB.Iro[0]; 

@@ -1,6 +1,6 @@
 using System;
-using CDB;
-using UDB;
+using static CDataBase;
+using static CUserDataBase;
 using UnityEngine;
 
 public partial class CJiin : MonoBehaviour {

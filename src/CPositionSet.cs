@@ -282,7 +282,7 @@ public static Vector3 KeyPos;
 	/// GUIbtn must have at least 8 elements. Elements 0-3 hold layout x, y and two extents at 640
 	/// base; elements 4-7 receive the screen values. AspS is not read.
 	/// </summary>
-	public static void GUIButtonPositionSetting(float[] GUIbtn,float AspS)
+	public static void GUIButtonPositionSetting(float[] GUIbtn,float AspS = 0)
 	{
 	float ScreenXSize=(float)Screen.width;
 	float ScreenYSize=(float)Screen.height;

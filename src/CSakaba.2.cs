@@ -2712,7 +2712,7 @@ public partial class CSakaba : MonoBehaviour {
 			short Pid5g = (short)System.Array.IndexOf <short>(CDB.CDB12Souko.sID, TsyHiSID);
 			short Iid4g = CDB.CDB12Souko.sItID [Pid5g];
 			string Receives89 = Iid4g + ",-2," + TsyHiSID;
-			GameObject.Find ("Script_ItemStatus").SendMessage ("StatusItemSet", Receives89);
+			GameObject.Find ("ScriptItemStatus").SendMessage ("StatusItemSet", Receives89);
 			GameObject.Find ("CameraItemStatus").camera.enabled = true;
 			CtrlSWSv = CtrlSW;
 			CtrlSW = 493;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System;
 
-public class CStatus : MonoBehaviour {
+public partial class CStatus : MonoBehaviour {
 
 	private short[] wkUseSW;
 

@@ -1,8 +1,7 @@
 using UnityEngine;
 
-using UDB;
-using CDB;
-using CSVDB;
+using static CUserDataBase;
+using static CDataBase;
 
 public partial class CStatusItem : MonoBehaviour {
 	/// <summary>

@@ -1,8 +1,8 @@
 using System;
 
-using CDB;
+using static CDataBase;
 using UnityEngine;
-using UDB;
+using static CUserDataBase;
 
 /// <summary>
 /// Number-pad panel: shows and hides the pad, writes the amount lines and publishes the button

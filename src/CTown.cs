@@ -541,7 +541,7 @@ public class CTown : MonoBehaviour {
 					Application.LoadLevel("Guild01");
 				}
 				if (EnterSW == 16){
-					Application.LoadLevel("Matihazure01");
+					Application.LoadLevel("MatiHazure01");
 				}
 				}
 			}

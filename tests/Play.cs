@@ -1,0 +1,39 @@
+// Test helpers: a fresh GAME_HOME and a scene started through the player's scene table.
+global using Xunit;
+global using CDB = CDataBase;
+global using UDB = CUserDataBase;
+global using KDB = CKakinDataBase;
+using UnityEngine;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+static class Play
+{
+	// A new empty GAME_HOME; the next scene start loads (or creates) the save there.
+	public static string NewHome()
+	{
+		string home = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(home);
+		Environment.SetEnvironmentVariable("GAME_HOME", home);
+		KDB.UDBReadSW = 0;
+		return home;
+	}
+
+	// Starts a scene as the player does and runs its first 90 frames.
+	public static void Start(string scene)
+	{
+		Stage.Reset();
+		Assert.True(Scenes.Load(scene));
+		Stage.RunFrames(90);
+		Assert.Empty(Stage.Errors);
+	}
+
+	// Clicks the button drawn with this text and runs 90 frames.
+	public static void Click(string text)
+	{
+		int i = Stage.Buttons.FindIndex(b => b.Text == text);
+		Assert.True(i >= 0, "no button " + text);
+		Stage.ClickButton(i);
+		Stage.RunFrames(90);
+	}
+}
