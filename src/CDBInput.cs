@@ -35,8 +35,9 @@ public static class CDBInput
 	{
 		foreach (FieldInfo f in CDBOutput.Columns()) {
 			if (f.FieldType == typeof(int)) { f.SetValue(null, 0); continue; }
-			Array old = (Array)f.GetValue(null);
-			Array arr = Array.CreateInstance(f.FieldType.GetElementType(), old.Length);
+			// 討伐数はモンスター１種に１行
+			int n = f.DeclaringType == typeof(CDB.CDB11Toubatu) ? UDB.UDB20Monster.ID.Length : ((Array)f.GetValue(null)).Length;
+			Array arr = Array.CreateInstance(f.FieldType.GetElementType(), n);
 			if (f.FieldType == typeof(string[])) {
 				for (int i = 0; i < arr.Length; i++) { arr.SetValue(string.Empty, i); }
 			}

@@ -120,54 +120,7 @@ public static class CDataBase
 	// 可能アクション（行＝アクション、列＝冒険者）
 	public static class CDB03Action
 	{
-		public static short[] ActID = new short[300];
-		public static short[] PC01 = new short[300];
-		public static short[] PC02 = new short[300];
-		public static short[] PC03 = new short[300];
-		public static short[] PC04 = new short[300];
-		public static short[] PC05 = new short[300];
-		public static short[] PC06 = new short[300];
-		public static short[] PC07 = new short[300];
-		public static short[] PC08 = new short[300];
-		public static short[] PC09 = new short[300];
-		public static short[] PC10 = new short[300];
-		public static short[] PC11 = new short[300];
-		public static short[] PC12 = new short[300];
-		public static short[] PC13 = new short[300];
-		public static short[] PC14 = new short[300];
-		public static short[] PC15 = new short[300];
-		public static short[] PC16 = new short[300];
-		public static short[] PC17 = new short[300];
-		public static short[] PC18 = new short[300];
-		public static short[] PC19 = new short[300];
-		public static short[] PC20 = new short[300];
-		public static short[] PC21 = new short[300];
-		public static short[] PC22 = new short[300];
-		public static short[] PC23 = new short[300];
-		public static short[] PC24 = new short[300];
-		public static short[] PC25 = new short[300];
-		public static short[] PC26 = new short[300];
-		public static short[] PC27 = new short[300];
-		public static short[] PC28 = new short[300];
-		public static short[] PC29 = new short[300];
-		public static short[] PC30 = new short[300];
-		public static short[] PC31 = new short[300];
-		public static short[] PC32 = new short[300];
-		public static short[] PC33 = new short[300];
-		public static short[] PC34 = new short[300];
-		public static short[] PC35 = new short[300];
-		public static short[] PC36 = new short[300];
-		public static short[] PC37 = new short[300];
-		public static short[] PC38 = new short[300];
-		public static short[] PC39 = new short[300];
-		public static short[] PC40 = new short[300];
-		public static string[] UseName = new string[300];
-	}
-
-	// 所持スキル
-	public static class CDB04Skill
-	{
-		public static short[] SKID = new short[100];
+		public static short[] ActID = new short[100];
 		public static short[] PC01 = new short[100];
 		public static short[] PC02 = new short[100];
 		public static short[] PC03 = new short[100];
@@ -208,6 +161,53 @@ public static class CDataBase
 		public static short[] PC38 = new short[100];
 		public static short[] PC39 = new short[100];
 		public static short[] PC40 = new short[100];
+		public static string[] UseName = new string[100];
+	}
+
+	// 所持スキル
+	public static class CDB04Skill
+	{
+		public static short[] SKID = new short[50];
+		public static short[] PC01 = new short[50];
+		public static short[] PC02 = new short[50];
+		public static short[] PC03 = new short[50];
+		public static short[] PC04 = new short[50];
+		public static short[] PC05 = new short[50];
+		public static short[] PC06 = new short[50];
+		public static short[] PC07 = new short[50];
+		public static short[] PC08 = new short[50];
+		public static short[] PC09 = new short[50];
+		public static short[] PC10 = new short[50];
+		public static short[] PC11 = new short[50];
+		public static short[] PC12 = new short[50];
+		public static short[] PC13 = new short[50];
+		public static short[] PC14 = new short[50];
+		public static short[] PC15 = new short[50];
+		public static short[] PC16 = new short[50];
+		public static short[] PC17 = new short[50];
+		public static short[] PC18 = new short[50];
+		public static short[] PC19 = new short[50];
+		public static short[] PC20 = new short[50];
+		public static short[] PC21 = new short[50];
+		public static short[] PC22 = new short[50];
+		public static short[] PC23 = new short[50];
+		public static short[] PC24 = new short[50];
+		public static short[] PC25 = new short[50];
+		public static short[] PC26 = new short[50];
+		public static short[] PC27 = new short[50];
+		public static short[] PC28 = new short[50];
+		public static short[] PC29 = new short[50];
+		public static short[] PC30 = new short[50];
+		public static short[] PC31 = new short[50];
+		public static short[] PC32 = new short[50];
+		public static short[] PC33 = new short[50];
+		public static short[] PC34 = new short[50];
+		public static short[] PC35 = new short[50];
+		public static short[] PC36 = new short[50];
+		public static short[] PC37 = new short[50];
+		public static short[] PC38 = new short[50];
+		public static short[] PC39 = new short[50];
+		public static short[] PC40 = new short[50];
 	}
 
 	// パーティー
@@ -299,63 +299,63 @@ public static class CDataBase
 	// 可能アクション表示順
 	public static class CDB08ActDisp
 	{
-		public static short[] ActID = new short[300];
-		public static short[] Dp01 = new short[300];
-		public static short[] Dp02 = new short[300];
-		public static short[] Dp03 = new short[300];
-		public static short[] Dp04 = new short[300];
-		public static short[] Dp05 = new short[300];
-		public static short[] Dp06 = new short[300];
-		public static short[] Dp07 = new short[300];
-		public static short[] Dp08 = new short[300];
-		public static short[] Dp09 = new short[300];
-		public static short[] Dp10 = new short[300];
-		public static short[] Dp11 = new short[300];
-		public static short[] Dp12 = new short[300];
-		public static short[] Dp13 = new short[300];
-		public static short[] Dp14 = new short[300];
-		public static short[] Dp15 = new short[300];
-		public static short[] Dp16 = new short[300];
-		public static short[] Dp17 = new short[300];
-		public static short[] Dp18 = new short[300];
-		public static short[] Dp19 = new short[300];
-		public static short[] Dp20 = new short[300];
-		public static short[] Dp21 = new short[300];
-		public static short[] Dp22 = new short[300];
-		public static short[] Dp23 = new short[300];
-		public static short[] Dp24 = new short[300];
-		public static short[] Dp25 = new short[300];
-		public static short[] Dp26 = new short[300];
-		public static short[] Dp27 = new short[300];
-		public static short[] Dp28 = new short[300];
-		public static short[] Dp29 = new short[300];
-		public static short[] Dp30 = new short[300];
-		public static short[] Dp31 = new short[300];
-		public static short[] Dp32 = new short[300];
-		public static short[] Dp33 = new short[300];
-		public static short[] Dp34 = new short[300];
-		public static short[] Dp35 = new short[300];
-		public static short[] Dp36 = new short[300];
-		public static short[] Dp37 = new short[300];
-		public static short[] Dp38 = new short[300];
-		public static short[] Dp39 = new short[300];
-		public static short[] Dp40 = new short[300];
+		public static short[] ActID = new short[100];
+		public static short[] Dp01 = new short[100];
+		public static short[] Dp02 = new short[100];
+		public static short[] Dp03 = new short[100];
+		public static short[] Dp04 = new short[100];
+		public static short[] Dp05 = new short[100];
+		public static short[] Dp06 = new short[100];
+		public static short[] Dp07 = new short[100];
+		public static short[] Dp08 = new short[100];
+		public static short[] Dp09 = new short[100];
+		public static short[] Dp10 = new short[100];
+		public static short[] Dp11 = new short[100];
+		public static short[] Dp12 = new short[100];
+		public static short[] Dp13 = new short[100];
+		public static short[] Dp14 = new short[100];
+		public static short[] Dp15 = new short[100];
+		public static short[] Dp16 = new short[100];
+		public static short[] Dp17 = new short[100];
+		public static short[] Dp18 = new short[100];
+		public static short[] Dp19 = new short[100];
+		public static short[] Dp20 = new short[100];
+		public static short[] Dp21 = new short[100];
+		public static short[] Dp22 = new short[100];
+		public static short[] Dp23 = new short[100];
+		public static short[] Dp24 = new short[100];
+		public static short[] Dp25 = new short[100];
+		public static short[] Dp26 = new short[100];
+		public static short[] Dp27 = new short[100];
+		public static short[] Dp28 = new short[100];
+		public static short[] Dp29 = new short[100];
+		public static short[] Dp30 = new short[100];
+		public static short[] Dp31 = new short[100];
+		public static short[] Dp32 = new short[100];
+		public static short[] Dp33 = new short[100];
+		public static short[] Dp34 = new short[100];
+		public static short[] Dp35 = new short[100];
+		public static short[] Dp36 = new short[100];
+		public static short[] Dp37 = new short[100];
+		public static short[] Dp38 = new short[100];
+		public static short[] Dp39 = new short[100];
+		public static short[] Dp40 = new short[100];
 	}
 
 	// 商品在庫
 	public static class CDB10Zaiko
 	{
-		public static short[] ItemID = new short[1000];
-		public static short[] Zai = new short[1000];
-		public static short[] Nyu = new short[1000];
+		public static short[] ItemID = new short[200];
+		public static short[] Zai = new short[200];
+		public static short[] Nyu = new short[200];
 	}
 
 	// モンスター討伐数
 	public static class CDB11Toubatu
 	{
-		public static short[] BatID = new short[1000];
-		public static short[] BatSID = new short[1000];
-		public static int[] BatSU = new int[1000];
+		public static short[] BatID = new short[0];
+		public static short[] BatSID = new short[0];
+		public static int[] BatSU = new int[0];
 	}
 
 	// 倉庫（最後の1行は空き）
@@ -462,9 +462,9 @@ public static class CDataBase
 	// シークレットドア発見・鍵付きドア解除
 	public static class CDB22Door
 	{
-		public static short[] Sybt = new short[200];
-		public static short[] ID = new short[200];
-		public static short[] SW = new short[200];
+		public static short[] Sybt = new short[100];
+		public static short[] ID = new short[100];
+		public static short[] SW = new short[100];
 	}
 
 	// 汎用スイッチ

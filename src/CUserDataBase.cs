@@ -466,17 +466,17 @@ public static class CUserDataBase
 	// ゲームサーバーの宛先。環境変数 GAME_SERVER_URL（既定はこの機械の 127.0.0.1:8765）を基にする
 	public static class WebAccess
 	{
-		static string Server = (Environment.GetEnvironmentVariable("GAME_SERVER_URL") ?? "http://127.0.0.1:8765").TrimEnd('/');
-		public static string ConfigTuusin1URL = Server + "/config/upload";
-		public static string ConfigTuusin2URL = Server + "/config/download";
-		public static string LibraryTuusinURL = Server + "/library/report";
-		public static string VerChkAndFree = Server + "/verchk/andfree";
-		public static string VerChkAndFull = Server + "/verchk/andfull";
-		public static string VerChkWinFree = Server + "/verchk/winfree";
-		public static string VerChkWinFull = Server + "/verchk/winfull";
-		public static string VerChkiOSFree = Server + "/verchk/iosfree";
-		public static string VerChkiOSFull = Server + "/verchk/iosfull";
-		public static string TweetURL = Server + "/tweet";
-		public static string SakabaLobiURL = Server + "/community";
+		static string Server { get { return (Environment.GetEnvironmentVariable("GAME_SERVER_URL") ?? "http://127.0.0.1:8765").TrimEnd('/'); } }
+		public static string ConfigTuusin1URL { get { return Server + "/config/upload"; } }
+		public static string ConfigTuusin2URL { get { return Server + "/config/download"; } }
+		public static string LibraryTuusinURL { get { return Server + "/library/report"; } }
+		public static string VerChkAndFree { get { return Server + "/verchk/andfree"; } }
+		public static string VerChkAndFull { get { return Server + "/verchk/andfull"; } }
+		public static string VerChkWinFree { get { return Server + "/verchk/winfree"; } }
+		public static string VerChkWinFull { get { return Server + "/verchk/winfull"; } }
+		public static string VerChkiOSFree { get { return Server + "/verchk/iosfree"; } }
+		public static string VerChkiOSFull { get { return Server + "/verchk/iosfull"; } }
+		public static string TweetURL { get { return Server + "/tweet"; } }
+		public static string SakabaLobiURL { get { return Server + "/community"; } }
 	}
 }

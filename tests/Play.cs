@@ -28,6 +28,13 @@ static class Play
 		Assert.Empty(Stage.Errors);
 	}
 
+	// Clicks at a screen point (origin top left) and runs 90 frames.
+	public static void Tap(float x, float y)
+	{
+		Stage.Tap(x, y);
+		Stage.RunFrames(90);
+	}
+
 	// Clicks the button drawn with this text and runs 90 frames.
 	public static void Click(string text)
 	{
