@@ -66,6 +66,19 @@ public class WebTests : IDisposable
 	}
 
 	[Fact]
+	public void LibraryBugReportIsStoredWithItsKeyword()
+	{
+		Play.NewHome();
+		Play.Start("Title01");
+		Play.Click("ライブラリ");
+		Play.Tap(480, 460);
+		Stage.Type("ABCD1234");
+		Play.Tap(480, 460);
+		Assert.Equal("正常に送信されました", Text("GBtn05"));
+		Assert.Equal("ABCD1234", Assert.Single(server.Reports).Keyword);
+	}
+
+	[Fact]
 	public void TitleShowsANewerVersionOnly()
 	{
 		Play.NewHome();
