@@ -276,7 +276,7 @@ public class CDungeon1 : MonoBehaviour {
 					if (CDB.CDB01PC.NowHP[sNo] <= 0) {
 						CDB.CDB01PC.NowHP[sNo] = 0;
 						CDB.CDB01PC.Jty07[sNo] = 1;
-						CK2.DeathPenalty(sNo,0); //死亡ペナルティ
+						CK2.DeathPenalty(CDB.CDB01PC.ID[sNo],0); //死亡ペナルティ
 					}
 				}
 			}
