@@ -664,6 +664,7 @@ public class CYadoya : MonoBehaviour
 			// this was the last one.
 			if (CtrlSW == 12) {
 				CtrlSW = 11;
+				YdPcIx++;
 				if (YdNinz == YdPcIx) wkSW = 1;
 				if (YdNinz != YdPcIx) EnterSW = YdRoomSV;
 			}

@@ -30,9 +30,9 @@ public class InnTests
 			CDB.CDB01PC.NowMP[i] = 5;
 			CDB.CDB01PC.SzkSW[i] = 1;
 		}
-		if (pcs.Length > 0) CDB.CDB05Syozoku.PC01[0] = 1;
-		if (pcs.Length > 1) CDB.CDB05Syozoku.PC02[0] = 2;
-		if (pcs.Length > 2) CDB.CDB05Syozoku.PC03[0] = 3;
+		if (pcs.Length > 0) { CDB.CDB05Syozoku.PC01[0] = 1; CDB.CDB05Syozoku.PC01FB[0] = 1; }
+		if (pcs.Length > 1) { CDB.CDB05Syozoku.PC02[0] = 2; CDB.CDB05Syozoku.PC02FB[0] = 1; }
+		if (pcs.Length > 2) { CDB.CDB05Syozoku.PC03[0] = 3; CDB.CDB05Syozoku.PC03FB[0] = 2; }
 		CDB.CDB50ETC.SW[3] = 1;
 		Play.Start("Yadoya01");
 	}
@@ -49,19 +49,81 @@ public class InnTests
 		return GameObject.Find(name).guiText.text;
 	}
 
+	// Main menu (CYadoya Btn01T-04T), room menu (Btn01R-06R), members (BtnPc1-7), date menu (BtnDy1-4),
+	// result (BtnLvU), birthday choices (BtnBB1-3), yes/no (ErrBty/ErrBtn): centres of the rects.
+	const float StayX = 395, StayY = 130, SingleX = 565, SingleY = 130, DateX = 395, DateY = 210, TownX = 565, TownY = 210;
+	static readonly float[] RoomX = { 375, 585, 375, 585, 375, 585 }, RoomY = { 180, 180, 260, 260, 340, 340 };
+	static float PcY(int n) { return 95 + 80 * n; }
+
+	static void Room(int n) { Tap(RoomX[n], RoomY[n]); }
+	static void Result() { Tap(480, 300); }
+
 	[Fact]
-	public void Explore()
+	public void PartyStayRecoversChargesAdvancesTheDayAndLevelsUpAMemberWithEnoughEP()
 	{
 		Party(("アリス", 1, 150, 1000), ("ボブ", 2, 10, 50));
-		Tap(395, 130);	// 宿泊
-		foreach (var t in Stage.Texts()) Console.WriteLine(t.Name + ": " + t.Text);
-		Tap(585, 180);	// 大部屋
-		foreach (var t in Stage.Texts()) Console.WriteLine(t.Name + ": " + t.Text);
-		Tap(480, 300);
-		foreach (var t in Stage.Texts()) Console.WriteLine(t.Name + ": " + t.Text);
-		Tap(480, 300);
-		foreach (var t in Stage.Texts()) Console.WriteLine(t.Name + ": " + t.Text);
-		Console.WriteLine(CDB.CDB01PC.Lv[0] + " " + CDB.CDB01PC.GP[0] + " " + CDB.CDB01PC.GP[1] + " " + CDB.CDB01PC.NowHP[0]);
+		short day = CDB.CDB50ETC.SW[4];
+		Tap(StayX, StayY);
+		Assert.Equal("大部屋(200G)" + '\n' + "HP+100・MP+100", Text("Gui02R"));
+		Room(1);
+		// Lv1 needs 1×1×100 EP: アリス levels up; her HP is healed by the room, then grows
+		Assert.Equal(2, CDB.CDB01PC.Lv[0]);
+		Assert.StartsWith("アリスはレベル2になった！", Text("GuiLvUp"));
+		Assert.True(CDB.CDB01PC.MaxHP[0] > 30);
+		Assert.Equal(CDB.CDB01PC.MaxHP[0], CDB.CDB01PC.NowHP[0]);
+		Assert.Equal(day + 1, CDB.CDB50ETC.SW[4]);
+		Assert.Equal(101, CDB.CDB01PC.Day[0]);
+		Result();
+		// Lv2 needs 400 EP: ボブ only sleeps
+		Assert.Equal(2, CDB.CDB01PC.Lv[1]);
+		Assert.Contains("次のレベルまで390EP", Text("GuiLvUp"));
+		Result();
+		Assert.Equal("宿屋ねむり猫", Text("Gui00T"));
+		// 100 G each; ボブ's missing 50 G comes from the first member
+		Assert.Equal(850, CDB.CDB01PC.GP[0]);
+		Assert.Equal(0, CDB.CDB01PC.GP[1]);
 		Assert.Empty(Stage.Errors);
+	}
+
+	[Fact]
+	public void RoomsThePartyCannotAffordAreNotTaken()
+	{
+		Party(("アリス", 1, 0, 250));
+		Tap(StayX, StayY);
+		Room(2);	// エコノミー 300 G
+		Assert.Equal("どこに宿泊しますか？", Text("Gui00T"));
+		Assert.Equal(250, CDB.CDB01PC.GP[0]);
+		Room(0);	// 馬小屋 free: HP+50
+		Assert.Equal(30, CDB.CDB01PC.NowHP[0]);
+		Assert.Equal(250, CDB.CDB01PC.GP[0]);
+	}
+
+	[Fact]
+	public void BirthdayGivesOneChosenPointAndThePartyStayGoesOnToTheNextMember()
+	{
+		Party(("アリス", 5, 0, 1000), ("ボブ", 5, 0, 1000));
+		CDB.CDB01PC.Day[0] = 349;
+		Tap(StayX, StayY);
+		Room(1);
+		Assert.Equal(21, CDB.CDB01PC.Age[0]);
+		Assert.Contains("アリスは21歳になった", Text("GuiLvUp"));
+		Result();
+		Assert.Contains("お誕生日おめでとう", Text("GuiLvUp"));
+		string choice = Text("GuiBB2");			// e.g. "筋力　8 → 9"
+		int before = Stats(0);
+		Tap(480, 415);
+		Assert.Equal(before + 1, Stats(0));
+		Assert.Contains("ボブ", Text("GuiLvUp"));	// next member, not アリス again
+		Result();
+		Assert.Equal("宿屋ねむり猫", Text("Gui00T"));
+		Assert.Equal(900, CDB.CDB01PC.GP[0]);
+		Assert.Equal(900, CDB.CDB01PC.GP[1]);
+		Assert.Empty(Stage.Errors);
+	}
+
+	static int Stats(int ix)
+	{
+		return CDB.CDB01PC.Pow[ix] + CDB.CDB01PC.Dex[ix] + CDB.CDB01PC.Qui[ix] + CDB.CDB01PC.Dur[ix] + CDB.CDB01PC.Vit[ix] + CDB.CDB01PC.Int[ix]
+			+ CDB.CDB01PC.Map[ix] + CDB.CDB01PC.Fai[ix] + CDB.CDB01PC.Spp[ix] + CDB.CDB01PC.Men[ix] + CDB.CDB01PC.Luc[ix];
 	}
 }

@@ -24,10 +24,11 @@ namespace UnityEngine
 			set { m_font = value; }
 		}
 
-		// An assigned material is copied (see Renderer.material).
+		// An assigned material is copied (see Renderer.material). The scenes' texts start black, the game's
+		// normal text colour (KDB.Iro[0]); screens test that colour to tell a choosable item from a greyed one.
 		public Material material
 		{
-			get { return m_material ?? (m_material = new Material("Font Material")); }
+			get { return m_material ?? (m_material = new Material("Font Material") { color = Color.black }); }
 			set { m_material = value == null ? null : new Material(value); }
 		}
 
