@@ -121,6 +121,82 @@ public class InnTests
 		Assert.Empty(Stage.Errors);
 	}
 
+	[Fact]
+	public void SingleStayChargesOnlyThatMember()
+	{
+		Party(("アリス", 1, 0, 1000), ("ボブ", 1, 0, 1000));
+		Tap(SingleX, SingleY);
+		Assert.Equal("誰が宿泊しますか？", Text("Gui00T"));
+		Tap(480, PcY(1));					// ボブ
+		Room(3);							// スイート 500 G
+		Assert.Equal(500, CDB.CDB01PC.GP[1]);
+		Assert.Equal(1000, CDB.CDB01PC.GP[0]);
+		Assert.Equal(30, CDB.CDB01PC.NowHP[1]);
+		Assert.Equal(5, CDB.CDB01PC.NowHP[0]);
+		Assert.Equal(101, CDB.CDB01PC.Day[1]);
+		Result();
+		Assert.Equal("誰が宿泊しますか？", Text("Gui00T"));
+		Assert.Empty(Stage.Errors);
+	}
+
+	[Fact]
+	public void PoolingGivesTheWholePartyGoldToTheChosenMember()
+	{
+		Party(("アリス", 1, 0, 300), ("ボブ", 1, 0, 20));
+		Tap(SingleX, SingleY);
+		Tap(480, PcY(1));
+		Room(4);							// 集金
+		Assert.Equal(0, CDB.CDB01PC.GP[0]);
+		Assert.Equal(320, CDB.CDB01PC.GP[1]);
+		Assert.Contains("320", Text("GuiSte"));
+	}
+
+	[Fact]
+	public void TheLastMemberDyingOfOldAgeLeavesTheInnWithoutAParty()
+	{
+		Party(("アリス", 1, 0, 100));
+		CDB.CDB01PC.Age[0] = 99;			// past 60 each birthday may be the last: at 80 and over it is
+		CDB.CDB01PC.Day[0] = 349;
+		Tap(SingleX, SingleY);
+		Tap(480, PcY(0));
+		Room(0);
+		Assert.Contains("息をひきとった", Text("GuiLvUp"));
+		Result();
+		Assert.Equal(-1, System.Array.IndexOf(CDB.CDB01PC.ID, (short)1));
+		Assert.Equal(0, CDB.CDB50ETC.SW[3]);
+		Assert.Equal("宿屋ねむり猫", Text("Gui00T"));
+		Assert.Empty(Stage.Errors);
+	}
+
+	[Fact]
+	public void AdvancingTheDateByAWeekAfterYes()
+	{
+		Party(("アリス", 1, 0, 100));
+		short day = CDB.CDB50ETC.SW[4];
+		Tap(DateX, DateY);
+		Tap(480, 180);						// １週間
+		Assert.Contains("１週間進めます", Text("ErrText"));
+		Tap(600, 345);						// いいえ
+		Assert.Equal(day, CDB.CDB50ETC.SW[4]);
+		Tap(480, 180);
+		Tap(360, 345);						// はい
+		Assert.Equal(day + 7, CDB.CDB50ETC.SW[4]);
+		Assert.Equal(107, CDB.CDB01PC.Day[0]);
+		Assert.Equal("＊日付を１週間進めました＊", Text("ErrText"));
+		Tap(480, 300);
+		Assert.Equal("どれだけ進めますか？", Text("Gui00T"));
+		Tap(480, 340);						// キャンセル
+		Assert.Equal("宿屋ねむり猫", Text("Gui00T"));
+	}
+
+	[Fact]
+	public void LeavingGoesBackToTown()
+	{
+		Party(("アリス", 1, 0, 100));
+		Tap(TownX, TownY);
+		Assert.Equal("Town01", Application.loadedLevelName);
+	}
+
 	static int Stats(int ix)
 	{
 		return CDB.CDB01PC.Pow[ix] + CDB.CDB01PC.Dex[ix] + CDB.CDB01PC.Qui[ix] + CDB.CDB01PC.Dur[ix] + CDB.CDB01PC.Vit[ix] + CDB.CDB01PC.Int[ix]
