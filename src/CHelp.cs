@@ -591,7 +591,7 @@ public class CHelp : MonoBehaviour
     {
 //
     stPage = string.Empty;
-    for (int i = 0; i < HelpDBLen; i++)
+    for (int i = 0; i <= HelpDBLen; i++)
     {
     if (UDB.UDB50Help.HelpID[i] == 0) { stPage = "Ｐａｇｅ：" + (HelpDispIX + 1) + "／" + i; GameObject.Find("HGui03Page").guiText.text = CMoji.HenMoji(stPage); break; }
     }
@@ -605,7 +605,7 @@ public class CHelp : MonoBehaviour
     HelpDispIXb = HelpDispIX - 1;
     if (HelpDispIXb < 0)
     {
-    for (int i = 0; i < HelpDBLen; i++)
+    for (int i = 0; i <= HelpDBLen; i++)
     {
     if (UDB.UDB50Help.HelpID[i] == 0) { i--; HelpDispIXb = i; break; }
     }

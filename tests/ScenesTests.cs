@@ -144,6 +144,93 @@ public class ScenesTests : IDisposable
 		Assert.Contains("現在のSave回数　：  30回\n（セーブされません）\n", Text("HaikText"));
 	}
 
+	[Fact]
+	public void TownMenuKeyAndButtonOpenTheHelpAtTheTownPage()
+	{
+		Play.NewHome();
+		Play.Start("Town01");
+		Key(KeyCode.A);
+		Assert.True(KDB.HelpDispSW);
+		Assert.Equal(Theme(1100), Text("HGui01Theme"));
+		Key(KeyCode.X);
+		Assert.False(KDB.HelpDispSW);
+
+		Tap(new float[] { 400, 560, 160, 70 });		// the menu key of the key strip
+		Assert.True(KDB.HelpDispSW);
+		Assert.Equal(Theme(1100), Text("HGui01Theme"));
+		Key(KeyCode.X);
+	}
+
+	// ---- Help (HelpScript, CHelp) ------------------------------------------------------------------
+
+	static string Theme(int id)
+	{
+		return UDB.UDB50Help.HelpTheme[Array.IndexOf(UDB.UDB50Help.HelpID, id)];
+	}
+
+	static string Page(int id)
+	{
+		int pages = Array.IndexOf(UDB.UDB50Help.HelpID, 0);
+		return CMoji.HenMoji("Ｐａｇｅ：" + (Array.IndexOf(UDB.UDB50Help.HelpID, id) + 1) + "／" + pages);
+	}
+
+	// The help's buttons below the text: 前 (180,547), 次 (330,547), 目次 (480,547), 戻る (630,547), each 150x80; keys of
+	// the key strip drawn before them take a click first (a slide key 190,510 90x90 over 前, the menu key 400,560 160x70
+	// over 次 and 目次), so their free sides are tapped.
+	static readonly float[] HelpBefore = { 280, 547, 50, 80 }, HelpNext = { 330, 547, 70, 80 }, HelpIndex = { 560, 547, 70, 80 }, HelpClose = { 630, 547, 150, 80 };
+
+	[Fact]
+	public void HelpPagesForwardAndBackShowsTheIndexAndCloses()
+	{
+		Play.NewHome();
+		Play.Start("Town01");
+		Key(KeyCode.A);
+		Assert.Equal(Page(1100), Text("HGui03Page"));
+		Assert.Equal(UDB.UDB50Help.HelpDoc[Array.IndexOf(UDB.UDB50Help.HelpID, 1100)], Text("HGui02Document"));
+
+		Tap(HelpNext);
+		Assert.Equal(Theme(1101), Text("HGui01Theme"));
+		Assert.Equal(Page(1101), Text("HGui03Page"));
+		Tap(HelpBefore);
+		Assert.Equal(Theme(1100), Text("HGui01Theme"));
+		Key(KeyCode.Keypad9);		// slide to the next page
+		Assert.Equal(Theme(1101), Text("HGui01Theme"));
+		Key(KeyCode.Keypad7);
+		Assert.Equal(Theme(1100), Text("HGui01Theme"));
+
+		Tap(HelpIndex);
+		Assert.Equal(Theme(1001), Text("HGui01Theme"));
+		Assert.Equal(Page(1001), Text("HGui03Page"));
+		Tap(HelpBefore);			// from the first page back to the last
+		int last = Array.IndexOf(UDB.UDB50Help.HelpID, 0) - 1;
+		Assert.Equal(UDB.UDB50Help.HelpTheme[last], Text("HGui01Theme"));
+		Key(KeyCode.RightArrow);	// cursor 前 → 次, then decide
+		Key(KeyCode.Z);
+		Assert.Equal(Theme(1001), Text("HGui01Theme"));
+
+		Tap(HelpClose);
+		Assert.False(KDB.HelpDispSW);
+		Assert.False(GameObject.Find("HelpCamera").camera.enabled);
+		Key(KeyCode.C);				// the town takes the keys again
+		Assert.Equal(1, KDB.KDBEzySW);
+		Assert.Empty(Stage.Errors);
+	}
+
+	[Fact]
+	public void HelpOpensFromTheConfigAtTheSettingsPage()
+	{
+		Play.NewHome();
+		Play.Start("Title01");
+		Play.Click("設定");
+		Key(KeyCode.A);
+		Assert.True(KDB.HelpDispSW);
+		Assert.Equal(Theme(1021), Text("HGui01Theme"));
+		Key(KeyCode.X);
+		Assert.False(KDB.HelpDispSW);
+		Key(KeyCode.X);				// the settings take the keys again: leave
+		Assert.Equal("Title01", Application.loadedLevelName);
+	}
+
 	// ---- Config --------------------------------------------------------------------------------------
 
 	// 戻る (385,540 190x80) lies under the menu key (400,560 160x70), which takes a click first: its top strip is tapped.
