@@ -155,7 +155,8 @@ public class ScenesTests : IDisposable
 		Key(KeyCode.X);
 		Assert.False(KDB.HelpDispSW);
 
-		Tap(new float[] { 400, 560, 160, 70 });		// the menu key of the key strip
+		float[] m = KDB.KDB02CtrlBtn.Manu;			// the menu key of the key strip
+		Tap(new[] { m[4], m[5], m[6], m[7] });
 		Assert.True(KDB.HelpDispSW);
 		Assert.Equal(Theme(1100), Text("HGui01Theme"));
 		Key(KeyCode.X);
@@ -174,10 +175,8 @@ public class ScenesTests : IDisposable
 		return CMoji.HenMoji("Ｐａｇｅ：" + (Array.IndexOf(UDB.UDB50Help.HelpID, id) + 1) + "／" + pages);
 	}
 
-	// The help's buttons below the text: 前 (180,547), 次 (330,547), 目次 (480,547), 戻る (630,547), each 150x80; keys of
-	// the key strip drawn before them take a click first (a slide key 190,510 90x90 over 前, the menu key 400,560 160x70
-	// over 次 and 目次), so their free sides are tapped.
-	static readonly float[] HelpBefore = { 280, 547, 50, 80 }, HelpNext = { 330, 547, 70, 80 }, HelpIndex = { 560, 547, 70, 80 }, HelpClose = { 630, 547, 150, 80 };
+	// The help's buttons below the text: 前, 次, 目次, 戻る.
+	static readonly float[] HelpBefore = { 180, 547, 150, 80 }, HelpNext = { 330, 547, 150, 80 }, HelpIndex = { 480, 547, 150, 80 }, HelpClose = { 630, 547, 150, 80 };
 
 	[Fact]
 	public void HelpPagesForwardAndBackShowsTheIndexAndCloses()
@@ -233,8 +232,7 @@ public class ScenesTests : IDisposable
 
 	// ---- Config --------------------------------------------------------------------------------------
 
-	// 戻る (385,540 190x80) lies under the menu key (400,560 160x70), which takes a click first: its top strip is tapped.
-	static readonly float[] Default = { 195, 540, 190, 80 }, Leave = { 385, 540, 190, 20 }, Save = { 575, 540, 190, 80 };
+	static readonly float[] Default = { 195, 540, 190, 80 }, Leave = { 385, 540, 190, 80 }, Save = { 575, 540, 190, 80 };
 	static readonly float[] PageWait = { 320, 0, 150, 80 }, PageDungeon = { 470, 0, 150, 80 }, PageOther = { 620, 0, 150, 80 };
 
 	static string Settings()
