@@ -287,6 +287,21 @@ public class ScenesTests : IDisposable
 	}
 
 	[Fact]
+	public void ConfigFromTheTownEdgeGoesBackThereAndSaves()
+	{
+		Play.NewHome();
+		Play.Start("Town01");
+		Key(KeyCode.X);
+		Tap(new float[] { 480, 145, 180, 80 });		// 街外れの「設定」
+		Assert.Equal("Config", Application.loadedLevelName);
+		Tap(new float[] { 560, 100, 190, 80 });
+		Tap(Save);
+		Assert.Equal("MatiHazure01", Application.loadedLevelName);
+		Reload();
+		Assert.Equal(1, KDB.SaveAuto);
+	}
+
+	[Fact]
 	public void ConfigLeavingWithoutSavingRestoresTheSettings()
 	{
 		Play.NewHome();
