@@ -2,6 +2,133 @@ using UnityEngine;
 using System;
 
 public partial class CBattle : MonoBehaviour {
+        public static GUIStyle NonSty = new GUIStyle();
+
+        // 画面の状態：CtrlSW 1 主メニュー、11-16 各メンバーの行動、21-26 攻撃対象、31-36 魔法、41-46 道具、
+        // 17 確認、51 隊列変更、100-103 戦闘の進行、501-502 全滅、-1 ダンジョンへ、-999 終了確認
+        private short CtrlSW = 0;
+        private short CtrlSWSub = 0;
+        private short EnterSW = 0;
+        private short EnterCnt = 0;
+        private short ErrorSW = 0;
+        private short Inkey = 0;
+        // メッセージ表示中の待ち（フレーム数、OnGUI が数え下ろす）
+        private short BtKeyRes = 0;
+        private short DebugOpt00 = 0;
+        private bool  DebugOpt01 = false;
+        private bool  mouseSW = true;
+        private float TwTime = 0;
+
+        private float InpWhl = 0;
+        private float InpWhlUpDw = 0;
+        private float InpHor1 = 0;
+        private float InpHor2 = 0;
+        private float InpVtc1 = 0;
+        private float InpVtc2 = 0;
+        private float ySiten = 0;
+        private float ySyuten = 0;
+        private float yMoveByo = 0;
+        private short yMoveSw = 0;
+
+        // 魔法欄
+        private string   MgListSnd = string.Empty;
+        private string[] MgListStr = new string[0];
+        private short    MgListLen = 0;
+        private short    MgListPos = 0;
+        private short    MgPos = 0;
+        private short    MgSyubetu = 0;
+        private short    wkMgcID = 0;
+        private short[]  wkMgcKaku = new short[] {-1, -1, -1, -1};
+        // 隊列変更で入れ替える２つの位置
+        private short RnkUpdPs1 = 0;
+        private short RnkUpdPs2 = 0;
+
+        // ボタン：0-3 は 640x640 の設計上の矩形（左上 x,y,幅,高さ。x は 160 から）、4-7 は ButtonSLDPosSet が入れる画面上の矩形
+        //-- 主メニュー（戦う・逃げる・自動戦闘・隊列変更）
+        private float[] ComBt  = {460, 200, 150, 80, 0,0,0,0};
+        private float[] ComRn  = {610, 200, 150, 80, 0,0,0,0};
+        private float[] ComAt  = {460, 280, 150, 80, 0,0,0,0};
+        private float[] ComRk  = {610, 280, 150, 80, 0,0,0,0};
+        //-- 確認（行動開始・ひとつ戻る）
+        private float[] ComBk  = {460, 240, 150, 80, 0,0,0,0};
+        private float[] ComHk  = {610, 240, 150, 80, 0,0,0,0};
+        //-- 行動・魔法の系統・拡大
+        private float[] Com01  = {460, 200, 150, 80, 0,0,0,0};
+        private float[] Com02  = {610, 200, 150, 80, 0,0,0,0};
+        private float[] Com03  = {460, 280, 150, 80, 0,0,0,0};
+        private float[] Com04  = {610, 280, 150, 80, 0,0,0,0};
+        private float[] Com05  = {460, 360, 150, 80, 0,0,0,0};
+        private float[] Com06  = {610, 360, 150, 80, 0,0,0,0};
+        private float[] Com07  = {535, 360, 150, 80, 0,0,0,0};
+        //-- モンスターのグループ（対象選択）、最後の行が「ひとつ戻る」
+        private float[] Ene01  = {160,  14, 440, 80, 0,0,0,0};
+        private float[] Ene02  = {160,  94, 440, 80, 0,0,0,0};
+        private float[] Ene03  = {160, 174, 440, 80, 0,0,0,0};
+        private float[] Ene04  = {160, 254, 440, 80, 0,0,0,0};
+        private float[] Ene05  = {160, 334, 440, 80, 0,0,0,0};
+        //-- 味方（対象選択）、７行目が「ひとつ戻る」
+        private float[] Ptm01  = {480,  52, 320, 80, 0,0,0,0};
+        private float[] Ptm02  = {480, 132, 320, 80, 0,0,0,0};
+        private float[] Ptm03  = {480, 212, 320, 80, 0,0,0,0};
+        private float[] Ptm04  = {480, 292, 320, 80, 0,0,0,0};
+        private float[] Ptm05  = {480, 372, 320, 80, 0,0,0,0};
+        private float[] Ptm06  = {480, 452, 320, 80, 0,0,0,0};
+        private float[] Ptm07  = {480, 537, 320, 80, 0,0,0,0};
+        //-- 魔法欄（２列５行）と下の３ボタン、スワイプの範囲
+        private float[] BLsb1L = {180, 128, 300, 80, 0,0,0,0};
+        private float[] BLsb1R = {480, 128, 300, 80, 0,0,0,0};
+        private float[] BLsb2L = {180, 208, 300, 80, 0,0,0,0};
+        private float[] BLsb2R = {480, 208, 300, 80, 0,0,0,0};
+        private float[] BLsb3L = {180, 288, 300, 80, 0,0,0,0};
+        private float[] BLsb3R = {480, 288, 300, 80, 0,0,0,0};
+        private float[] BLsb4L = {180, 368, 300, 80, 0,0,0,0};
+        private float[] BLsb4R = {480, 368, 300, 80, 0,0,0,0};
+        private float[] BLsb5L = {180, 448, 300, 80, 0,0,0,0};
+        private float[] BLsb5R = {480, 448, 300, 80, 0,0,0,0};
+        private float[] BLstS1 = {215, 547, 150, 80, 0,0,0,0};
+        private float[] BLstS2 = {405, 547, 150, 80, 0,0,0,0};
+        private float[] BLstS3 = {595, 547, 150, 80, 0,0,0,0};
+        private float[] CllSLD = {160, 128, 640, 400, 0,0,0,0};
+        //-- 道具欄（左右２列５行、下の２行）
+        private float[] It01B  = {160, 148, 290, 80, 0,0,0,0};
+        private float[] It02B  = {160, 228, 290, 80, 0,0,0,0};
+        private float[] It03B  = {160, 308, 290, 80, 0,0,0,0};
+        private float[] It04B  = {160, 388, 290, 80, 0,0,0,0};
+        private float[] It05B  = {160, 468, 290, 80, 0,0,0,0};
+        private float[] It06B  = {450, 148, 290, 80, 0,0,0,0};
+        private float[] It07B  = {450, 228, 290, 80, 0,0,0,0};
+        private float[] It08B  = {450, 308, 290, 80, 0,0,0,0};
+        private float[] It09B  = {450, 388, 290, 80, 0,0,0,0};
+        private float[] It10B  = {450, 468, 290, 80, 0,0,0,0};
+        private float[] It11B  = {200, 548, 270, 80, 0,0,0,0};
+        private float[] It12B  = {490, 548, 270, 80, 0,0,0,0};
+        //-- 道具の使い方（右に出る枠・左に出る枠）
+        private float[] It21Br = {460, 242, 300, 80, 0,0,0,0};
+        private float[] It22Br = {460, 322, 300, 80, 0,0,0,0};
+        private float[] It23Br = {460, 402, 300, 80, 0,0,0,0};
+        private float[] It24Br = {460, 482, 300, 80, 0,0,0,0};
+        private float[] It21Bl = {200, 242, 300, 80, 0,0,0,0};
+        private float[] It22Bl = {200, 322, 300, 80, 0,0,0,0};
+        private float[] It23Bl = {200, 402, 300, 80, 0,0,0,0};
+        private float[] It24Bl = {200, 482, 300, 80, 0,0,0,0};
+        //-- 隊列変更（L 入れ替え、M 前後列、決定、取消）
+        private float[] BRnk1L = {200,  38, 120, 80, 0,0,0,0};
+        private float[] BRnk2L = {200, 118, 120, 80, 0,0,0,0};
+        private float[] BRnk3L = {200, 198, 120, 80, 0,0,0,0};
+        private float[] BRnk4L = {200, 278, 120, 80, 0,0,0,0};
+        private float[] BRnk5L = {200, 358, 120, 80, 0,0,0,0};
+        private float[] BRnk6L = {200, 438, 120, 80, 0,0,0,0};
+        private float[] BRnk1M = {320,  38, 120, 80, 0,0,0,0};
+        private float[] BRnk2M = {320, 118, 120, 80, 0,0,0,0};
+        private float[] BRnk3M = {320, 198, 120, 80, 0,0,0,0};
+        private float[] BRnk4M = {320, 278, 120, 80, 0,0,0,0};
+        private float[] BRnk5M = {320, 358, 120, 80, 0,0,0,0};
+        private float[] BRnk6M = {320, 438, 120, 80, 0,0,0,0};
+        private float[] BRnEnt = {300, 518, 150, 80, 0,0,0,0};
+        private float[] BRnCel = {510, 518, 150, 80, 0,0,0,0};
+        //-- 簡易ステータス
+        private float[] EzySta = {175, 640-215, 610, 200, 0,0,0,0};
+
         /// <summary>
         /// Runs once per frame in a fixed order: the help-screen gate, quit handling, debug keys,
         /// input mapping, the pending EnterSW action, and then the battle flow. Any key press
