@@ -267,7 +267,7 @@ public partial class CBattle : MonoBehaviour {
                   short wkMnPt = MonsEscapePoint(); short wkRnd = CRan.CreRan(1, 100);
                   if (wkMnPt >= wkRnd || Btl.Sensei == 1) {GameObject.Find("Script_Assist1").SendMessage("ObjVisible", (short)10);
                       BtKeyRes = KDB.BtlResPonse; CtrlSW = -1;}
-                  if (wkMnPt <  wkRnd) {GameObject.Find("Script_Assist1").SendMessage("ObjVisible", (short)12);
+                  else {GameObject.Find("Script_Assist1").SendMessage("ObjVisible", (short)12);
                       GameObject.Find("Arrow").transform.position = new Vector3(130.5f, - 98f ,-110f);
                       GameObject.Find("Arrow").transform.localRotation = Quaternion.Euler(0f, 0f, 180f);
                       CPositionSet.GUItextPositionSetTantai(GameObject.Find("BtlMsgLine"), new Vector2(615, 470));

@@ -2117,7 +2117,7 @@ public class CBattle1 : MonoBehaviour {
         short wMHP  = UDB.UDB20Monster.HPMax[wMnIx];
         short wLHP = UDB.UDB20Monster.HPMin[wMnIx];
         short wMMP  = UDB.UDB20Monster.MPMax[wMnIx];
-        short wLMP = UDB.UDB20Monster.MPMax[wMnIx];
+        short wLMP = UDB.UDB20Monster.MPMin[wMnIx];
         // HP is rolled between HPMin and HPMax of the caller's monster type, and the current
         // values start full.
         Btl.MnMaxHP[wPos]  = CRan.CreRan(wLHP,wMHP);
