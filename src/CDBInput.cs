@@ -45,5 +45,18 @@ public static class CDBInput
 		CDB.CDB52ETC.Word[0] = Guid.NewGuid().ToString();
 		short[] trophy = { 1, 2, 3, 5, 6, 7, 29, (short)KTROPHY.DECEASED };
 		for (int i = 0; i < trophy.Length; i++) { CDB.CDB21Trophy.ID[i] = trophy[i]; }
+		// 武器屋の在庫：マスターの武器・防具（呪縛の品は除く）・呪文書・道具を１品３個ずつ
+		int zx = 0;
+		foreach (Type t in new Type[] { typeof(UDB.UDB06Buki), typeof(UDB.UDB07Bougu), typeof(UDB.UDB09Jumonsyo), typeof(UDB.UDB10Item) }) {
+			int[] ids = (int[])t.GetField("ID").GetValue(null);
+			FieldInfo jf = t.GetField("Jubaku");
+			for (int i = 0; i < ids.Length && zx < CDB.CDB10Zaiko.ItemID.Length; i++) {
+				if (ids[i] <= 0) { continue; }
+				if (jf != null && ((short[])jf.GetValue(null))[i] > 0) { continue; }
+				CDB.CDB10Zaiko.ItemID[zx] = (short)ids[i];
+				CDB.CDB10Zaiko.Zai[zx] = 3;
+				zx++;
+			}
+		}
 	}
 }
