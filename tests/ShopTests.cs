@@ -232,9 +232,6 @@ public class ShopTests
 		Setup(100);
 		CDBSort.CDB02Insert(1, 2005, 1, 0);    // dagger -> sharp dagger (2 iron ore, 30G)
 		CDBSort.CDB06Insert(4001); CDBSort.CDB06Insert(4001); CDBSort.CDB06Insert(4001);
-		// no second or third material: -1, as the creation list reads it
-		UDB.UDB06Buki.Szi2[Ix(UDB.UDB06Buki.ID, 2010)] = -1; UDB.UDB06Buki.Szi2K[Ix(UDB.UDB06Buki.ID, 2010)] = -1;
-		UDB.UDB06Buki.Szi3[Ix(UDB.UDB06Buki.ID, 2010)] = -1; UDB.UDB06Buki.Szi3K[Ix(UDB.UDB06Buki.ID, 2010)] = -1;
 		Shop();
 		Member1();
 		Menu(1, 1);
