@@ -26,9 +26,11 @@ public class ShopTests
 		CDB.CDB05Syozoku.PC02[0] = 2; CDB.CDB05Syozoku.PC02FB[0] = 1;
 	}
 
-	// Starts the shop as the player's scene table builds it.
+	// Starts the shop as the player's scene table builds it (while CStatusItem is not in the build yet,
+	// without its ScriptItemStatus object).
 	static void Shop()
 	{
+		if (Scenes.Missing("Bukiya01").Count == 0) { Play.Start("Bukiya01"); return; }
 		Stage.Reset();
 		Stage.SceneLoader = s => s != "Bukiya01" ? Scenes.Builder(s) : () => {
 			foreach (var p in Scenes.Objects(s)) { System.Type t = Scenes.ScriptType(p.Value); if (t != null) Stage.AddScript(p.Key, t); }
@@ -330,5 +332,20 @@ public class ShopTests
 		Tap(300, 575);     // back to the town
 		Stage.RunFrames(120);
 		Assert.Equal("Town01", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void ItemStatusOpensFromTheBuyPanelAndCloses()
+	{
+		Setup(500);
+		Shop();
+		Member1(); Menu(0, 0); Menu(0, 0); ListRow(0);
+		Confirm(1);        // status
+		Assert.True(GameObject.Find("CameraItemStatus").camera.enabled);
+		Ok();
+		Assert.False(GameObject.Find("CameraItemStatus").camera.enabled);
+		Confirm(2);        // no: back to the list
+		Assert.Equal("ダガー", Text("I011a"));
+		Assert.Equal(500, CDB.CDB01PC.GP[0]);
 	}
 }
