@@ -249,8 +249,8 @@ public partial class CDungeon : MonoBehaviour {
             if (cMapFr=="D") {
                 CDB.CDB05Syozoku.FloorID[(int)cPtIx]=cPtFr;
                 CDB.CDB05Syozoku.FloorMk[(int)cPtIx]=cPtMk;
-                CDB.CDB05Syozoku.FloorY [(int)cPtIx]=cPtXX;
-                CDB.CDB05Syozoku.FloorX [(int)cPtIx]=cPtYY;
+                CDB.CDB05Syozoku.FloorY [(int)cPtIx]=cPtYY;
+                CDB.CDB05Syozoku.FloorX [(int)cPtIx]=cPtXX;
                 EnterSW = 201; ElevatorOk = 4;
             } else {
                 EnterSW = 104; ElevatorOk = 2;
