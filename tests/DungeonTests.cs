@@ -31,6 +31,7 @@ public class DungeonTests
 		CDB.CDB05Syozoku.FloorMk[0] = mk;
 		CDB.CDB50ETC.SW[3] = 1;
 		CDB.CDB50ETC.SW[8] = steps;
+		CDB.CDB50ETC.SW[7] = 1;
 		KDB.SaveAuto = 1;
 		Play.Start("Dungeon");
 	}
@@ -42,6 +43,100 @@ public class DungeonTests
 	}
 
 	static short X { get { return CDB.CDB05Syozoku.FloorX[0]; } }
+
+	// A map mark of floor 1: "1" once the party has seen map position x,y.
+	static string Mark(int x, int y)
+	{
+		int row = System.Array.IndexOf(CDB.CDB20MapWrt.FlrID, (short)1);
+		string line = (string)typeof(CDataBase.CDB20MapWrt).GetField("Y" + y.ToString("00")).GetValue(null).GetType()
+			.GetMethod("GetValue", new[] { typeof(int) }).Invoke(typeof(CDataBase.CDB20MapWrt).GetField("Y" + y.ToString("00")).GetValue(null), new object[] { row });
+		return line.Split(',')[x + 2];
+	}
+
+	[Fact]
+	public void WalkingTwoCellsMarksThemOnTheExploredMap()
+	{
+		Enter(1, 19, 1, 0);
+		Key("X");						// leave the exit menu of the 'A' cell
+		Key("UpArrow");
+		Key("UpArrow");
+		Assert.Equal("1", Mark(19, 3));
+		Assert.Equal("1", Mark(19, 5));
+		Assert.Equal("1", Mark(19, 6));	// the door ahead is seen
+		Assert.NotEqual("1", Mark(19, 7));
+	}
+
+	[Fact]
+	public void BumpingIntoAWallKeepsThePlace()
+	{
+		Enter(1, 19, 11, 0);
+		Key("UpArrow");					// the sealed door ahead: a bump
+		Key("RightArrow");				// turn east, a wall
+		Key("UpArrow");
+		Assert.NotEqual("1", Mark(19, 13));
+		Assert.NotEqual("1", Mark(21, 11));
+		Assert.Contains(Stage.LogLines, l => l.Contains("SE09"));
+	}
+
+	[Fact]
+	public void APlainDoorOpensWithTheDecideKey()
+	{
+		Enter(1, 19, 5, 0);
+		Key("Z");
+		Assert.Equal("1", Mark(19, 7));
+	}
+
+	[Fact]
+	public void ASecretDoorIsFoundAndOpened()
+	{
+		Enter(1, 19, 7, 0);
+		Assert.Contains(Stage.Texts(), t => t.Name == "Guit001" && t.Text.Contains("隠し扉"));
+		Key("LeftArrow");				// はい
+		Key("Z");
+		Assert.Equal(1, CDBSort.CDB22DoorChk(1, 1));
+		Key("Z");
+		Assert.Equal("1", Mark(19, 9));
+	}
+
+	[Fact]
+	public void TheLadderUpChangesTheFloor()
+	{
+		Enter(1, 19, 13, 0);
+		Key("LeftArrow");
+		Key("Z", 400);
+		Assert.Equal(2, CDB.CDB05Syozoku.FloorID[0]);
+		Assert.Equal(19, CDB.CDB05Syozoku.FloorX[0]);
+		Assert.Equal(13, CDB.CDB05Syozoku.FloorY[0]);
+	}
+
+	[Fact]
+	public void TheExitTakesThePartyToTown()
+	{
+		Enter(1, 19, 1, 0);
+		short day = CDB.CDB50ETC.SW[4];
+		Key("LeftArrow");
+		Key("Z", 400);
+		Assert.Equal("Town01", Application.loadedLevelName);
+		Assert.Equal(-1, CDB.CDB05Syozoku.FloorID[0]);
+		Assert.Equal(day + 1, CDB.CDB50ETC.SW[4]);
+	}
+
+	[Fact]
+	public void AMonsterCellLoadsTheBattleWithMonstersOfTheFloor()
+	{
+		Enter(1, 19, 3, 2);
+		Key("UpArrow");					// east onto G001
+		Key("Z", 60);					// the encounter message
+		Assert.Equal("Battle01", Application.loadedLevelName);
+		string[] f = UDB.wkArea.wkAreaStr[0].Split(',');
+		Assert.Equal(18, f.Length);
+		Assert.Equal("1", f[16]);
+		Assert.Equal("0", f[17]);
+		int mx = System.Array.IndexOf(UDB.UDB20Monster.ID, short.Parse(f[0]));
+		Assert.True(mx >= 0 && UDB.UDB20Monster.Lv[mx] <= 3);
+		Assert.InRange(int.Parse(f[4]), 1, 10);
+		Assert.Equal("19,3,2,1,1", UDB.wkArea.wkAreaStr[1]);
+	}
 
 	[Fact]
 	public void Scratch()
