@@ -139,15 +139,59 @@ public class DungeonTests
 	}
 
 	[Fact]
-	public void Scratch()
+	public void ARandomEncounterComesWhenTheStepsRunOut()
 	{
-		Enter(1, 19, 1, 0);
-		Key("X");
+		Enter(1, 19, 3, 0, 1);
 		Key("UpArrow");
+		Assert.Contains(Stage.Texts(), t => t.Name == "GtEncount" && t.Text == "何者かと遭遇した");
+	}
+
+	[Fact]
+	public void TheNegotiationMenuOffersFirstStrikeFleeAndTalk()
+	{
+		Enter(1, 19, 3, 0, 1);
+		UnityEngine.Random.seed = 2;		// this draw meets monsters that wait
 		Key("UpArrow");
-		Assert.Empty(Stage.Errors);
-		foreach (var t in Stage.Texts()) System.Console.WriteLine(t);
-		foreach (var t in Stage.DrainLog()) System.Console.WriteLine(t);
-		System.Console.WriteLine(CDB.CDB20MapWrt.FlrID[0] + " " + CDB.CDB20MapWrt.Y05[0]);
+		Key("Z", 60);
+		Assert.Equal("3", UDB.wkArea.wkAreaStr[0].Split(',')[17]);
+		Assert.Contains(Stage.Texts(), t => t.Name == "GYk004" && t.Text == "交渉");
+		Key("DownArrow");				// 逃げる
+		Key("Z");
+		Assert.Equal("Dungeon", Application.loadedLevelName);
+		Assert.Equal(string.Empty, UDB.wkArea.wkAreaStr[0]);
+		Key("Z");						// free to go on through the door
+		Assert.Equal("1", Mark(19, 7));
+	}
+
+	[Fact]
+	public void AFountainEventAsksAndHealsOnYes()
+	{
+		Enter(1, 29, 5, 2);
+		Key("Z");						// close the message of event 1 under the party
+		CDB.CDB01PC.NowHP[0] = 5;
+		Key("UpArrow");
+		Assert.Contains(Stage.Texts(), t => t.Name == "Guit001" && t.Text.Contains("水を飲みますか"));
+		Key("LeftArrow");
+		Key("Z");
+		Assert.Equal(20, CDB.CDB01PC.NowHP[0]);
+	}
+
+	[Fact]
+	public void AWipedOutPartyGoesBackToTown()
+	{
+		Enter(1, 19, 3, 0);
+		CDB.CDB01PC.Jty07[0] = 1;
+		Key("UpArrow");
+		Key("Z", 200);
+		Assert.Equal("Town01", Application.loadedLevelName);
+		Assert.Equal(0, CDB.CDB50ETC.SW[3]);
+	}
+
+	[Fact]
+	public void TheCancelKeyPitchesCamp()
+	{
+		Enter(1, 19, 3, 0);
+		Key("X", 200);
+		Assert.Equal("Camp", Application.loadedLevelName);
 	}
 }
