@@ -80,7 +80,7 @@ public class CDungeon2 : MonoBehaviour {
 		short iPTID = CDB.CDB50ETC.SW[3];
 		short sNow = (short)Array.IndexOf(CDB.CDB05Syozoku.PTID, iPTID);
 		short iFlr = CDB.CDB05Syozoku.FloorID[sNow];
-		// 塔（1～6）は階数、遺跡（7～）は 7 を地下１階とした深さ
+		// 深さ：塔（1～6）は階数、遺跡（7～）は 7 を地下１階として数える
 		short iFka = iFlr;
 		if (iFlr >= 7) { iFka = (short)(iFlr - 6); }
 
@@ -89,12 +89,9 @@ public class CDungeon2 : MonoBehaviour {
 		short hoho = 0;
 
 		if (GenSW == 4 || GenSW == 5) {
-			// 固定モンスター（500番台）：氷のレリーフ 501、源泉 502
-			gID[0] = (short)(GenSW == 4 ? 501 : 502);
+			// 固定モンスター（500番台）の一体
+			gID[0] = MonsSelect(iFlr, true);
 			gSu[0] = 1;
-			if (Array.IndexOf(UDB.UDB20Monster.ID, gID[0]) <= -1) {
-				gID[0] = MonsSelect(iFka);
-			}
 		} else {
 			short grp = 1;
 			short gmx = (short)(1 + iFka / 2);
@@ -102,7 +99,7 @@ public class CDungeon2 : MonoBehaviour {
 			if (gmx > 4) { gmx = 4; }
 			grp = CRan.CreRan(1, gmx);
 			for (short i = 0; i < grp; i++) {
-				gID[i] = MonsSelect(iFka);
+				gID[i] = MonsSelect(iFlr, false);
 				short smx = (short)(2 + iFka);
 				if (smx > 10) { smx = 10; }
 				gSu[i] = CRan.CreRan(1, smx);
@@ -125,24 +122,17 @@ public class CDungeon2 : MonoBehaviour {
 		cNegoUsed.Clear();
 	}
 
-	// 深さに合うモンスター（ID 1～499、Lv が 深さ～深さ+2）。いなければ Lv の一番近いもの
-	short MonsSelect(short iFka) {
+	// フロアのモンスター：UDB20Monster の Lv がフロアID の行（固定は ID 500番台、それ以外は 1～499）。
+	// その階の行が無ければ Lv の一番近い行から選ぶ
+	short MonsSelect(short iFlr, bool kotei) {
 		List<short> kouho = new List<short>();
-		short sa = short.MaxValue;
+		int sa = int.MaxValue;
 		for (short i = 0; i < UDB.UDB20Monster.ID.Length; i++) {
 			short id = UDB.UDB20Monster.ID[i];
-			if (id <= 0 || id >= 500) { continue; }
-			short lv = UDB.UDB20Monster.Lv[i];
-			if (lv >= iFka && lv <= iFka + 2) { kouho.Add(id); }
-			short d = (short)Math.Abs(lv - iFka);
-			if (d < sa) { sa = d; }
-		}
-		if (kouho.Count == 0) {
-			for (short i = 0; i < UDB.UDB20Monster.ID.Length; i++) {
-				short id = UDB.UDB20Monster.ID[i];
-				if (id <= 0 || id >= 500) { continue; }
-				if (Math.Abs(UDB.UDB20Monster.Lv[i] - iFka) == sa) { kouho.Add(id); }
-			}
+			if (id <= 0 || (id >= 500) != kotei) { continue; }
+			int d = Math.Abs(UDB.UDB20Monster.Lv[i] - iFlr);
+			if (d < sa) { sa = d; kouho.Clear(); }
+			if (d == sa) { kouho.Add(id); }
 		}
 		if (kouho.Count == 0) { return 0; }
 		return kouho[CRan.CreRan(0, kouho.Count - 1)];
@@ -349,9 +339,9 @@ public class CDungeon2 : MonoBehaviour {
 		if (code == 2) { s = "前方の床に落とし穴がありそうだ"; }
 		if (code == 3) { s = "前方は漆黒の闇に包まれている"; }
 		if (code == 4) {
-			// 扉の文言番号：10 以上は開けられる扉（1 を返す）、それ未満は文字だけ（0）
+			// 扉の文言番号：10 未満は見つけた隠し扉（開けられる、1 を返す）、10 以上は刻まれた文字だけ（0）
 			short msg = (short)UDB.wkArea.wkAreaInt[3];
-			if (msg >= 10) {
+			if (msg < 10) {
 				s = "壁の継ぎ目に隠し扉を見つけた";
 				UDB.wkArea.wkAreaInt[3] = 1;
 			} else {

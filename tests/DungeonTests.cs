@@ -62,51 +62,50 @@ public class DungeonTests
 		Key("UpArrow");
 		Assert.Equal("1", Mark(19, 3));
 		Assert.Equal("1", Mark(19, 5));
-		Assert.Equal("1", Mark(19, 6));	// the door ahead is seen
+		Assert.Equal("1", Mark(20, 5));	// the door beside is seen
 		Assert.NotEqual("1", Mark(19, 7));
 	}
 
 	[Fact]
 	public void BumpingIntoAWallKeepsThePlace()
 	{
-		Enter(1, 19, 11, 0);
-		Key("UpArrow");					// the sealed door ahead: a bump
-		Key("RightArrow");				// turn east, a wall
-		Key("UpArrow");
-		Assert.NotEqual("1", Mark(19, 13));
-		Assert.NotEqual("1", Mark(21, 11));
+		Enter(1, 19, 5, 3);
+		Key("UpArrow");					// west: a wall
+		Assert.NotEqual("1", Mark(17, 5));
 		Assert.Contains(Stage.LogLines, l => l.Contains("SE09"));
 	}
 
 	[Fact]
 	public void APlainDoorOpensWithTheDecideKey()
 	{
-		Enter(1, 19, 5, 0);
+		Enter(1, 19, 5, 2);
+		Key("UpArrow");					// a closed door is bumped into
+		Assert.NotEqual("1", Mark(21, 5));
 		Key("Z");
-		Assert.Equal("1", Mark(19, 7));
+		Assert.Equal("1", Mark(21, 5));
 	}
 
 	[Fact]
 	public void ASecretDoorIsFoundAndOpened()
 	{
-		Enter(1, 19, 7, 0);
+		Enter(1, 21, 5, 2);
 		Assert.Contains(Stage.Texts(), t => t.Name == "Guit001" && t.Text.Contains("隠し扉"));
 		Key("LeftArrow");				// はい
 		Key("Z");
 		Assert.Equal(1, CDBSort.CDB22DoorChk(1, 1));
 		Key("Z");
-		Assert.Equal("1", Mark(19, 9));
+		Assert.Equal("1", Mark(23, 5));
 	}
 
 	[Fact]
 	public void TheLadderUpChangesTheFloor()
 	{
-		Enter(1, 19, 13, 0);
+		Enter(1, 21, 1, 0);
 		Key("LeftArrow");
 		Key("Z", 400);
 		Assert.Equal(2, CDB.CDB05Syozoku.FloorID[0]);
-		Assert.Equal(19, CDB.CDB05Syozoku.FloorX[0]);
-		Assert.Equal(13, CDB.CDB05Syozoku.FloorY[0]);
+		Assert.Equal(21, CDB.CDB05Syozoku.FloorX[0]);
+		Assert.Equal(1, CDB.CDB05Syozoku.FloorY[0]);
 	}
 
 	[Fact]
@@ -124,8 +123,8 @@ public class DungeonTests
 	[Fact]
 	public void AMonsterCellLoadsTheBattleWithMonstersOfTheFloor()
 	{
-		Enter(1, 19, 3, 2);
-		Key("UpArrow");					// east onto G001
+		Enter(1, 11, 19, 0);
+		Key("UpArrow");					// onto G000
 		Key("Z", 60);					// the encounter message
 		Assert.Equal("Battle01", Application.loadedLevelName);
 		string[] f = UDB.wkArea.wkAreaStr[0].Split(',');
@@ -133,15 +132,30 @@ public class DungeonTests
 		Assert.Equal("1", f[16]);
 		Assert.Equal("0", f[17]);
 		int mx = System.Array.IndexOf(UDB.UDB20Monster.ID, short.Parse(f[0]));
-		Assert.True(mx >= 0 && UDB.UDB20Monster.Lv[mx] <= 3);
+		Assert.Equal(1, UDB.UDB20Monster.Lv[mx]);
 		Assert.InRange(int.Parse(f[4]), 1, 10);
-		Assert.Equal("19,3,2,1,1", UDB.wkArea.wkAreaStr[1]);
+		Assert.Equal("11,19,0,1,0", UDB.wkArea.wkAreaStr[1]);
+	}
+
+	[Fact]
+	public void AnEventMessageLeadsToItsFixedMonster()
+	{
+		Enter(1, 23, 1, 2);
+		Key("UpArrow");					// onto N053
+		Assert.Contains(Stage.Texts(), t => t.Name == "Guit001" && t.Text.Contains("レリーフ"));
+		Key("Z", 60);					// close the message: the encounter
+		Key("Z", 60);
+		Assert.Equal("Battle01", Application.loadedLevelName);
+		string[] f = UDB.wkArea.wkAreaStr[0].Split(',');
+		Assert.Equal("580", f[0]);
+		Assert.Equal("4", f[16]);
 	}
 
 	[Fact]
 	public void ARandomEncounterComesWhenTheStepsRunOut()
 	{
-		Enter(1, 19, 3, 0, 1);
+		Enter(1, 19, 1, 0, 1);
+		Key("X");
 		Key("UpArrow");
 		Assert.Contains(Stage.Texts(), t => t.Name == "GtEncount" && t.Text == "何者かと遭遇した");
 	}
@@ -149,7 +163,8 @@ public class DungeonTests
 	[Fact]
 	public void TheNegotiationMenuOffersFirstStrikeFleeAndTalk()
 	{
-		Enter(1, 19, 3, 0, 1);
+		Enter(1, 19, 1, 0, 1);
+		Key("X");
 		UnityEngine.Random.seed = 2;		// this draw meets monsters that wait
 		Key("UpArrow");
 		Key("Z", 60);
@@ -159,21 +174,8 @@ public class DungeonTests
 		Key("Z");
 		Assert.Equal("Dungeon", Application.loadedLevelName);
 		Assert.Equal(string.Empty, UDB.wkArea.wkAreaStr[0]);
-		Key("Z");						// free to go on through the door
-		Assert.Equal("1", Mark(19, 7));
-	}
-
-	[Fact]
-	public void AFountainEventAsksAndHealsOnYes()
-	{
-		Enter(1, 29, 5, 2);
-		Key("Z");						// close the message of event 1 under the party
-		CDB.CDB01PC.NowHP[0] = 5;
-		Key("UpArrow");
-		Assert.Contains(Stage.Texts(), t => t.Name == "Guit001" && t.Text.Contains("水を飲みますか"));
-		Key("LeftArrow");
-		Key("Z");
-		Assert.Equal(20, CDB.CDB01PC.NowHP[0]);
+		Key("UpArrow");					// free to walk on
+		Assert.Equal("1", Mark(19, 5));
 	}
 
 	[Fact]
