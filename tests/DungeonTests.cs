@@ -1,0 +1,199 @@
+using UnityEngine;
+
+// The dungeon (Dungeon scene): walking, doors, stairs, tile effects, events, encounters and wipe-out,
+// on the maps of src/data (floor 1 of the tower: entry 19,1 facing north on the exit 'A').
+public class DungeonTests
+{
+	// A one-member party (ID 1) as the tavern and Matihazure leave it, standing at floor,x,y facing mk.
+	static void Enter(short floor, short x, short y, short mk, short steps = 300)
+	{
+		Play.NewHome();
+		Play.Start("Title01");
+		CDB.CDB01PC.ID[0] = 1;
+		CDB.CDB01PC.Name[0] = "アレン";
+		CDB.CDB01PC.Lv[0] = 1;
+		CDB.CDB01PC.MaxHP[0] = 20;
+		CDB.CDB01PC.NowHP[0] = 20;
+		CDB.CDB01PC.Int[0] = 12;
+		CDB.CDB01PC.Luc[0] = 12;
+		CDB.CDB01PC.Men[0] = 12;
+		CDB.CDB01PC.Seikak[0] = 1;
+		CDB.CDB01PC.SzkSW[0] = 1;
+		CDB.CDB01PC.SzkCD[0] = 1;
+		CDB.CDB01PC.ClsCD[0] = 1;
+		CDB.CDB05Syozoku.PTID[0] = 1;
+		CDB.CDB05Syozoku.PTName[0] = "一行";
+		CDB.CDB05Syozoku.PC01[0] = 1;
+		CDB.CDB05Syozoku.PC01FB[0] = 1;
+		CDB.CDB05Syozoku.FloorID[0] = floor;
+		CDB.CDB05Syozoku.FloorX[0] = x;
+		CDB.CDB05Syozoku.FloorY[0] = y;
+		CDB.CDB05Syozoku.FloorMk[0] = mk;
+		CDB.CDB50ETC.SW[3] = 1;
+		CDB.CDB50ETC.SW[8] = steps;
+		CDB.CDB50ETC.SW[7] = 1;
+		KDB.SaveAuto = 1;
+		Play.Start("Dungeon");
+	}
+
+	static void Key(string name, int frames = 120)
+	{
+		Stage.Key(name);
+		Stage.RunFrames(frames);
+	}
+
+	static short X { get { return CDB.CDB05Syozoku.FloorX[0]; } }
+
+	// A map mark of floor 1: "1" once the party has seen map position x,y.
+	static string Mark(int x, int y)
+	{
+		int row = System.Array.IndexOf(CDB.CDB20MapWrt.FlrID, (short)1);
+		string line = (string)typeof(CDataBase.CDB20MapWrt).GetField("Y" + y.ToString("00")).GetValue(null).GetType()
+			.GetMethod("GetValue", new[] { typeof(int) }).Invoke(typeof(CDataBase.CDB20MapWrt).GetField("Y" + y.ToString("00")).GetValue(null), new object[] { row });
+		return line.Split(',')[x + 2];
+	}
+
+	[Fact]
+	public void WalkingTwoCellsMarksThemOnTheExploredMap()
+	{
+		Enter(1, 19, 1, 0);
+		Key("X");						// leave the exit menu of the 'A' cell
+		Key("UpArrow");
+		Key("UpArrow");
+		Assert.Equal("1", Mark(19, 3));
+		Assert.Equal("1", Mark(19, 5));
+		Assert.Equal("1", Mark(20, 5));	// the door beside is seen
+		Assert.NotEqual("1", Mark(19, 7));
+	}
+
+	[Fact]
+	public void BumpingIntoAWallKeepsThePlace()
+	{
+		Enter(1, 19, 5, 3);
+		Key("UpArrow");					// west: a wall
+		Assert.NotEqual("1", Mark(17, 5));
+		Assert.Contains(Stage.LogLines, l => l.Contains("SE09"));
+	}
+
+	[Fact]
+	public void APlainDoorOpensWithTheDecideKey()
+	{
+		Enter(1, 19, 5, 2);
+		Key("UpArrow");					// a closed door is bumped into
+		Assert.NotEqual("1", Mark(21, 5));
+		Key("Z");
+		Assert.Equal("1", Mark(21, 5));
+	}
+
+	[Fact]
+	public void ASecretDoorIsFoundAndOpened()
+	{
+		Enter(1, 21, 5, 2);
+		Assert.Contains(Stage.Texts(), t => t.Name == "Guit001" && t.Text.Contains("隠し扉"));
+		Key("LeftArrow");				// はい
+		Key("Z");
+		Assert.Equal(1, CDBSort.CDB22DoorChk(1, 1));
+		Key("Z");
+		Assert.Equal("1", Mark(23, 5));
+	}
+
+	[Fact]
+	public void TheLadderUpChangesTheFloor()
+	{
+		Enter(1, 21, 1, 0);
+		Key("LeftArrow");
+		Key("Z", 400);
+		Assert.Equal(2, CDB.CDB05Syozoku.FloorID[0]);
+		Assert.Equal(21, CDB.CDB05Syozoku.FloorX[0]);
+		Assert.Equal(1, CDB.CDB05Syozoku.FloorY[0]);
+	}
+
+	[Fact]
+	public void TheExitTakesThePartyToTown()
+	{
+		Enter(1, 19, 1, 0);
+		short day = CDB.CDB50ETC.SW[4];
+		Key("LeftArrow");
+		Key("Z", 400);
+		Assert.Equal("Town01", Application.loadedLevelName);
+		Assert.Equal(-1, CDB.CDB05Syozoku.FloorID[0]);
+		Assert.Equal(day + 1, CDB.CDB50ETC.SW[4]);
+	}
+
+	[Fact]
+	public void AMonsterCellLoadsTheBattleWithMonstersOfTheFloor()
+	{
+		Enter(1, 11, 19, 0);
+		Key("UpArrow");					// onto G000
+		Key("Z", 60);					// the encounter message
+		Assert.Equal("Battle01", Application.loadedLevelName);
+		string[] f = UDB.wkArea.wkAreaStr[0].Split(',');
+		Assert.Equal(18, f.Length);
+		Assert.Equal("1", f[16]);
+		Assert.Equal("0", f[17]);
+		int mx = System.Array.IndexOf(UDB.UDB20Monster.ID, short.Parse(f[0]));
+		Assert.Equal(1, UDB.UDB20Monster.Lv[mx]);
+		Assert.InRange(int.Parse(f[4]), 1, 10);
+		Assert.Equal("11,19,0,1,0", UDB.wkArea.wkAreaStr[1]);
+	}
+
+	[Fact]
+	public void AnEventMessageLeadsToItsFixedMonster()
+	{
+		Enter(1, 23, 1, 2);
+		Key("UpArrow");					// onto N053
+		Assert.Contains(Stage.Texts(), t => t.Name == "Guit001" && t.Text.Contains("レリーフ"));
+		Key("Z", 60);					// close the message: the encounter
+		Key("Z", 60);
+		Assert.Equal("Battle01", Application.loadedLevelName);
+		string[] f = UDB.wkArea.wkAreaStr[0].Split(',');
+		Assert.Equal("580", f[0]);
+		Assert.Equal("4", f[16]);
+	}
+
+	[Fact]
+	public void ARandomEncounterComesWhenTheStepsRunOut()
+	{
+		Enter(1, 19, 1, 0, 1);
+		Key("X");
+		Key("UpArrow");
+		Assert.Contains(Stage.Texts(), t => t.Name == "GtEncount" && t.Text == "何者かと遭遇した");
+	}
+
+	[Fact]
+	public void TheNegotiationMenuOffersFirstStrikeFleeAndTalk()
+	{
+		Enter(1, 19, 1, 0, 1);
+		Key("X");
+		UnityEngine.Random.seed = 2;		// this draw meets monsters that wait
+		Key("UpArrow");
+		Key("Z", 60);
+		Assert.Equal("3", UDB.wkArea.wkAreaStr[0].Split(',')[17]);
+		Assert.Contains(Stage.Texts(), t => t.Name == "GYk004" && t.Text == "交渉");
+		Key("DownArrow");				// 逃げる
+		Key("Z");
+		Assert.Equal("Dungeon", Application.loadedLevelName);
+		Assert.Equal(string.Empty, UDB.wkArea.wkAreaStr[0]);
+		Key("UpArrow");					// free to walk on
+		Assert.Equal("1", Mark(19, 5));
+	}
+
+	[Fact]
+	public void AWipedOutPartyGoesBackToTown()
+	{
+		Enter(1, 19, 3, 0);
+		CDB.CDB01PC.Jty07[0] = 1;
+		Key("UpArrow");
+		Key("Z", 200);
+		Assert.Equal("Town01", Application.loadedLevelName);
+		Assert.Equal(0, CDB.CDB50ETC.SW[3]);
+	}
+
+	[Fact]
+	public void TheCancelKeyPitchesCamp()
+	{
+		Enter(1, 19, 3, 0);
+		Key("X", 200);
+		Assert.Equal("Camp", Application.loadedLevelName);
+	}
+}
