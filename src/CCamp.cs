@@ -44,7 +44,7 @@ public class CCamp : MonoBehaviour {
 	Vector2 GNm5Ps = new Vector2(484, 74);
 	Vector2 GNm6Ps = new Vector2(484, 48);
 	Vector2 ErrTP = new Vector2(480, 410);
-	short CtrlSW = -1;
+	short CtrlSW = 0;
 	short EnterSW = 0;
 	short EnterCnt = 0;
 	short ErrorSW = 0;

@@ -1,0 +1,344 @@
+using UnityEngine;
+
+// Camp (party list, rank swap, duties, search hint, recruit, settings, map, suspend, materials, back to the
+// dungeon, quick status, help), the town's arrival jobs (trophy notice, first-visit help, burial) and the
+// library (BGM, monsters, trophies, ending, back).
+public class CampTests
+{
+	// A fresh save (through the title), then PCs and parties written into the save tables.
+	static void NewSave()
+	{
+		Play.NewHome();
+		Play.Start("Title01");
+	}
+
+	// PC with this ID in the first free row: a living human fighter.
+	static void Pc(short id, string name)
+	{
+		int i = System.Array.IndexOf(CDB.CDB01PC.ID, (short)0);
+		CDB.CDB01PC.ID[i] = id;
+		CDB.CDB01PC.Name[i] = name;
+		CDB.CDB01PC.Lv[i] = 1;
+		CDB.CDB01PC.SzkCD[i] = 1;
+		CDB.CDB01PC.ClsCD[i] = 1;
+		CDB.CDB01PC.Age[i] = 20;
+		CDB.CDB01PC.Seikak[i] = 1;
+		CDB.CDB01PC.MaxHP[i] = 10;
+		CDB.CDB01PC.NowHP[i] = 10;
+		CDB.CDB01PC.DispNo[i] = id;
+	}
+
+	static int PcIx(short id) { return System.Array.IndexOf(CDB.CDB01PC.ID, id); }
+
+	// Party in the first free row at a dungeon spot, with these members (PCs made here).
+	static int Party(short ptID, short floor, short x, short y, short mk, params short[] pcs)
+	{
+		int p = System.Array.IndexOf(CDB.CDB05Syozoku.PTID, (short)0);
+		CDB.CDB05Syozoku.PTID[p] = ptID;
+		CDB.CDB05Syozoku.PTName[p] = "第" + ptID + "探索隊";
+		CDB.CDB05Syozoku.FloorID[p] = floor;
+		CDB.CDB05Syozoku.FloorX[p] = x;
+		CDB.CDB05Syozoku.FloorY[p] = y;
+		CDB.CDB05Syozoku.FloorMk[p] = mk;
+		short[][] mem = { CDB.CDB05Syozoku.PC01, CDB.CDB05Syozoku.PC02, CDB.CDB05Syozoku.PC03,
+			CDB.CDB05Syozoku.PC04, CDB.CDB05Syozoku.PC05, CDB.CDB05Syozoku.PC06 };
+		short[][] fb = { CDB.CDB05Syozoku.PC01FB, CDB.CDB05Syozoku.PC02FB, CDB.CDB05Syozoku.PC03FB,
+			CDB.CDB05Syozoku.PC04FB, CDB.CDB05Syozoku.PC05FB, CDB.CDB05Syozoku.PC06FB };
+		for (int m = 0; m < pcs.Length; m++)
+		{
+			Pc(pcs[m], "PC" + pcs[m]);
+			mem[m][p] = pcs[m];
+			fb[m][p] = (short)(m < 3 ? 1 : 2);
+			CDB.CDB01PC.SzkSW[PcIx(pcs[m])] = ptID;
+		}
+		return p;
+	}
+
+	// The active party (ID 1, PCs 1 and 2) camping on floor 1 at 19,1 facing north; the save is written
+	// so that the scene's cold start reads it back.
+	static int Camping()
+	{
+		NewSave();
+		int p = Party(1, 1, 19, 1, 0, 1, 2);
+		CDB.CDB50ETC.SW[3] = 1;
+		return p;
+	}
+
+	static string Text(string name)
+	{
+		Stage.TextItem t = Stage.Texts().Find(x => x.Name == name);
+		return t == null ? string.Empty : t.Text;
+	}
+
+	static void Dump()
+	{
+		foreach (var t in Stage.Texts()) System.Console.WriteLine(t);
+		for (int i = 0; i < Stage.Buttons.Count; i++) System.Console.WriteLine(i + " " + Stage.Buttons[i].Rect);
+		foreach (var l in Stage.DrainLog()) System.Console.WriteLine(l);
+		foreach (var e in Stage.Errors) System.Console.WriteLine(e);
+	}
+
+	// Camp's menu, as OnGUI draws it after the eight key buttons.
+	const int List = 8, Search = 9, Recruit = 10, Settings = 11, Map = 12, Suspend = 13, Materials = 14, Adventure = 15, EzyStatus = 16;
+	const int HelpKey = 7;
+
+	static void CampClick(int button, int frames = 90)
+	{
+		Stage.ClickButton(button);
+		Stage.RunFrames(frames);
+	}
+
+	[Fact]
+	public void PartyListShowsTheMembersAndOpensAMembersStatus()
+	{
+		Camping();
+		Play.Start("Camp");
+		Assert.StartsWith("Ｆ　ＰＣ１", Text("PNmLn1"));
+		CampClick(List);
+		Assert.Equal("ステータスを見る", Text("Gui00B"));
+		CampClick(8 + 13);		// 右の列・２人目
+		Assert.Equal("PcStatus01", Application.loadedLevelName);
+		Assert.Equal(2, UDB.Matagi.ID);
+		Assert.Equal("Camp", UDB.Matagi.SceneName);
+		Assert.Equal(2, UDB.Matagi.ItemShort[0]);
+	}
+
+	[Fact]
+	public void RankSwapExchangesTwoMembers()
+	{
+		int p = Camping();
+		Play.Start("Camp");
+		CampClick(List);
+		CampClick(8 + 0);		// 左の列・１人目
+		CampClick(8 + 1, 200);	// 左の列・２人目
+		Assert.Equal(2, CDB.CDB05Syozoku.PC01[p]);
+		Assert.Equal(1, CDB.CDB05Syozoku.PC02[p]);
+	}
+
+	[Fact]
+	public void DutyPanelGivesAMemberTheFirstDuty()
+	{
+		int p = Camping();
+		Play.Start("Camp");
+		CampClick(List);
+		CampClick(8 + 19);		// ４列目・２人目
+		CampClick(8);			// 分担１
+		Assert.Equal(2, CDB.CDB05Syozoku.Tanto1[p]);
+	}
+
+	// A one-floor map written over the master rows: row strings from Y00 up, cells as the map CSV holds them
+	// (a row label, an empty cell, then X = 0 at cell 2).
+	static void Floor(short id, params string[] rows)
+	{
+		UDB.UDB30Map.FlrID = new short[] { id };
+		for (int y = 0; y <= 40; y++)
+		{
+			string row = "Y" + y.ToString("00") + ",," + (y < rows.Length ? rows[y] : string.Empty);
+			typeof(UDB.UDB30Map).GetField("Y" + y.ToString("00")).SetValue(null, new string[] { row });
+		}
+	}
+
+	// Around X 3, Y 1: south a wall, north a door, east a pit beyond an open side, west a monster (G001).
+	static void SmallFloor()
+	{
+		Floor(1,
+			"┼,─,┼,─,┼,─,┼",
+			"│,G001,,,,P,│",
+			"┼,─,┼,DSn000_01,┼,─,┼");
+	}
+
+	[Fact]
+	public void SearchShowsWhereThePartyIsAndWhatLiesAhead()
+	{
+		int p = Camping();
+		CDB.CDB05Syozoku.FloorX[p] = 3;
+		SmallFloor();
+		Play.Start("Camp");
+		CampClick(Search);
+		Assert.Equal("予見の塔 1階\n東に1 北に0の位置で北を向いている\n前方に扉がある", Text("ErrText"));
+		Assert.Equal(string.Empty, UDB.wkArea.wkAreaStr[2]);
+		Stage.Click(480, 320);
+		Stage.RunFrames(90);
+		Assert.Equal(new Vector2(-99, -99), Stage.Texts().Find(x => x.Name == "ErrText").Offset);
+	}
+
+	[Theory]
+	[InlineData(1, "南を向いている\n前方は壁だ")]
+	[InlineData(2, "東を向いている\n前方の床に落とし穴がある")]
+	[InlineData(3, "西を向いている\n前方から魔物の気配がする")]
+	public void SearchJudgesTheCellsInTheFacing(short mk, string end)
+	{
+		int p = Camping();
+		CDB.CDB05Syozoku.FloorX[p] = 3;
+		CDB.CDB05Syozoku.FloorMk[p] = mk;
+		SmallFloor();
+		KDB.monSw[1] = 1;
+		Play.Start("Camp");
+		CampClick(Search);
+		Assert.EndsWith(end, Text("ErrText"));
+	}
+
+	[Fact]
+	public void SearchNamesTheRuinsBelowFloorSix()
+	{
+		int p = Camping();
+		CDB.CDB05Syozoku.FloorID[p] = 8;
+		Play.Start("Camp");
+		CampClick(Search);
+		Assert.StartsWith("リル・マズアの遺跡 地下2階\n", Text("ErrText"));
+	}
+
+	[Fact]
+	public void RecruitingAStrandedPcFoundAtThisSpotAddsItToTheParty()
+	{
+		int p = Camping();
+		int q = Party(2, 1, 19, 1, 0, 3);
+		CDB.CDB01PC.Jty07[PcIx(3)] = 1;		// 全滅して残された
+		Play.Start("Camp");
+		CampClick(Recruit);
+		Assert.Equal("仲間を探す", Text("Gui00B"));
+		CampClick(8);			// 一覧の１行目
+		Assert.Equal(3, CDB.CDB05Syozoku.PC03[p]);
+		Assert.Equal(1, CDB.CDB01PC.SzkSW[PcIx(3)]);
+		Assert.DoesNotContain((short)2, CDB.CDB05Syozoku.PTID);
+	}
+
+	[Fact]
+	public void RecruitFindsNoOneAtAnotherSpot()
+	{
+		Camping();
+		Party(2, 1, 21, 1, 0, 3);
+		Party(3, 2, 19, 1, 0, 4);
+		Play.Start("Camp");
+		CampClick(Recruit);
+		Assert.Equal("＊この付近に仲間はいないようです＊", Text("ErrText"));
+	}
+
+	[Fact]
+	public void RecruitIsRefusedForAFullParty()
+	{
+		Camping();
+		int p = System.Array.IndexOf(CDB.CDB05Syozoku.PTID, (short)1);
+		CDB.CDB05Syozoku.PTID[p] = 0;
+		Party(1, 1, 19, 1, 0, 11, 12, 13, 14, 15, 16);
+		Party(2, 1, 19, 1, 0, 3);
+		Play.Start("Camp");
+		CampClick(Recruit);
+		Assert.Equal("＊パーティは６人までです＊", Text("ErrText"));
+	}
+
+	[Fact]
+	public void SettingsOpenConfigAndComeBackToCamp()
+	{
+		Camping();
+		Play.Start("Camp");
+		CampClick(Settings);
+		Assert.Equal("Config", Application.loadedLevelName);
+		Assert.Equal(103, UDB.Matagi.ID);
+		Stage.Key(KeyCode.X);
+		Stage.RunFrames(120);
+		Assert.Equal("Camp", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void MapOpensTheAutoMappingAndTellsItToReturnHere()
+	{
+		Camping();
+		Play.Start("Camp");
+		CampClick(Map);
+		Assert.Equal("AutoMapping", Application.loadedLevelName);
+		Assert.Equal(52, UDB.Matagi.ID);
+		Assert.Equal("Camp", UDB.Matagi.SceneName);
+	}
+
+	[Fact]
+	public void SuspendToTownLeavesTheDungeon()
+	{
+		Camping();
+		Play.Start("Camp");
+		CampClick(Suspend);
+		Assert.Equal("冒険の中断", Text("Gui00B"));
+		CampClick(8, 120);		// 外へ
+		Assert.Equal("Town01", Application.loadedLevelName);
+		Assert.Equal(0, CDB.CDB50ETC.SW[3]);
+	}
+
+	[Fact]
+	public void SuspendSaveWritesTheSaveAndBackClosesThePanel()
+	{
+		string home = Camping() >= 0 ? System.Environment.GetEnvironmentVariable("GAME_HOME") : null;
+		Play.Start("Camp");
+		CampClick(Suspend);
+		CampClick(9);			// セーブ
+		Assert.StartsWith("＊ゲームデータを手動セーブしました＊", Text("ErrText"));
+		Assert.Equal(1, CDB.CDB51ETC.SW[5]);
+		Stage.Click(480, 320);
+		Stage.RunFrames(90);
+		CampClick(Suspend);
+		CampClick(10);			// ひとつ戻る
+		Assert.Equal("キャンプ", Text("Gui00B"));
+		Assert.Equal("Camp", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void MaterialListShowsTheMaterialsOfACategory()
+	{
+		Camping();
+		CDB.CDB06Sozai.SozaiID[0] = 4001;
+		CDB.CDB06Sozai.Bunrui[0] = 1;
+		CDB.CDB06Sozai.Kosu[0] = 3;
+		Play.Start("Camp");
+		CampClick(Materials);
+		Assert.Equal("素材一覧", Text("Gui00B"));
+		CampClick(8);			// 分類１
+		string name = UDB.UDB08Sozai.KName[System.Array.IndexOf(UDB.UDB08Sozai.ID, 4001)];
+		Assert.Matches("^" + name + "　*   3個", Text("SziTxt"));
+		CampClick(8);			// 分類選択へ戻る
+		CampClick(8 + 8);		// 素材一覧を閉じる
+		Assert.Equal(new Vector2(395, 540), GameObject.Find("Gui01B").guiText.pixelOffset);
+	}
+
+	[Fact]
+	public void AdventureGoesBackToTheDungeon()
+	{
+		Camping();
+		Play.Start("Camp");
+		CampClick(Adventure, 120);
+		Assert.Equal("Dungeon", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void QuickStatusToggles()
+	{
+		Camping();
+		Play.Start("Camp");
+		short was = KDB.KDBEzySW;
+		CampClick(EzyStatus);
+		Assert.NotEqual(was, KDB.KDBEzySW);
+	}
+
+	[Fact]
+	public void HelpOpensTheCampPage()
+	{
+		Camping();
+		Play.Start("Camp");
+		CampClick(HelpKey, 120);
+		Assert.True(KDB.HelpDispSW);
+		Assert.Equal(UDB.UDB50Help.HelpTheme[System.Array.IndexOf(UDB.UDB50Help.HelpID, 2201)], Text("HGui01Theme"));
+		Stage.Key(KeyCode.X);
+		Stage.RunFrames(120);
+		Assert.False(KDB.HelpDispSW);
+	}
+
+	[Fact]
+	public void Scratch()
+	{
+		Camping();
+		CDB.CDB06Sozai.SozaiID[0] = 4001; CDB.CDB06Sozai.Bunrui[0] = 1; CDB.CDB06Sozai.Kosu[0] = 3;
+		Play.Start("Camp");
+		CampClick(Materials);
+		Dump();
+		CampClick(8);
+		Dump();
+	}
+}
