@@ -330,6 +330,61 @@ public class CampTests
 		Assert.False(KDB.HelpDispSW);
 	}
 
+	// ---- town -----------------------------------------------------------------------------------
+
+	[Fact]
+	public void ANewlyMetTrophyIsAnnouncedInTownOnce()
+	{
+		NewSave();
+		CDB.CDB11Toubatu.BatID[0] = 582;	// リル・マズアを倒した
+		CDB.CDB11Toubatu.BatSU[0] = 1;
+		Play.Start("Town01");
+		Stage.RunFrames(30);
+		Assert.StartsWith("実績解放：【リル・マズア討伐】\nボーナス：", Text("GtTrophy"));
+		Assert.Equal(1, CDB.CDB21Trophy.okSW[System.Array.IndexOf(CDB.CDB21Trophy.ID, (short)5)]);
+		Assert.Equal(1, CDBSort.CDB12SoukoKazu());
+		Stage.Click(480, 320);
+		Stage.RunFrames(120);
+		Assert.Equal(new Vector2(-99, -99), GameObject.Find("GtTrophy").guiText.pixelOffset);
+
+		Play.Start("Town01");
+		Stage.RunFrames(30);
+		Assert.Equal(new Vector2(-99, -99), GameObject.Find("GtTrophy").guiText.pixelOffset);
+		Assert.Equal(1, CDBSort.CDB12SoukoKazu());
+	}
+
+	[Fact]
+	public void TheFirstVisitToTownBlinksTheHelpKeyOnlyOnce()
+	{
+		NewSave();
+		Play.Click("はじめる");
+		Assert.Equal("Town01", Application.loadedLevelName);
+		Assert.True(KDB.HelpYudoSW >= 1);
+		Assert.Equal(1, CDB.CDB50ETC.SW[81]);
+		Stage.RunFrames(600);
+		Assert.Equal(0, KDB.HelpYudoSW);
+		Play.Start("Town01");
+		Assert.Equal(0, KDB.HelpYudoSW);
+	}
+
+	[Fact]
+	public void ALostMemberIsBuriedWhenThePartyComesBackToTown()
+	{
+		NewSave();
+		int p = Party(1, -1, -1, -1, 0, 1, 2);
+		CDB.CDB50ETC.SW[3] = 1;
+		CDB.CDB01PC.Jty09[PcIx(2)] = 1;		// 消失
+		UDB.Matagi.ItemShort[1] = 1;		// 迷宮から町へ
+		Play.Start("Town01");
+		Assert.Equal("PC2は埋葬されました\n", Text("ErrText"));
+		Assert.Equal(-1, PcIx(2));
+		Assert.Equal(0, CDB.CDB05Syozoku.PC02[p]);
+		Assert.Equal(1, CDB.CDB21Trophy.okSW[System.Array.IndexOf(CDB.CDB21Trophy.ID, (short)6)]);
+		Stage.Click(480, 320);
+		Stage.RunFrames(90);
+		Assert.Equal(new Vector2(-99, -99), GameObject.Find("ErrText").guiText.pixelOffset);
+	}
+
 	[Fact]
 	public void Scratch()
 	{
