@@ -70,14 +70,6 @@ public class CampTests
 		return t == null ? string.Empty : t.Text;
 	}
 
-	static void Dump()
-	{
-		foreach (var t in Stage.Texts()) System.Console.WriteLine(t);
-		for (int i = 0; i < Stage.Buttons.Count; i++) System.Console.WriteLine(i + " " + Stage.Buttons[i].Rect);
-		foreach (var l in Stage.DrainLog()) System.Console.WriteLine(l);
-		foreach (var e in Stage.Errors) System.Console.WriteLine(e);
-	}
-
 	// Camp's menu, as OnGUI draws it after the eight key buttons.
 	const int List = 8, Search = 9, Recruit = 10, Settings = 11, Map = 12, Suspend = 13, Materials = 14, Adventure = 15, EzyStatus = 16;
 	const int HelpKey = 7;
@@ -266,7 +258,7 @@ public class CampTests
 	[Fact]
 	public void SuspendSaveWritesTheSaveAndBackClosesThePanel()
 	{
-		string home = Camping() >= 0 ? System.Environment.GetEnvironmentVariable("GAME_HOME") : null;
+		Camping();
 		Play.Start("Camp");
 		CampClick(Suspend);
 		CampClick(9);			// セーブ
@@ -385,15 +377,97 @@ public class CampTests
 		Assert.Equal(new Vector2(-99, -99), GameObject.Find("ErrText").guiText.pixelOffset);
 	}
 
-	[Fact]
-	public void Scratch()
+	// ---- library --------------------------------------------------------------------------------
+
+	// The library's menu after the eight key buttons: BGM, monsters, trophies, ending, data report, back.
+	const int LibBgm = 8, LibMonsters = 9, LibTrophies = 10, LibEnding = 11, LibBack = 13;
+
+	static void Library()
 	{
-		Camping();
-		CDB.CDB06Sozai.SozaiID[0] = 4001; CDB.CDB06Sozai.Bunrui[0] = 1; CDB.CDB06Sozai.Kosu[0] = 3;
-		Play.Start("Camp");
-		CampClick(Materials);
-		Dump();
-		CampClick(8);
-		Dump();
+		Play.Click("ライブラリ");
+		Assert.Equal("Library", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void LibraryPlaysAPieceFromTheBgmList()
+	{
+		NewSave();
+		Library();
+		CampClick(LibBgm);
+		Assert.Equal("ＢＧＭ観賞", Text("GTitle"));
+		Assert.Equal("BGM02", Text("I004b"));
+		Stage.DrainLog();
+		CampClick(8 + 1);		// ２曲目
+		Assert.Contains("[sound] BGM02", Stage.DrainLog());
+		Assert.Equal("【再生中】： BGM02", Text("I000b"));
+	}
+
+	[Fact]
+	public void LibraryListsTheMonstersMetAndShowsOnesDetails()
+	{
+		NewSave();
+		CDB.CDB11Toubatu.BatID[0] = 1;
+		CDB.CDB11Toubatu.BatSID[0] = 1;
+		CDB.CDB11Toubatu.BatSU[0] = 2;
+		Library();
+		CampClick(LibMonsters);
+		Assert.Equal("モンスター図鑑", Text("GTitle"));
+		string name = UDB.UDB20Monster.KName[System.Array.IndexOf(UDB.UDB20Monster.ID, (short)1)];
+		Assert.StartsWith("００１：" + name, Text("I003b"));
+		Assert.Equal(string.Empty, Text("I004b"));
+		CampClick(8);			// １体目
+		Assert.Equal("モンスター詳細", Text("GTitle"));
+		Assert.StartsWith("名称：" + name, Text("mG01"));
+		Assert.Equal("討伐数：2体", Text("mTBT"));
+	}
+
+	[Fact]
+	public void LibraryTrophyListNamesOnlyTheTrophiesWon()
+	{
+		NewSave();
+		CDB.CDB21Trophy.okSW[System.Array.IndexOf(CDB.CDB21Trophy.ID, (short)2)] = 1;
+		Library();
+		CampClick(LibTrophies);
+		Assert.Equal("実績", Text("GTitle"));
+		Assert.StartsWith("？？？？\n", Text("I002b"));
+		Assert.StartsWith("塔への挑戦\n", Text("I003b"));
+	}
+
+	[Fact]
+	public void LibraryReplaysTheEndingOnceLilMazurIsBeaten()
+	{
+		NewSave();
+		Library();
+		CampClick(LibEnding, 120);
+		Assert.Equal("Library", Application.loadedLevelName);
+
+		CDB.CDB21Trophy.okSW[System.Array.IndexOf(CDB.CDB21Trophy.ID, (short)5)] = 1;
+		Play.Start("Title01");
+		Library();
+		Assert.Equal("エンディングを見る", Text("GBtn04"));
+		CampClick(LibEnding, 120);
+		Assert.Equal("Ending", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void LibraryGoesBackToTheTitle()
+	{
+		NewSave();
+		Library();
+		CampClick(LibBack, 120);
+		Assert.Equal("Title01", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void LibraryGoesBackToTheTownEdge()
+	{
+		NewSave();
+		Play.Click("はじめる");
+		CampClick(13, 120);		// 町外れ
+		Assert.Equal("MatiHazure01", Application.loadedLevelName);
+		CampClick(11, 120);		// 図書室
+		Assert.Equal("Library", Application.loadedLevelName);
+		CampClick(LibBack, 120);
+		Assert.Equal("MatiHazure01", Application.loadedLevelName);
 	}
 }
