@@ -429,8 +429,10 @@ public class CampTests
 		Library();
 		CampClick(LibTrophies);
 		Assert.Equal("実績", Text("GTitle"));
-		Assert.StartsWith("？？？？\n", Text("I002b"));
-		Assert.StartsWith("塔への挑戦\n", Text("I003b"));
+		List<string> rows = Stage.Texts().ConvertAll(t => t.Text);
+		Assert.Contains(rows, t => t.StartsWith("塔への挑戦\n"));
+		Assert.Contains(rows, t => t.StartsWith("？？？？\n"));
+		Assert.DoesNotContain(rows, t => t.StartsWith("リル・マズア討伐"));
 	}
 
 	[Fact]
