@@ -16,8 +16,7 @@ public class CSagasu : MonoBehaviour {
 		for (short i = 0; i < CDB.CDB05Syozoku.PTID.Length; i++) {
 			if (CDB.CDB05Syozoku.PTID[i] <= 0) continue;
 			if (CDB.CDB05Syozoku.PTID[i] == cPtID) continue;
-			// 迷宮の中（1階以上）で、同じ場所にいるパーティだけ
-			if (CDB.CDB05Syozoku.FloorID[i] <= 0) continue;
+			// 同じ階・同じ座標にいるパーティだけ
 			if (CDB.CDB05Syozoku.FloorID[i] != cFlr) continue;
 			if (CDB.CDB05Syozoku.FloorX[i] != cX) continue;
 			if (CDB.CDB05Syozoku.FloorY[i] != cY) continue;
