@@ -47,14 +47,16 @@ public class CTrophy : MonoBehaviour {
 		UDB.wkArea.wkAreaStr[0] = string.Join(",", TrID);
 	}
 
-	// 一覧の一行 "実績ID,行"：名前と説明、解放済みなら絵を出す
+	// 一覧の一行 "実績ID,行"：行 r の I0r1a に名前、I0r2a に説明、I0r3a に解放の有無。解放済みなら絵を出す
 	void TrophyDataDisplay(string entry) {
 		string[] w = entry.Split(',');
 		short t = (short)Array.IndexOf(TrID, short.Parse(w[0]));
 		short row = short.Parse(w[1]);
 		short ix = (short)Array.IndexOf(CDB.CDB21Trophy.ID, TrID[t]);
 		bool ok = ix >= 0 && CDB.CDB21Trophy.okSW[ix] >= 1;
-		GameObject.Find("I" + (row + 1).ToString("000") + "b").guiText.text = (ok ? TrName[t] : "？？？？") + '\n' + "　" + TrSetumei[t];
+		GameObject.Find("I0" + row + "1a").guiText.text = ok ? TrName[t] : "？？？？";
+		GameObject.Find("I0" + row + "2a").guiText.text = TrSetumei[t];
+		GameObject.Find("I0" + row + "3a").guiText.text = ok ? "解放済" : "未解放";
 		GameObject.Find("Trpy" + row).renderer.enabled = ok;
 	}
 

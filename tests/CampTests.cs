@@ -430,8 +430,8 @@ public class CampTests
 		CampClick(LibTrophies);
 		Assert.Equal("実績", Text("GTitle"));
 		List<string> rows = Stage.Texts().ConvertAll(t => t.Text);
-		Assert.Contains(rows, t => t.StartsWith("塔への挑戦\n"));
-		Assert.Contains(rows, t => t.StartsWith("？？？？\n"));
+		Assert.Contains("塔への挑戦", rows);
+		Assert.Contains("？？？？", rows);
 		Assert.DoesNotContain(rows, t => t.StartsWith("リル・マズア討伐"));
 	}
 

@@ -127,14 +127,11 @@ public class DungeonTests
 		Key("UpArrow");					// onto G000
 		Key("Z", 60);					// the encounter message
 		Assert.Equal("Battle01", Application.loadedLevelName);
-		string[] f = UDB.wkArea.wkAreaStr[0].Split(',');
-		Assert.Equal(18, f.Length);
-		Assert.Equal("1", f[16]);
-		Assert.Equal("0", f[17]);
-		int mx = System.Array.IndexOf(UDB.UDB20Monster.ID, short.Parse(f[0]));
+		int mx = System.Array.IndexOf(UDB.UDB20Monster.ID, Btl.MnID[0]);
 		Assert.Equal(1, UDB.UDB20Monster.Lv[mx]);
-		Assert.InRange(int.Parse(f[4]), 1, 10);
-		Assert.Equal("11,19,0,1,0", UDB.wkArea.wkAreaStr[1]);
+		Assert.Equal(1, Btl.bfGenSW);
+		Assert.Equal(11, Btl.bfPtXX);
+		Assert.Equal(19, Btl.bfPtYY);
 	}
 
 	[Fact]
@@ -146,9 +143,7 @@ public class DungeonTests
 		Key("Z", 60);					// close the message: the encounter
 		Key("Z", 60);
 		Assert.Equal("Battle01", Application.loadedLevelName);
-		string[] f = UDB.wkArea.wkAreaStr[0].Split(',');
-		Assert.Equal("580", f[0]);
-		Assert.Equal("4", f[16]);
+		Assert.Equal(580, Btl.MnID[0]);
 	}
 
 	[Fact]

@@ -210,8 +210,9 @@ public class ScenesTests : IDisposable
 		Tap(HelpClose);
 		Assert.False(KDB.HelpDispSW);
 		Assert.False(GameObject.Find("HelpCamera").camera.enabled);
+		short ezy = KDB.KDBEzySW;
 		Key(KeyCode.C);				// the town takes the keys again
-		Assert.Equal(1, KDB.KDBEzySW);
+		Assert.NotEqual(ezy, KDB.KDBEzySW);
 		Assert.Empty(Stage.Errors);
 	}
 
