@@ -9,8 +9,8 @@ public class CMagic : MonoBehaviour {
 
 	// アクションIDごとの効果（UDB05Action に効果の列が無いので、ここで決める）
 	// 183 町へ帰還、82・184 迷宮へ、81・189 道具を調べる、101 呪いを解く（呼び出し元が名指しするもの）
-	static readonly short[] SoseiID  = { 137 };				// 蘇生（死亡を解く）
-	static readonly short[] TiryoID  = { 113 };				// 治療（昏睡・猛毒・麻痺を解く）
+	static readonly short[] SoseiID  = { 99, 100 };			// 蘇生・復活（死亡を解く）
+	static readonly short[] TiryoID  = { 161 };				// 水の癒し（昏睡・猛毒・麻痺も解く）
 
 	string MP00Msg = "　　＊ＭＰが足りません＊　　";
 	string FailMsg = "　＊呪文は失敗しました＊　";

@@ -49,15 +49,15 @@ public class StatusTests
 		Stage.RunFrames(90);
 		Stage.Click(335, 190);			// 所持品１
 		Stage.RunFrames(90);
-		Assert.Contains("ショートソード", Text("Gui001iName"));
+		Assert.Contains(UDB.UDB06Buki.KName[System.Array.IndexOf(UDB.UDB06Buki.ID, 2005)], Text("Gui001iName"));
 	}
 
 	[Fact]
 	public void AHealingSpellCastInCampRaisesTheTargetsHPAndSpendsTheCastersMP()
 	{
 		Open(2);
-		CDBSort.CDB03Insert(2, 102);
-		GameObject.Find("Script_Magic").SendMessage("MgcInCampMain", "2,102,0,0,0,0,2");
+		CDBSort.CDB03Insert(2, 83);
+		GameObject.Find("Script_Magic").SendMessage("MgcInCampMain", "2,83,0,0,0,0,2");
 		Assert.True(CDB.CDB01PC.NowHP[1] > 5);
 		Assert.Equal(8, CDB.CDB01PC.NowMP[1]);
 		Assert.Equal(0, UDB.wkArea.wkAreaInt[2]);
@@ -68,7 +68,7 @@ public class StatusTests
 	{
 		Open(2);
 		CDB.CDB01PC.NowMP[1] = 1;
-		GameObject.Find("Script_Magic").SendMessage("MgcInCampMain", "2,102,0,0,0,0,2");
+		GameObject.Find("Script_Magic").SendMessage("MgcInCampMain", "2,83,0,0,0,0,2");
 		Assert.Equal(5, CDB.CDB01PC.NowHP[1]);
 		Assert.Equal(1, UDB.wkArea.wkAreaInt[2]);
 	}
