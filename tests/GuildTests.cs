@@ -16,9 +16,10 @@ public class GuildTests
 		Stage.RunFrames(90);
 	}
 
+	// The text of a GUIText on screen (hidden ones sit at -99,-99), or null.
 	static string Text(string name)
 	{
-		Stage.TextItem t = Stage.Texts().FirstOrDefault(x => x.Name == name);
+		Stage.TextItem t = Stage.Texts().FirstOrDefault(x => x.Name == name && x.Offset.x != -99f);
 		return t == null ? null : t.Text;
 	}
 
@@ -113,5 +114,113 @@ public class GuildTests
 		var items = Enumerable.Range(0, CDB.CDB02SyojiItem.ID.Length).Where(i => CDB.CDB02SyojiItem.ID[i] == id)
 			.Select(i => (int)CDB.CDB02SyojiItem.ItemID[i]).OrderBy(x => x).ToArray();
 		Assert.Equal(new[] { 2223, 3041, 3120 }, items);
+	}
+
+	[Fact]
+	public void AnEmptyOrTakenNameIsRefusedAndRegistrationStartsOver()
+	{
+		GuildWith("ＢＯＢ");
+		Btn(Register);
+		Btn(8);								// けってい with no name
+		Assert.Contains("名前が入力されていません", Text("ErrText"));
+		Play.Tap(480, 320);					// the error closes; the name entry opens again
+		Assert.Single(Stage.TextFields);
+
+		Stage.Type("BOB");
+		Btn(8);
+		Assert.Contains("同名の冒険者が登録されてます", Text("ErrText"));
+		Play.Tap(480, 320);
+		Stage.Type("Carl");
+		Btn(8);
+		Assert.Empty(Stage.TextFields);		// on to the race choice
+		Assert.Contains("「Ｃａｒｌ」の種族を選んでください", Text("GUIText10SzkIn"));
+		Assert.Empty(Stage.Errors);
+	}
+
+	[Fact]
+	public void ADarkElfCannotBeGood()
+	{
+		GuildWith();
+		Btn(Register);
+		Stage.Type("Dana");
+		Btn(8);
+		Btn(11);							// ダークエルフ
+		Btn(8);								// 男
+		Assert.Contains("ダークエルフは「善」を選択できません", Text("GUIText26"));
+		Btn(8);								// 善: refused
+		Assert.Contains("性格", Text("GUIText26"));
+		Btn(9);								// 中立
+		Assert.Equal("＊家庭の経済状態は？＊", Text("GUIText26"));
+		Assert.Empty(Stage.Errors);
+	}
+
+	[Fact]
+	public void BonusPointsCanBeResetAndTheAdviserSpendsThemOnAClass()
+	{
+		GuildWith();
+		UpToBonus("Eve");
+		int bonus = Bonus();
+		Btn(Fai); Btn(Fai);
+		Assert.Equal("信仰心：10", Text("GUIText45Fai"));
+		Assert.Equal(bonus - 2, Bonus());
+		Btn(Reset);
+		Assert.Equal("信仰心： 8", Text("GUIText45Fai"));
+		Assert.Equal(bonus, Bonus());
+
+		Btn(Adviser);						// first candidate: 戦士 (筋力 10, 生命力 9)
+		Assert.StartsWith("相談：戦士", Text("GUIText65Auto"));
+		Assert.Equal("筋力　：10", Text("GUIText38Pow"));
+		Assert.Equal("生命力： 9", Text("GUIText42Vit"));
+		Assert.Equal(bonus - 3, Bonus());
+		Assert.Empty(Stage.Errors);
+	}
+
+	[Fact]
+	public void RenamingChecksForATakenNameAndSavesTheNewOne()
+	{
+		GuildWith("ＡＬ", "ＡＬＸ");
+		Btn(Rename);
+		Btn(8);								// the first row: ＡＬ
+		Assert.Equal("ＡＬ", Stage.TextFields[0].Text);
+		Stage.Type("X");
+		Btn(8);								// けってい: ＡＬＸ is taken
+		Assert.Contains("同名の冒険者が登録されてます", Text("ErrText"));
+		Assert.Equal("ＡＬ", CDB.CDB01PC.Name[0]);
+		Play.Tap(480, 320);
+		Btn(9);								// キャンセル: back to the list
+
+		Btn(8);
+		Stage.Type("Y");
+		Btn(8);
+		Assert.Equal("ＡＬＹ", CDB.CDB01PC.Name[0]);
+		Assert.Empty(Stage.Errors);
+	}
+
+	[Fact]
+	public void ReorderingSwapsTwoDisplayNumbers()
+	{
+		GuildWith("ＡＮＮ", "ＢＥＮ");
+		Btn(Reorder);
+		Btn(8);								// ＡＮＮ
+		Assert.Contains("順番を入れ替える冒険者を選んで下さい", Text("ErrText"));
+		Play.Tap(480, 320);
+		Btn(9);								// ＢＥＮ
+		Assert.Contains("順番を入れ替えました", Text("ErrText"));
+		Assert.Equal(2, CDB.CDB01PC.DispNo[Array.IndexOf(CDB.CDB01PC.Name, "ＡＮＮ")]);
+		Assert.Equal(1, CDB.CDB01PC.DispNo[Array.IndexOf(CDB.CDB01PC.Name, "ＢＥＮ")]);
+		Assert.Empty(Stage.Errors);
+	}
+
+	[Fact]
+	public void LeavingForTheTownSavesAutomatically()
+	{
+		string home;
+		OpenGuild();
+		home = Environment.GetEnvironmentVariable("GAME_HOME");
+		File.Delete(Path.Combine(home, "Documents", "CDB.dat"));
+		Btn(ToTown);
+		Assert.Equal("Town01", Application.loadedLevelName);
+		Assert.Equal(1, CDB.CDB51ETC.SW[5]);
+		Assert.True(File.Exists(Path.Combine(home, "Documents", "CDB.dat")));
 	}
 }
