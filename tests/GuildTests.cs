@@ -27,6 +27,7 @@ public class GuildTests
 	static void OpenGuild()
 	{
 		Play.NewHome();
+		KDB.SaveAuto = 0;	// a fresh game's setting (other tests change it in memory)
 		Play.Start("Title01");
 		Play.Click("はじめる");
 		Assert.Equal("Town01", Application.loadedLevelName);

@@ -26,6 +26,7 @@ public class MatihazureTests
 	static void Open(bool party, bool active = true, short floor = 0)
 	{
 		Play.NewHome();
+		KDB.SaveAuto = 0;	// a fresh game's setting (other tests change it in memory)
 		Play.Start("Title01");
 		if (party) {
 			GuildTests.AddPc(0, 1, "ＡＮＮ");
