@@ -82,16 +82,28 @@ public class GuildTests
 		return new string(s.Select(c => c >= '０' && c <= '９' ? (char)('0' + c - '０') : c).ToArray());
 	}
 
+	// From the bonus screen: 信仰心 8 → 10 opens 僧侶, the rest goes into 幸運, decide, 僧侶: the status view.
+	static void PickPriest()
+	{
+		Btn(Fai); Btn(Fai);
+		while (Bonus() > 0) Btn(Luc);
+		Btn(Decide);
+		Btn(10);						// 僧侶
+		Assert.Equal("PcStatus01", Application.loadedLevelName);
+	}
+
+	static int[] ItemsOf(short id)
+	{
+		return Enumerable.Range(0, CDB.CDB02SyojiItem.ID.Length).Where(i => CDB.CDB02SyojiItem.ID[i] == id)
+			.Select(i => (int)CDB.CDB02SyojiItem.ItemID[i]).OrderBy(x => x).ToArray();
+	}
+
 	[Fact]
 	public void ACharacterCreatedInTheGuildHoldsItsRaceAndClassStatsAndStartingItems()
 	{
 		OpenGuild();
 		UpToBonus("Alice");
-		Btn(Fai); Btn(Fai);				// 信仰心 8 → 10: 僧侶 opens
-		while (Bonus() > 0) Btn(Luc);	// the rest into 幸運
-		Btn(Decide);
-		Btn(10);						// 僧侶
-		Assert.Equal("PcStatus01", Application.loadedLevelName);
+		PickPriest();
 
 		int pc = Array.IndexOf(CDB.CDB01PC.Name, "Ａｌｉｃｅ");
 		Assert.True(pc >= 0);
@@ -112,9 +124,54 @@ public class GuildTests
 		Assert.InRange(CDB.CDB01PC.GP[pc], 201, 300);
 
 		// rich, Pow 8 (>= 6), not a 17/18 race: 2223, 3041, 3120 (CGuild.5.cs)
-		var items = Enumerable.Range(0, CDB.CDB02SyojiItem.ID.Length).Where(i => CDB.CDB02SyojiItem.ID[i] == id)
-			.Select(i => (int)CDB.CDB02SyojiItem.ItemID[i]).OrderBy(x => x).ToArray();
-		Assert.Equal(new[] { 2223, 3041, 3120 }, items);
+		Assert.Equal(new[] { 2223, 3041, 3120 }, ItemsOf(id));
+	}
+
+	// The status view after a registration (Matagi ID 1): buttons 11 keep, 12 choose the class again, 13 discard.
+	[Fact]
+	public void KeepingTheNewCharacterReturnsToTheGuildWithIt()
+	{
+		GuildWith();
+		UpToBonus("Alice");
+		PickPriest();
+		Btn(11);
+		Assert.Contains("冒険者を登録しました", Stage.Texts().First(t => t.Name == "ErrText").Text);
+		Play.Tap(480, 320);
+		Assert.Equal("Guild01", Application.loadedLevelName);
+		Assert.Equal("Ａｌｉｃｅ", CDB.CDB01PC.Name[0]);
+		Assert.Equal(new[] { 2223, 3041, 3120 }, ItemsOf(1));
+		Assert.Equal(1, CDB.CDB21Trophy.okSW[Array.IndexOf(CDB.CDB21Trophy.ID, (short)1)]);
+		Assert.Empty(Stage.Errors);
+	}
+
+	[Fact]
+	public void ChoosingTheClassAgainDropsTheRowsAndOpensTheClassList()
+	{
+		GuildWith();
+		UpToBonus("Alice");
+		PickPriest();
+		Btn(12);
+		Assert.Equal("Guild01", Application.loadedLevelName);
+		Assert.Equal("＊クラスを選んでください＊", Text("GUIText50Class"));
+		Assert.DoesNotContain("Ａｌｉｃｅ", CDB.CDB01PC.Name);
+		Assert.Empty(ItemsOf(1));
+		Btn(10);						// 僧侶 again
+		Assert.Equal("PcStatus01", Application.loadedLevelName);
+		Assert.Equal(3, CDB.CDB01PC.ClsCD[Array.IndexOf(CDB.CDB01PC.Name, "Ａｌｉｃｅ")]);
+		Assert.Equal(new[] { 2223, 3041, 3120 }, ItemsOf(1));
+	}
+
+	[Fact]
+	public void DiscardingTheNewCharacterLeavesNoRows()
+	{
+		GuildWith();
+		UpToBonus("Alice");
+		PickPriest();
+		Btn(13);
+		Assert.Equal("Guild01", Application.loadedLevelName);
+		Assert.DoesNotContain("Ａｌｉｃｅ", CDB.CDB01PC.Name);
+		Assert.Empty(ItemsOf(1));
+		Assert.Empty(Stage.Errors);
 	}
 
 	[Fact]
