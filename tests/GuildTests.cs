@@ -281,4 +281,63 @@ public class GuildTests
 		Assert.Equal(1, CDB.CDB51ETC.SW[5]);
 		Assert.True(File.Exists(Path.Combine(home, "Documents", "CDB.dat")));
 	}
+
+	[Fact]
+	public void ViewingACharacterOpensItsStatusAndComesBackToTheList()
+	{
+		GuildWith("ＡＮＮ", "ＢＥＮ");
+		Btn(View);
+		Btn(9);								// ＢＥＮ
+		Assert.Equal("PcStatus01", Application.loadedLevelName);
+		Assert.Equal(3, UDB.Matagi.ID);
+		Assert.Equal(2, UDB.Matagi.ItemShort[0]);
+		Btn(11);							// もどる
+		Assert.Equal("Guild01", Application.loadedLevelName);
+		Assert.Equal("冒険者の表示", Text("GUIText00"));
+		Assert.Empty(Stage.Errors);
+	}
+
+	[Fact]
+	public void DeletingACharacterClearsAllItsRows()
+	{
+		Play.NewHome();
+		Play.Start("Title01");
+		AddPc(0, 1, "ＡＮＮ");
+		AddPc(1, 2, "ＢＥＮ");
+		CDB.CDB02SyojiItem.ID[0] = 2; CDB.CDB02SyojiItem.Pos[0] = 1; CDB.CDB02SyojiItem.ItemID[0] = 2005;
+		CDB.CDB02SyojiItem.ID[1] = 1; CDB.CDB02SyojiItem.Pos[1] = 1; CDB.CDB02SyojiItem.ItemID[1] = 2006;
+		CDB.CDB03Action.ActID[0] = 1; CDB.CDB03Action.PC01[0] = 1; CDB.CDB03Action.PC02[0] = 1;
+		CDB.CDB04Skill.SKID[0] = 1; CDB.CDB04Skill.PC01[0] = 3; CDB.CDB04Skill.PC02[0] = 3;
+		CDB.CDB05Syozoku.PTID[0] = 1; CDB.CDB05Syozoku.PC01[0] = 1; CDB.CDB05Syozoku.PC02[0] = 2;
+		CDB.CDB05Syozoku.PC01FB[0] = 1; CDB.CDB05Syozoku.PC02FB[0] = 1;
+		CDB.CDB01PC.SzkSW[0] = 1; CDB.CDB01PC.SzkSW[1] = 1;
+		CDB.CDB07Sinrai.SnID[1] = 2; CDB.CDB07Sinrai.PC01[1] = 50; CDB.CDB07Sinrai.SnID[0] = 1; CDB.CDB07Sinrai.PC02[0] = 50;
+		CDB.CDB08ActDisp.ActID[0] = 1; CDB.CDB08ActDisp.Dp01[0] = 1; CDB.CDB08ActDisp.Dp02[0] = 1;
+		Play.Start("Guild01");
+
+		Btn(Delete);
+		Btn(8);								// ＡＮＮ
+		Assert.Equal("PcStatus01", Application.loadedLevelName);
+		Btn(12);							// 削除
+		Assert.Contains("この冒険者を削除します", Stage.Texts().First(t => t.Name == "ErrText").Text);
+		Btn(8);								// はい
+		Play.Tap(480, 320);					// the message closes; back to the guild's list
+		Assert.Equal("Guild01", Application.loadedLevelName);
+		Assert.Equal("冒険者の削除", Text("GUIText00"));
+
+		Assert.DoesNotContain((short)1, CDB.CDB01PC.ID);
+		Assert.Equal(new int[0], ItemsOf(1));
+		Assert.Equal(0, CDB.CDB03Action.PC01[0]);
+		Assert.Equal(0, CDB.CDB04Skill.PC01[0]);
+		Assert.DoesNotContain((short)1, CDB.CDB05Syozoku.PC01.Concat(CDB.CDB05Syozoku.PC02));
+		Assert.Equal(0, CDB.CDB07Sinrai.PC01[1]);
+		Assert.Equal(0, CDB.CDB08ActDisp.Dp01[0]);
+		// the other one keeps everything
+		Assert.Contains("ＢＥＮ", CDB.CDB01PC.Name);
+		Assert.Equal(new[] { 2005 }, ItemsOf(2));
+		Assert.Equal(1, CDB.CDB03Action.PC02[0]);
+		Assert.Equal(3, CDB.CDB04Skill.PC02[0]);
+		Assert.Equal(1, CDB.CDB08ActDisp.Dp02[0]);
+		Assert.Empty(Stage.Errors);
+	}
 }
