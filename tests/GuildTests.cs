@@ -340,4 +340,50 @@ public class GuildTests
 		Assert.Equal(1, CDB.CDB08ActDisp.Dp02[0]);
 		Assert.Empty(Stage.Errors);
 	}
+
+	// ＡＮＮ (戦士, all stats 12, level 5) to the class choice of a class change, then 魔術師 picked: the status view.
+	// ＢＥＮ keeps the class-change list from being empty afterwards (ＡＮＮ's new stats open no other class).
+	static void ChangeAnnToMage()
+	{
+		GuildWith("ＡＮＮ", "ＢＥＮ");
+		CDB.CDB01PC.Lv[0] = 5; CDB.CDB01PC.EP[0] = 900;
+		Btn(ClassChange);
+		Btn(8);								// ＡＮＮ
+		Assert.Equal("PcStatus01", Application.loadedLevelName);
+		Btn(12);							// 転職
+		Assert.Equal("Guild01", Application.loadedLevelName);
+		Assert.Equal("＊クラスを選んでください＊", Text("GUIText50Class"));
+		Btn(9);								// 魔術師
+		Assert.Equal("PcStatus01", Application.loadedLevelName);
+		Assert.Equal(2, CDB.CDB01PC.ClsCD[0]);
+	}
+
+	// The status view after a class change (Matagi ID 19): 11 undo, 12 accept.
+	[Fact]
+	public void AClassChangeResetsLevelAndStatsAndIsKeptWhenAccepted()
+	{
+		ChangeAnnToMage();
+		Assert.Equal(1, CDB.CDB01PC.Lv[0]);
+		Assert.Equal(0, CDB.CDB01PC.EP[0]);
+		Assert.Equal(8, CDB.CDB01PC.Pow[0]);	// 12 → 3, raised to the race's 8
+		Assert.Equal(10, CDB.CDB01PC.Int[0]);	// 12 → 3, raised to 魔術師's 10
+		Btn(12);
+		Assert.Equal("Guild01", Application.loadedLevelName);
+		Assert.Contains("転職しました", Stage.Texts().First(t => t.Name == "ErrText").Text);
+		Assert.Equal(2, CDB.CDB01PC.ClsCD[0]);
+		Assert.Empty(Stage.Errors);
+	}
+
+	[Fact]
+	public void AnUndoneClassChangeRestoresTheCharacter()
+	{
+		ChangeAnnToMage();
+		Btn(11);
+		Assert.Equal("Guild01", Application.loadedLevelName);
+		Assert.Equal("＊クラスを選んでください＊", Text("GUIText50Class"));
+		Assert.Equal(1, CDB.CDB01PC.ClsCD[0]);
+		Assert.Equal(5, CDB.CDB01PC.Lv[0]);
+		Assert.Equal(12, CDB.CDB01PC.Pow[0]);
+		Assert.Empty(Stage.Errors);
+	}
 }
