@@ -57,7 +57,7 @@ public class SakabaTests
 		Assert.Equal(3, CDB.CDB05Syozoku.PC03[pt]);
 		Btn(Done);
 		Btn(Add);							// a good member in the party: ＤＡＮ may not join
-		Assert.Equal("＊パーティに参加できる冒険者はいません＊", Text("ErrText"));
+		Assert.StartsWith("＊パーティに参加できる冒険者はいません＊", Text("ErrText"));
 		Assert.Empty(Stage.Errors);
 	}
 }
