@@ -15,6 +15,9 @@ static class Play
 		string home = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
 		Directory.CreateDirectory(home);
 		Environment.SetEnvironmentVariable("GAME_HOME", home);
+		// settings start from their defaults, as in a new process
+		typeof(CKakinDataBase).TypeInitializer.Invoke(null, null);
+		typeof(CKakinDataBase.KDB01CtrlImg).TypeInitializer.Invoke(null, null);
 		KDB.UDBReadSW = 0;
 		return home;
 	}
