@@ -4,7 +4,7 @@
 //   tap X Y             a click at a GUI point (origin top left)
 //   drag X1 Y1 X2 Y2    press, move and release over 10 frames
 //   key NAME            a KeyCode name (Return, Escape, UpArrow, Z ...): down one frame, up the next
-//   type TEXT           typed into the focused text field (appended; "\n" in TEXT is a line feed = Enter)
+//   type TEXT           typed into the focused text field (appended; "\n" in TEXT is a line feed = Enter, "\b" Backspace)
 //   wait N              run N frames instead of 90
 //   show                print the screen again (no frames run)
 //   quit                end (so does the end of input, or the game calling Application.Quit)
@@ -75,7 +75,7 @@ static class Program
 			case "key":
 				return Stage.Key(rest) ? null : "unknown key " + rest;
 			case "type":
-				Stage.Type(rest.Replace("\\n", "\n"));
+				Stage.Type(rest.Replace("\\n", "\n").Replace("\\b", "\b"));
 				return null;
 			case "wait":
 				if (n.Length != 1 || n[0] < 0 || n[0] != Math.Floor(n[0])) return "usage: wait N";

@@ -3,7 +3,7 @@
 // - Button: true in the frame the mouse is released inside its rect, when it was also pressed inside it
 //   (a click presses and releases in one frame). When buttons overlap, the first one drawn takes the click.
 // - RepeatButton: true in every frame the mouse is held inside its rect after a press inside it.
-// - TextField: a press inside it gives it keyboard focus; text typed by the host (Stage.Type) is appended
+// - TextField: a press inside it gives it keyboard focus; text typed by the host (Stage.Type) is appended ('\b' deletes the last character, as Backspace)
 //   to the value of the focused field in the next pass (cut to maxLength). If the focus is on no text field,
 //   the first field drawn takes the focus and the text.
 using System.Collections.Generic;
@@ -103,7 +103,7 @@ namespace UnityEngine
 				if (focused == name || !focusOnField)
 				{
 					focused = name;
-					text += f.typed;
+					foreach (char c in f.typed) text = c == '\b' ? text.Substring(0, System.Math.Max(0, text.Length - 1)) : text + c;
 					if (maxLength >= 0 && text.Length > maxLength) text = text.Substring(0, maxLength);
 					typedUsed = true;
 				}
