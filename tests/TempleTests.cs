@@ -191,8 +191,8 @@ public class TempleTests
 		Assert.Empty(Stage.Errors);
 	}
 
-	[Fact]
-	public void ALostPartyIsFoundAndRescued()
+	// A second party, 犬の手, left on the tower's 3rd floor with its one member ボブ in the state given.
+	static void LeftInTheDungeon(System.Action state)
 	{
 		Save();
 		CDB.CDB01PC.GP[0] = 30000;
@@ -204,15 +204,21 @@ public class TempleTests
 		CDB.CDB01PC.ClsCD[2] = 1;
 		CDB.CDB01PC.Seikak[2] = 1;
 		CDB.CDB01PC.MaxHP[2] = 30;
-		CDB.CDB01PC.Jty07[2] = 1;
+		state();
 		CDB.CDB01PC.SzkSW[2] = 2;
-		CDB.CDB05Syozoku.PTID[1] = 2;	// 犬の手: wiped out on the tower's 3rd floor
+		CDB.CDB05Syozoku.PTID[1] = 2;
 		CDB.CDB05Syozoku.PTName[1] = "犬の手";
 		CDB.CDB05Syozoku.PC01[1] = 3;
 		CDB.CDB05Syozoku.FloorID[1] = 3;
 		CDB.CDB05Syozoku.FloorX[1] = 8;
 		CDB.CDB05Syozoku.FloorY[1] = 4;
 		Play.Start("Jiin01");
+	}
+
+	[Fact]
+	public void AWipedOutPartyIsFoundAndRescued()
+	{
+		LeftInTheDungeon(() => CDB.CDB01PC.Jty07[2] = 1);		// dead
 		Tap(565, 180);					// 捜索依頼
 		Assert.Contains("ボブ", Text("I011a"));
 		Tap(475, 88);					// ボブ
@@ -225,6 +231,15 @@ public class TempleTests
 		Assert.Equal(30000 - 140 - 14000, CDB.CDB01PC.GP[0]);
 		Assert.Equal(-1, CDB.CDB01PC.SzkSW[2]);		// dead: kept by the temple
 		Assert.DoesNotContain((short)2, CDB.CDB05Syozoku.PTID);
+		Assert.Empty(Stage.Errors);
+	}
+
+	[Fact]
+	public void APartyLeftInTheDungeonThatCanStillActIsNotSearchedFor()
+	{
+		LeftInTheDungeon(() => CDB.CDB01PC.Jty04[2] = 1);		// poisoned: can still act
+		Tap(565, 180);					// 捜索依頼 (greyed)
+		Assert.Equal("センド寺院", Text("Gui00T"));
 		Assert.Empty(Stage.Errors);
 	}
 
