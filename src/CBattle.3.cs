@@ -634,6 +634,7 @@ public partial class CBattle : MonoBehaviour {
 					wSum += wDm;
 					if (MnDamage(s, wDm, p) != string.Empty) {wKil++;}
 				}
+				if (wSum <= 0) {wRes += "," + MnName(k) + "には効かなかった。"; continue;}
 				wRes += "," + MnName(k) + "に" + wSum + "のダメージ。";
 				if (wKil >= 1) {wRes += "," + MnName(k) + "を" + wKil + "体倒した。";}
 			}
