@@ -179,6 +179,8 @@ public class CDungeon2 : MonoBehaviour {
 	void DgnNegotiationSet() {
 		List<short> ok = NegoMember();
 		short[] mem = PtMember();
+		// 位置合わせは文字の色を戻すので先に置く
+		MemberPos(new float[] { 560f, 480f, 400f, 320f, 240f, 160f, 80f }, 480f);
 		for (short i = 0; i < 6; i++) {
 			GameObject g = GameObject.Find(GPcMNm[i]);
 			g.guiText.text = string.Empty;
@@ -193,7 +195,6 @@ public class CDungeon2 : MonoBehaviour {
 		GameObject.Find(GPcMNm[6]).guiText.text = "戻る";
 		GameObject.Find(GPcMNm[6]).guiText.material.color = (Color)KDB.Iro[0];
 		GameObject.Find(GPcMNm[6]).layer = 13;
-		MemberPos(new float[] { 560f, 480f, 400f, 320f, 240f, 160f, 80f }, 480f);
 		GameObject.Find("Cursor420").transform.position = new Vector3(0, 215, -200);
 	}
 
@@ -452,6 +453,7 @@ public class CDungeon2 : MonoBehaviour {
 		short mpu = 0;
 		short skt = (short)Array.IndexOf(UDB.UDB05Action.ID, (int)mgi);
 		if (skt >= 0) { mpu = (short)UDB.UDB05Action.UseMP[skt]; }
+		MemberPos(new float[] { 537f, 457f, 377f, 297f, 217f, 137f, 57f }, 320f);
 		for (short i = 0; i < 6; i++) {
 			GameObject g = GameObject.Find(GPcMNm[i]);
 			g.guiText.text = string.Empty;
@@ -469,7 +471,6 @@ public class CDungeon2 : MonoBehaviour {
 		GameObject.Find(GPcMNm[6]).guiText.text = "戻る";
 		GameObject.Find(GPcMNm[6]).guiText.material.color = (Color)KDB.Iro[0];
 		GameObject.Find(GPcMNm[6]).layer = 13;
-		MemberPos(new float[] { 537f, 457f, 377f, 297f, 217f, 137f, 57f }, 320f);
 		GameObject.Find("KeyDoorWaku").layer = 13;
 		GameObject.Find("Cursor270").layer = 13;
 		GameObject.Find("Cursor270").transform.position = new Vector3(-160, 218, -130);

@@ -191,4 +191,57 @@ public class DungeonTests
 		Key("X", 200);
 		Assert.Equal("Camp", Application.loadedLevelName);
 	}
+	[Fact]
+	public void AKeyDoorOpensByReadingItsLetters()
+	{
+		Enter(1, 23, 5, 2);
+		CDB.CDB01PC.Int[0] = 90;			// 解析は必ず成功する
+		Key("LeftArrow");				// 鍵の解除を試みる：はい
+		Key("Z");
+		Assert.Contains(Stage.Texts(), t => t.Name == "GKyD01" && t.Text == "文字を解析する");
+		Key("Z");						// 文字を解析する
+		Key("Z", 300);					// アレン
+		Assert.Contains(Stage.Texts(), t => t.Name == "Guit001" && t.Text.Contains("鍵の解除に成功しました"));
+		Assert.Equal(1, CDBSort.CDB22DoorChk(2, 5));
+		Key("Z");
+		Key("Z");
+		Assert.Equal("1", Mark(25, 5));
+	}
+	// アレンが開錠（190）を覚えていて MP が mp。
+	static void KnowsUnlock(short mp)
+	{
+		CDB.CDB03Action.ActID[0] = 190;
+		CDB.CDB03Action.PC01[0] = 1;
+		CDB.CDB01PC.NowMP[0] = mp;
+	}
+
+	[Fact]
+	public void AKeyDoorOpensWithTheUnlockSpell()
+	{
+		Enter(1, 23, 5, 2);
+		KnowsUnlock(5);
+		Key("LeftArrow");
+		Key("Z");
+		Key("DownArrow");				// 呪文で解除する
+		Key("Z");
+		Key("Z", 200);					// アレン
+		Assert.Equal(3, CDB.CDB01PC.NowMP[0]);
+		Assert.Contains(Stage.Texts(), t => t.Name == "Guit001" && t.Text.Contains("鍵が解除されました"));
+		Assert.Equal(1, CDBSort.CDB22DoorChk(2, 5));
+	}
+
+	[Fact]
+	public void AMemberShortOfMagicPointsCannotCastTheUnlockSpell()
+	{
+		Enter(1, 23, 5, 2);
+		KnowsUnlock(1);
+		Key("LeftArrow");
+		Key("Z");
+		Key("DownArrow");
+		Key("Z");
+		Assert.Contains(Stage.Texts(), t => t.Name == "GPcM01" && t.Text.StartsWith("アレン"));
+		Key("Z", 200);					// 選べない
+		Assert.Equal(1, CDB.CDB01PC.NowMP[0]);
+		Assert.Equal(0, CDBSort.CDB22DoorChk(2, 5));
+	}
 }
