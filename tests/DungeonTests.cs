@@ -244,4 +244,27 @@ public class DungeonTests
 		Assert.Equal(1, CDB.CDB01PC.NowMP[0]);
 		Assert.Equal(0, CDBSort.CDB22DoorChk(2, 5));
 	}
+	[Fact]
+	public void ASealedDoorOpensWithItsKeyItem()
+	{
+		Enter(1, 25, 5, 2);
+		CDB.CDB02SyojiItem.ID[0] = 1;
+		CDB.CDB02SyojiItem.Pos[0] = 1;
+		CDB.CDB02SyojiItem.ItemID[0] = 6010;
+		Key("Z");
+		Assert.Contains(Stage.Texts(), t => t.Name == "GtEncount" && t.Text.Contains("扉が開いた"));
+		Key("Z", 200);
+		Assert.Equal("1", Mark(27, 5));
+	}
+
+	[Fact]
+	public void ASealedDoorStaysShutWithoutTheKey()
+	{
+		Enter(1, 25, 5, 2);
+		Key("Z");
+		Assert.Contains(Stage.Texts(), t => t.Name == "GtEncount" && t.Text.Contains("封印されている"));
+		Key("Z", 200);
+		Assert.Equal(25, X);
+		Assert.NotEqual("1", Mark(27, 5));
+	}
 }
