@@ -267,4 +267,147 @@ public class DungeonTests
 		Assert.Equal(25, X);
 		Assert.NotEqual("1", Mark(27, 5));
 	}
+	[Fact]
+	public void TheChuteDropsThePartyAFloor()
+	{
+		Enter(2, 21, 3, 0);
+		Key("UpArrow", 400);				// onto S
+		Assert.Equal(1, CDB.CDB05Syozoku.FloorID[0]);
+		Assert.Equal(21, X);
+		Assert.Equal(5, CDB.CDB05Syozoku.FloorY[0]);
+	}
+	static string Text(string name)
+	{
+		return GameObject.Find(name).guiText.text;
+	}
+
+	[Fact]
+	public void APitHurtsThePartyOnItsFloor()
+	{
+		Enter(1, 31, 5, 0);
+		CDB.CDB01PC.Jty01[0] = 1;			// 眠っていて避けられない
+		Key("UpArrow");					// onto P
+		Assert.True(CDB.CDB01PC.NowHP[0] < 20);
+		Assert.Equal("落とし穴", Text("GtTrap"));
+	}
+
+	[Fact]
+	public void ASpinnerTurnsTheParty()
+	{
+		Enter(1, 33, 5, 0);
+		UnityEngine.Random.seed = 3;
+		Key("UpArrow");					// onto K
+		Assert.Equal("1", Mark(33, 7));
+		Assert.NotEqual(0, CDB.CDB05Syozoku.FloorMk[0]);
+	}
+
+	[Fact]
+	public void TheAntiMagicZoneDispelsTheSpellsOnTheParty()
+	{
+		Enter(1, 35, 5, 0);
+		CDB.CDB01PC.Jad02[0] = 1;
+		Key("UpArrow");					// onto M
+		Assert.Equal(0, CDB.CDB01PC.Jad02[0]);
+	}
+
+	[Fact]
+	public void TheDarkZoneBlacksOutTheView()
+	{
+		Enter(1, 37, 5, 0);
+		Key("UpArrow");					// onto B
+		Assert.Equal("ダークゾーン", Text("GtTrap"));
+		Assert.False(GameObject.Find("DgnCamera").camera.enabled);
+	}
+
+	[Fact]
+	public void AForcedMoveTilePushesThePartyOn()
+	{
+		Enter(1, 5, 9, 0);
+		Key("UpArrow");					// onto UM
+		Assert.Equal("1", Mark(5, 13));
+	}
+
+	[Fact]
+	public void AWarpTileSendsThePartyToItsPair()
+	{
+		Enter(1, 31, 3, 1);
+		Key("UpArrow");					// onto W001
+		Assert.Equal(31, X);
+		Assert.Equal(21, CDB.CDB05Syozoku.FloorY[0]);
+	}
+
+	[Fact]
+	public void AnElevatorNotYetClearedIsOutOfOrder()
+	{
+		Enter(1, 15, 1, 2);
+		Key("Z", 300);					// through the door onto E01, turning to face it
+		Assert.Contains("故障だろうか", Text("Guit001"));
+		Key("Z");
+		Key("Z", 300);					// out through the door again
+		Assert.Equal((short)15, typeof(CDungeon).GetField("cPtXX", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+			.GetValue(GameObject.Find("Main").GetComponent<CDungeon>()));
+	}
+
+	[Fact]
+	public void StandingInStoneWipesOutTheParty()
+	{
+		Enter(1, 39, 39, 0);
+		Assert.Equal("石の中にいる！", Text("GtEncount"));
+		Key("Z", 300);
+		Key("Z", 300);
+		Assert.Equal("Town01", Application.loadedLevelName);
+		Assert.Equal(1, CDB.CDB01PC.Jty07[0]);
+	}
+
+	[Fact]
+	public void OpenAirOnTheFirstFloorLeadsOutOfTheTower()
+	{
+		Enter(1, 39, 37, 0);
+		Assert.Equal("ダンジョンを抜け出した", Text("GtEncount"));
+		Key("Z", 300);
+		Assert.Equal("Town01", Application.loadedLevelName);
+		Assert.Equal(-1, CDB.CDB05Syozoku.FloorID[0]);
+	}
+
+	[Fact]
+	public void SayingYesAtTheSpringMeetsItsMonsters()
+	{
+		Enter(1, 27, 3, 1);
+		Key("UpArrow");					// onto N003
+		Assert.Contains("近づきますか", Text("Guit001"));
+		Key("LeftArrow");				// はい
+		Key("Z");
+		Key("Z", 60);					// the encounter message
+		Assert.Equal("Battle01", Application.loadedLevelName);
+		int mx = System.Array.IndexOf(UDB.UDB20Monster.ID, Btl.MnID[0]);
+		Assert.Equal(1, UDB.UDB20Monster.Lv[mx]);
+	}
+
+	[Fact]
+	public void SayingNoAtTheHotSpringWalksOn()
+	{
+		Enter(1, 29, 3, 1);
+		Key("UpArrow");					// onto N025
+		Assert.Contains("温泉", Text("Guit001"));
+		Key("Z");						// いいえ
+		Assert.Equal(string.Empty, Text("Guit001"));
+		Key("LeftArrow");
+		Key("UpArrow");
+		Assert.Equal(31, X);
+	}
+
+	[Fact]
+	public void DraggingTheMapOpensTheAutoMapAndComesBack()
+	{
+		Enter(1, 19, 3, 0);
+		float[] map = (float[])typeof(CDungeon).GetField("CllMap", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+			.GetValue(GameObject.Find("Main").GetComponent<CDungeon>());
+		float cx = map[4] + map[6] / 2, cy = map[5] + map[7] / 2;
+		Stage.Drag(cx, cy, cx - 100, cy + 100);
+		Stage.RunFrames(200);
+		Assert.Equal("AutoMapping", Application.loadedLevelName);
+		Key("Z");
+		Assert.Equal("Dungeon", Application.loadedLevelName);
+		Assert.Equal(3, CDB.CDB05Syozoku.FloorY[0]);
+	}
 }
