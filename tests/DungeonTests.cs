@@ -191,4 +191,223 @@ public class DungeonTests
 		Key("X", 200);
 		Assert.Equal("Camp", Application.loadedLevelName);
 	}
+	[Fact]
+	public void AKeyDoorOpensByReadingItsLetters()
+	{
+		Enter(1, 23, 5, 2);
+		CDB.CDB01PC.Int[0] = 90;			// 解析は必ず成功する
+		Key("LeftArrow");				// 鍵の解除を試みる：はい
+		Key("Z");
+		Assert.Contains(Stage.Texts(), t => t.Name == "GKyD01" && t.Text == "文字を解析する");
+		Key("Z");						// 文字を解析する
+		Key("Z", 300);					// アレン
+		Assert.Contains(Stage.Texts(), t => t.Name == "Guit001" && t.Text.Contains("鍵の解除に成功しました"));
+		Assert.Equal(1, CDBSort.CDB22DoorChk(2, 5));
+		Key("Z");
+		Key("Z");
+		Assert.Equal("1", Mark(25, 5));
+	}
+	// アレンが開錠（190）を覚えていて MP が mp。
+	static void KnowsUnlock(short mp)
+	{
+		CDB.CDB03Action.ActID[0] = 190;
+		CDB.CDB03Action.PC01[0] = 1;
+		CDB.CDB01PC.NowMP[0] = mp;
+	}
+
+	[Fact]
+	public void AKeyDoorOpensWithTheUnlockSpell()
+	{
+		Enter(1, 23, 5, 2);
+		KnowsUnlock(5);
+		Key("LeftArrow");
+		Key("Z");
+		Key("DownArrow");				// 呪文で解除する
+		Key("Z");
+		Key("Z", 200);					// アレン
+		Assert.Equal(3, CDB.CDB01PC.NowMP[0]);
+		Assert.Contains(Stage.Texts(), t => t.Name == "Guit001" && t.Text.Contains("鍵が解除されました"));
+		Assert.Equal(1, CDBSort.CDB22DoorChk(2, 5));
+	}
+
+	[Fact]
+	public void AMemberShortOfMagicPointsCannotCastTheUnlockSpell()
+	{
+		Enter(1, 23, 5, 2);
+		KnowsUnlock(1);
+		Key("LeftArrow");
+		Key("Z");
+		Key("DownArrow");
+		Key("Z");
+		Assert.Contains(Stage.Texts(), t => t.Name == "GPcM01" && t.Text.StartsWith("アレン"));
+		Key("Z", 200);					// 選べない
+		Assert.Equal(1, CDB.CDB01PC.NowMP[0]);
+		Assert.Equal(0, CDBSort.CDB22DoorChk(2, 5));
+	}
+	[Fact]
+	public void ASealedDoorOpensWithItsKeyItem()
+	{
+		Enter(1, 25, 5, 2);
+		CDB.CDB02SyojiItem.ID[0] = 1;
+		CDB.CDB02SyojiItem.Pos[0] = 1;
+		CDB.CDB02SyojiItem.ItemID[0] = 6010;
+		Key("Z");
+		Assert.Contains(Stage.Texts(), t => t.Name == "GtEncount" && t.Text.Contains("扉が開いた"));
+		Key("Z", 200);
+		Assert.Equal("1", Mark(27, 5));
+	}
+
+	[Fact]
+	public void ASealedDoorStaysShutWithoutTheKey()
+	{
+		Enter(1, 25, 5, 2);
+		Key("Z");
+		Assert.Contains(Stage.Texts(), t => t.Name == "GtEncount" && t.Text.Contains("封印されている"));
+		Key("Z", 200);
+		Assert.Equal(25, X);
+		Assert.NotEqual("1", Mark(27, 5));
+	}
+	[Fact]
+	public void TheChuteDropsThePartyAFloor()
+	{
+		Enter(2, 21, 3, 0);
+		Key("UpArrow", 400);				// onto S
+		Assert.Equal(1, CDB.CDB05Syozoku.FloorID[0]);
+		Assert.Equal(21, X);
+		Assert.Equal(5, CDB.CDB05Syozoku.FloorY[0]);
+	}
+	static string Text(string name)
+	{
+		return GameObject.Find(name).guiText.text;
+	}
+
+	[Fact]
+	public void APitHurtsThePartyOnItsFloor()
+	{
+		Enter(1, 31, 5, 0);
+		CDB.CDB01PC.Jty01[0] = 1;			// 眠っていて避けられない
+		Key("UpArrow");					// onto P
+		Assert.True(CDB.CDB01PC.NowHP[0] < 20);
+		Assert.Equal("落とし穴", Text("GtTrap"));
+	}
+
+	[Fact]
+	public void ASpinnerTurnsTheParty()
+	{
+		Enter(1, 33, 5, 0);
+		UnityEngine.Random.seed = 3;
+		Key("UpArrow");					// onto K
+		Assert.Equal("1", Mark(33, 7));
+		Assert.NotEqual(0, CDB.CDB05Syozoku.FloorMk[0]);
+	}
+
+	[Fact]
+	public void TheAntiMagicZoneDispelsTheSpellsOnTheParty()
+	{
+		Enter(1, 35, 5, 0);
+		CDB.CDB01PC.Jad02[0] = 1;
+		Key("UpArrow");					// onto M
+		Assert.Equal(0, CDB.CDB01PC.Jad02[0]);
+	}
+
+	[Fact]
+	public void TheDarkZoneBlacksOutTheView()
+	{
+		Enter(1, 37, 5, 0);
+		Key("UpArrow");					// onto B
+		Assert.Equal("ダークゾーン", Text("GtTrap"));
+		Assert.False(GameObject.Find("DgnCamera").camera.enabled);
+	}
+
+	[Fact]
+	public void AForcedMoveTilePushesThePartyOn()
+	{
+		Enter(1, 5, 9, 0);
+		Key("UpArrow");					// onto UM
+		Assert.Equal("1", Mark(5, 13));
+	}
+
+	[Fact]
+	public void AWarpTileSendsThePartyToItsPair()
+	{
+		Enter(1, 31, 3, 1);
+		Key("UpArrow");					// onto W001
+		Assert.Equal(31, X);
+		Assert.Equal(21, CDB.CDB05Syozoku.FloorY[0]);
+	}
+
+	[Fact]
+	public void AnElevatorNotYetClearedIsOutOfOrder()
+	{
+		Enter(1, 15, 1, 2);
+		Key("Z", 300);					// through the door onto E01, turning to face it
+		Assert.Contains("故障だろうか", Text("Guit001"));
+		Key("Z");
+		Key("Z", 300);					// out through the door again
+		Assert.Equal((short)15, typeof(CDungeon).GetField("cPtXX", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+			.GetValue(GameObject.Find("Main").GetComponent<CDungeon>()));
+	}
+
+	[Fact]
+	public void StandingInStoneWipesOutTheParty()
+	{
+		Enter(1, 39, 39, 0);
+		Assert.Equal("石の中にいる！", Text("GtEncount"));
+		Key("Z", 300);
+		Key("Z", 300);
+		Assert.Equal("Town01", Application.loadedLevelName);
+		Assert.Equal(1, CDB.CDB01PC.Jty07[0]);
+	}
+
+	[Fact]
+	public void OpenAirOnTheFirstFloorLeadsOutOfTheTower()
+	{
+		Enter(1, 39, 37, 0);
+		Assert.Equal("ダンジョンを抜け出した", Text("GtEncount"));
+		Key("Z", 300);
+		Assert.Equal("Town01", Application.loadedLevelName);
+		Assert.Equal(-1, CDB.CDB05Syozoku.FloorID[0]);
+	}
+
+	[Fact]
+	public void SayingYesAtTheSpringMeetsItsMonsters()
+	{
+		Enter(1, 27, 3, 1);
+		Key("UpArrow");					// onto N003
+		Assert.Contains("近づきますか", Text("Guit001"));
+		Key("LeftArrow");				// はい
+		Key("Z");
+		Key("Z", 60);					// the encounter message
+		Assert.Equal("Battle01", Application.loadedLevelName);
+		int mx = System.Array.IndexOf(UDB.UDB20Monster.ID, Btl.MnID[0]);
+		Assert.Equal(1, UDB.UDB20Monster.Lv[mx]);
+	}
+
+	[Fact]
+	public void SayingNoAtTheHotSpringWalksOn()
+	{
+		Enter(1, 29, 3, 1);
+		Key("UpArrow");					// onto N025
+		Assert.Contains("温泉", Text("Guit001"));
+		Key("Z");						// いいえ
+		Assert.Equal(string.Empty, Text("Guit001"));
+		Key("LeftArrow");
+		Key("UpArrow");
+		Assert.Equal(31, X);
+	}
+
+	[Fact]
+	public void DraggingTheMapOpensTheAutoMapAndComesBack()
+	{
+		Enter(1, 19, 3, 0);
+		float[] map = (float[])typeof(CDungeon).GetField("CllMap", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+			.GetValue(GameObject.Find("Main").GetComponent<CDungeon>());
+		float cx = map[4] + map[6] / 2, cy = map[5] + map[7] / 2;
+		Stage.Drag(cx, cy, cx - 100, cy + 100);
+		Stage.RunFrames(200);
+		Assert.Equal("AutoMapping", Application.loadedLevelName);
+		Key("Z");
+		Assert.Equal("Dungeon", Application.loadedLevelName);
+		Assert.Equal(3, CDB.CDB05Syozoku.FloorY[0]);
+	}
 }
