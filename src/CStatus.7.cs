@@ -3,7 +3,7 @@ using System;
 
 public partial class CStatus : MonoBehaviour {
 
-	private short[] wkUseSW;
+	private short[] wkUseSW = new short[8];
 
 	/// <summary>
 	/// Sets wkUseSW[0..7] for the item menu from the item ID range (0-2999 weapon, 3000-3999
