@@ -38,6 +38,9 @@ public class CSP : MonoBehaviour {
 		} else {
 			wStr = "＊" + wName + "＊" + '\n' + '\n' + "ＳＰ効果「" + wSPName + "」が発動した";
 			GameObject.Find("SEPlayer").SendMessage("SE05Play");
+			// ＨＰ回復（３）：持ち主のＨＰを最大値の半分だけ戻す。攻撃力・防御力の上昇は戦闘の外では何も変えない
+			short px = (short)Array.IndexOf(CDB.CDB01PC.ID, wPCID);
+			if (wSP == 3) { CDB.CDB01PC.NowHP[px] = (short)Math.Min(CDB.CDB01PC.MaxHP[px], CDB.CDB01PC.NowHP[px] + CDB.CDB01PC.MaxHP[px] / 2); }
 			// 破損率で壊れる
 			if (wHson > 0 && CRan.CreRan(1, 100) <= wHson) {
 				CDBSort.CDB02DeleteKobetu(wPCID, wPos);

@@ -17,7 +17,7 @@ public class StatusTests
 	}
 
 	// タイトルで save を作り、三人のパーティ（迷宮の１階、今のパーティ）を書いてから PcStatus01 を開く。
-	// アレン（戦士）の所持品：1 ダガー 2 革の胴着 3 薬草 4 未識別のスティレット 5 銅鉱石。ベス（僧侶）は癒し・地図・加護・鑑定の祈りとスキル「大地の恵み」を覚えている。
+	// アレン（戦士）の所持品：1 ダガー 2 革の胴着 3 薬草 4 未識別のスティレット 5 銅鉱石 6 火除けの指輪（ＳＰ：ＨＰ回復）。ベス（僧侶）は癒し・地図・加護・鑑定の祈りとスキル「大地の恵み」を覚えている。
 	static void Open(int matagiID, short pc = 1)
 	{
 		Play.NewHome();
@@ -30,6 +30,7 @@ public class StatusTests
 		CDBSort.CDB02Insert(1, 6001, 1, 0);
 		CDBSort.CDB02Insert(1, 2006, 0, 0);
 		CDBSort.CDB02Insert(1, 4002, 1, 0);
+		CDBSort.CDB02Insert(1, 3650, 1, 0);
 		foreach (short act in new short[] { 83, 85, 102, 189 })
 		{
 			CDBSort.CDB03Insert(2, act);
@@ -163,6 +164,17 @@ public class StatusTests
 	}
 
 	[Fact]
+	public void TheRingsSPHealsItsHolder()
+	{
+		Open(2);
+		CDB.CDB01PC.NowHP[0] = 4;
+		Tap(ItemsX, MenuY);
+		Slot(6);
+		Tap(290, 525);					// ＳＰ（右列の品の窓は左に開く）
+		Assert.Equal(14, CDB.CDB01PC.NowHP[0]);
+	}
+
+	[Fact]
 	public void AMaterialGoesIntoTheMaterialBox()
 	{
 		Open(2);
@@ -170,7 +182,7 @@ public class StatusTests
 		Slot(5);
 		Action(3);
 		Assert.Contains((short)4002, CDB.CDB06Sozai.SozaiID);
-		Assert.Equal(0, ItemAt(1, 5));
+		Assert.NotEqual(4002, ItemAt(1, 5));
 	}
 
 	[Fact]
