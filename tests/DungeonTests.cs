@@ -121,6 +121,17 @@ public class DungeonTests
 	}
 
 	[Fact]
+	public void TheExitAfterTheRuinsMasterIsBeatenPlaysTheEnding()
+	{
+		Enter(1, 19, 1, 0);
+		CDB.CDB11Toubatu.BatID[0] = 580; CDB.CDB11Toubatu.BatSU[0] = 1;
+		CDB.CDB11Toubatu.BatID[1] = 582; CDB.CDB11Toubatu.BatSU[1] = 1;
+		Key("LeftArrow");
+		Key("Z", 400);
+		Assert.Equal("Ending", Application.loadedLevelName);
+	}
+
+	[Fact]
 	public void AMonsterCellLoadsTheBattleWithMonstersOfTheFloor()
 	{
 		Enter(1, 11, 19, 0);
