@@ -483,6 +483,7 @@ public partial class CBattle : MonoBehaviour {
 		if (ix < 0) {ix = (short)Array.IndexOf(CDB.CDB11Toubatu.BatID, (short)0);}
 		if (ix < 0) {return;}
 		CDB.CDB11Toubatu.BatID[ix] = wMnID;
+		CDB.CDB11Toubatu.BatSID[ix] = UDB.UDB20Monster.sID[Array.IndexOf(UDB.UDB20Monster.ID, wMnID)];
 		CDB.CDB11Toubatu.BatSU[ix] += wKz;
 	}
 
