@@ -620,7 +620,7 @@ public partial class CBukiya : MonoBehaviour
 		short wkuT = (short)( CDB.CDB01PC.Men[wklIx] + short.Parse(KDuseiS[9]) ) ;
 
 		//　該当テキスト取得
-		string[] oCol = GameObject.Find( objName[ BukPcIx ] ).guiText.text.Split('\n') ;
+		string[] oCol = GameObject.Find( objName[ System.Array.IndexOf( BukPcID , wPcID ) ] ).guiText.text.Split('\n') ;
 
 		//　文字量決定（桁数1,2,3）
 		short wNk = (short)( "" + wkuP ).Length ;

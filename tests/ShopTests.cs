@@ -321,6 +321,18 @@ public class ShopTests
 	}
 
 	[Fact]
+	public void TheBuyListsNeighbourPanelsShowTheNeighbour()
+	{
+		Setup(500);
+		Member2(50);
+		Shop();
+		Member1(); Menu(0, 0); Menu(0, 0);   // daggers
+		Assert.StartsWith("アレン", Text("GuiC00T"));
+		Assert.StartsWith("ベラ", Text("I0bBf"));
+		Assert.StartsWith("ベラ", Text("I0bAt"));
+	}
+
+	[Fact]
 	public void AMemberWhoNeedsTheTempleIsTurnedAway()
 	{
 		Setup(100);
