@@ -78,16 +78,17 @@ public partial class CDBSort : MonoBehaviour
 		return moved;
 	}
 
-	// 空きを詰めてからキー列の小さい順に並べる。動かしたら 1、並んでいれば 0
-	static short TblSortByKey(Type tbl, string keyCol)
+	// 空きを詰めてからキー列（sortCol があればその列）の小さい順に並べる。動かしたら 1、並んでいれば 0
+	static short TblSortByKey(Type tbl, string keyCol, string sortCol = null)
 	{
 		short moved = TblCompact(tbl, keyCol);
 		short[] key = (short[])tbl.GetField(keyCol).GetValue(null);
+		short[] ord = (short[])tbl.GetField(sortCol ?? keyCol).GetValue(null);
 		int used = 0;
 		while (used < key.Length && key[used] > 0) used++;
 		for (int i = 1; i < used; i++)
 		{
-			for (int j = i; j > 0 && key[j - 1] > key[j]; j--)
+			for (int j = i; j > 0 && ord[j - 1] > ord[j]; j--)
 			{
 				TblSwapRow(tbl, j - 1, j);
 				moved = 1;
@@ -117,10 +118,10 @@ public partial class CDBSort : MonoBehaviour
 		TblClearRow(typeof(CDB.CDB01PC), ix);
 	}
 
-	// 空き行を詰める
+	// 空き行を詰めて表示順 DispNo の順に並べる（冒険者の一覧は行の順に作られる）
 	public static short CDB01SortSect()
 	{
-		return TblCompact(typeof(CDB.CDB01PC), "ID");
+		return TblSortByKey(typeof(CDB.CDB01PC), "ID", "DispNo");
 	}
 
 	// 表示順 DispNo を 1 から連番に振り直す（いまの DispNo の順、0 の冒険者は後ろに ID 順で付く）

@@ -115,7 +115,7 @@ public static class CKansu
 	//	冒険者一覧・パーティ一覧
 	/****************************************************************************/
 	// 冒険者IDの一覧（CDB01PC の並び順）
-	// 0:全員 1:酒場で待機中 2:寺院で預かり中（消失を除く） 3:寺院の捜索先（迷宮に残された、動ける者のいないパーティのメンバー） 4:転職できる
+	// 0:全員 1:酒場で待機中 2:寺院で預かり中（消失を除く） 3:寺院の捜索先（迷宮に残された、動ける者のいないパーティのメンバー） 4:転職できる（寺院にいる者・迷宮に出ているパーティの者を除く）
 	// 5:善のパーティに入れる（待機中の善・中立） 6:悪のパーティに入れる（待機中の中立・悪） 7:パーティ所属中
 	public static string PcList(short kind)
 	{
@@ -130,7 +130,7 @@ public static class CKansu
 			if (kind == 1) ok = (szk == 0 && !lost);
 			if (kind == 2) ok = (szk == -1 && !lost);
 			if (kind == 3) ok = (szk > 0 && Tachiourenai(szk));
-			if (kind == 4) ok = (!lost && TensyokuKa(i));
+			if (kind == 4) ok = (!lost && szk != -1 && !Tansakutyu(szk) && TensyokuKa(i));
 			if (kind == 5) ok = (szk == 0 && !lost && sei != 3);
 			if (kind == 6) ok = (szk == 0 && !lost && sei != 1);
 			if (kind == 7) ok = (szk > 0);
@@ -144,8 +144,7 @@ public static class CKansu
 	// 迷宮（FloorID 1以上）にいて、麻痺・石化・死亡・灰化・消失でない者が一人もいないパーティか
 	static bool Tachiourenai(short ptID)
 	{
-		int p = Array.IndexOf(CDB.CDB05Syozoku.PTID, ptID);
-		if (p < 0 || CDB.CDB05Syozoku.FloorID[p] < 1) return false;
+		if (!Tansakutyu(ptID)) return false;
 		foreach (short m in PtMembers(ptID)) {
 			short mx = PcIx(m);
 			if (mx < 0) continue;
@@ -153,6 +152,13 @@ public static class CKansu
 				&& CDB.CDB01PC.Jty08[mx] == 0 && CDB.CDB01PC.Jty09[mx] == 0) return false;
 		}
 		return true;
+	}
+
+	// 迷宮（FloorID 1以上）に出ているパーティか
+	static bool Tansakutyu(short ptID)
+	{
+		int p = Array.IndexOf(CDB.CDB05Syozoku.PTID, ptID);
+		return ptID > 0 && p >= 0 && CDB.CDB05Syozoku.FloorID[p] >= 1;
 	}
 
 	// 今の職業以外に、性格と能力値の条件を満たす職業があるか（CGuild.InsNouryokuClassSW と同じ判定）

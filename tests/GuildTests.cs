@@ -141,6 +141,12 @@ public class GuildTests
 		Assert.Equal("Ａｌｉｃｅ", CDB.CDB01PC.Name[0]);
 		Assert.Equal(new[] { 2223, 3041, 3120 }, ItemsOf(1));
 		Assert.Equal(1, CDB.CDB21Trophy.okSW[Array.IndexOf(CDB.CDB21Trophy.ID, (short)1)]);
+		// the library's trophy list says what won it
+		Play.Start("Title01");
+		Play.Click("ライブラリ");
+		Btn(10);							// 実績
+		Stage.TextItem won = Stage.Texts().First(t => t.Text == "新たな仲間");
+		Assert.Equal("初めて冒険者を登録した", Text(won.Name.Replace("1a", "2a")));
 		Assert.Empty(Stage.Errors);
 	}
 
@@ -255,17 +261,39 @@ public class GuildTests
 	}
 
 	[Fact]
-	public void ReorderingSwapsTwoDisplayNumbers()
+	public void ReorderingSwapsTwoCharactersInTheListsAndAfterARestart()
 	{
 		GuildWith("ＡＮＮ", "ＢＥＮ");
+		KDB.SaveAuto = 0;
 		Btn(Reorder);
 		Btn(8);								// ＡＮＮ
 		Assert.Contains("順番を入れ替える冒険者を選んで下さい", Text("ErrText"));
 		Play.Tap(480, 320);
 		Btn(9);								// ＢＥＮ
 		Assert.Contains("順番を入れ替えました", Text("ErrText"));
-		Assert.Equal(2, CDB.CDB01PC.DispNo[Array.IndexOf(CDB.CDB01PC.Name, "ＡＮＮ")]);
-		Assert.Equal(1, CDB.CDB01PC.DispNo[Array.IndexOf(CDB.CDB01PC.Name, "ＢＥＮ")]);
+		Assert.StartsWith("ＢＥＮ", Text("I011a"));
+		Assert.StartsWith("ＡＮＮ", Text("I021a"));
+		Play.Tap(480, 320);
+		Btn(14);							// もどる
+		Btn(ToTown);						// autosave
+		KDB.UDBReadSW = 0;					// a new start reads the save
+		Play.Start("Guild01");
+		Btn(View);
+		Assert.StartsWith("ＢＥＮ", Text("I011a"));
+		Assert.StartsWith("ＡＮＮ", Text("I021a"));
+		Assert.Empty(Stage.Errors);
+	}
+
+	[Fact]
+	public void TheClassChangeListLeavesOutThoseInTheTempleOrOutInTheDungeon()
+	{
+		GuildWith("ＡＮＮ", "ＢＥＮ", "ＣＡＴ");
+		CDB.CDB01PC.SzkSW[0] = -1;							// ＡＮＮ in the temple's care
+		CDB.CDB05Syozoku.PTID[0] = 1; CDB.CDB05Syozoku.PC01[0] = 2; CDB.CDB05Syozoku.FloorID[0] = 1;
+		CDB.CDB01PC.SzkSW[1] = 1;							// ＢＥＮ's party is on floor 1
+		Btn(ClassChange);
+		Assert.StartsWith("ＣＡＴ", Text("I011a"));
+		Assert.DoesNotContain(Stage.Texts(), t => t.Offset.x != -99f && (t.Text.StartsWith("ＡＮＮ") || t.Text.StartsWith("ＢＥＮ")));
 		Assert.Empty(Stage.Errors);
 	}
 

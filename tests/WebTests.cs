@@ -65,17 +65,26 @@ public class WebTests : IDisposable
 		Assert.Equal("データの送信に失敗しました", Text("G05C11"));
 	}
 
-	[Fact]
-	public void LibraryBugReportIsStoredWithItsKeyword()
+	// Library → データ送信, a keyword typed and sent
+	static void Report(string keyword)
 	{
 		Play.NewHome();
 		Play.Start("Title01");
 		Play.Click("ライブラリ");
 		Play.Tap(480, 460);
-		Stage.Type("ABCD1234");
+		Stage.Type(keyword);
 		Play.Tap(480, 460);
+	}
+
+	[Fact]
+	public void LibraryBugReportIsStoredOnlyWithEightCapitalLetters()
+	{
+		Report("ABCDEFGH");
 		Assert.Equal("正常に送信されました", Text("GBtn05"));
-		Assert.Equal("ABCD1234", Assert.Single(server.Reports).Keyword);
+		Assert.Equal("ABCDEFGH", Assert.Single(server.Reports).Keyword);
+		Report("ABCD1234");
+		Assert.Equal("　　　送信に失敗しました　　　\nパスワードは半角大文字８桁です", Text("GBtn05"));
+		Assert.Single(server.Reports);
 	}
 
 	[Fact]

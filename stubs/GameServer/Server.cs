@@ -100,6 +100,11 @@ namespace GameServer
 			}
 			if (req.HttpMethod == "POST" && path == "/library/report") {
 				string keyword = form["keyword"] ?? string.Empty;
+				// the library asks for eight capital letters; anything else is refused and not stored
+				if (!System.Text.RegularExpressions.Regex.IsMatch(keyword, "^[A-Z]{8}$")) {
+					Log(req, "keyword=" + keyword + " refused");
+					return "{\"result\":0}";
+				}
 				Reports.Add(new Report { Keyword = keyword, Cdb = cdb });
 				Log(req, "keyword=" + keyword + " cdb=" + cdb.Length + " chars (report " + Reports.Count + ")");
 				return "{\"result\":1}";
