@@ -434,6 +434,7 @@ public partial class CBattle : MonoBehaviour {
 	void BattleLose() {
 		BMClear();
 		GameObject.Find("Script_Assist1").SendMessage("ObjVisible", (short)13);
+		CPositionSet.GUItextPositionSetTantai(GameObject.Find("BtlMsgLine"), new Vector2(615, 470));
 		CtrlSW = 103; BtKeyRes = KDB.BtlResPonse; Btl.BtlSpIx = -1;
 	}
 

@@ -47,8 +47,8 @@ public class CCamp1 : MonoBehaviour {
 			if (Head == "P") Mae = "前方の床に落とし穴がある";
 			if (Head == "K" || Head == "k") Mae = "前方の床は回転している";
 			if (Head == "M" && Cel[0].Length == 1) Mae = "前方は魔法が封じられている";
-			if (Head == "S" && Cel[0].Length == 1) Mae = "前方に橋がある";
-			if (Cel[0].Length >= 2 && (Head == "U" || Head == "S" || Head == "H" || Head == "M")) Mae = "前方に梯子がある";
+			if (Head == "S" && Cel[0].Length == 1) Mae = "前方の床は今にも抜けそうだ";
+			if (Cel[0].Length >= 2 && (Head == "U" || Head == "S" || Head == "H" || Head == "M")) Mae = "前方の床がゆっくりと動いている";
 			if (Cel[0] == "A" || Cel[0] == "+" || Cel[0] == "-") Mae = "前方に梯子がある";
 			if ((Head == "W" || Head == "w") && Cel[0].Length >= 4 && short.Parse(Cel[0].Substring(1, 3)) % 2 == 1) Mae = "前方の床から魔力を感じる";
 			if (Head == "N" && Cel[0].Length >= 4) Mae = "前方に何かがありそうだ";

@@ -915,12 +915,12 @@ public partial class CDBSort : MonoBehaviour
 		return TblCompact(typeof(CDB.CDB20MapWrt), "FlrID");
 	}
 
-	// 扉（sybt 1 シークレットドア、2 鍵付きドア）が発見・解除済みなら 1、手付かずなら 0
+	// 扉（sybt 1 シークレットドア、2 鍵付きドア）が解除済み（SW 1）なら 1、手付かずか解除していない（SW 0）なら 0
 	public static short CDB22DoorChk(short sybt, short doorID)
 	{
 		for (short i = 0; i < CDB.CDB22Door.ID.Length; i++)
 		{
-			if (CDB.CDB22Door.Sybt[i] == sybt && CDB.CDB22Door.ID[i] == doorID) return 1;
+			if (CDB.CDB22Door.Sybt[i] == sybt && CDB.CDB22Door.ID[i] == doorID && CDB.CDB22Door.SW[i] == 1) return 1;
 		}
 		return 0;
 	}

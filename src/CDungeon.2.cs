@@ -566,10 +566,10 @@ public partial class CDungeon : MonoBehaviour {
 				if (CtrlSW >= 9) {								//ドアの場合
 					short dor = (short)UDB.wkArea.wkAreaInt[9];
 					if (CtrlSW == 9) {							//不可視ドアの場合DoorStockは1
-						CDBSort.CDB22DoorUpdate(1, dor, 0);		//DoorStockは1、空白では無く「何か」と表記する設定にして扉解除
+						CDBSort.CDB22DoorUpdate(1, dor, 0);		//DoorStockは1、空白では無く「何か」と表記する設定にする（扉は閉じたまま）
 					}
 					if (CtrlSW == 10) {							//WKAドアの場合DoorStockは2
-						CDBSort.CDB22DoorUpdate(2, dor, 0);		//DoorStockは2、空白では無く「何か」と表記する設定にして扉解除
+						CDBSort.CDB22DoorUpdate(2, dor, 0);		//DoorStockは2、空白では無く「何か」と表記する設定にする（扉は閉じたまま）
 					}
 					GameObject.Find("Script_Assist2").SendMessage("DgnDoorDel");	//ドア消去
 					UDB.wkArea.wkAreaInt[9] = 0;				//使用する扉番号クリア
@@ -2404,7 +2404,7 @@ public partial class CDungeon : MonoBehaviour {
 						EnterSW = 0;						//迷路終了
 						npp = (short)UDB.wkArea.wkAreaInt[9];
 						jab = jab + ",,　　　　　" + "鍵の解除に失敗しました" + "　　　　　";
-						CDBSort.CDB22DoorUpdate(2, npp, 0);		//DoorStockは2、空白では無く「何か」と表記する設定にして扉解除
+						CDBSort.CDB22DoorUpdate(2, npp, 0);		//DoorStockは2、空白では無く「何か」と表記する設定にする（扉は閉じたまま）
 						UDB.wkArea.wkAreaInt[9] = 0;			//使用する扉番号クリア
 						UDB.wkArea.wkAreaInt[3] = 0;		//「戻るか」判定クリア
 						UDB.wkArea.wkAreaStr[2] = string.Empty;

@@ -637,12 +637,12 @@ public partial class CDungeon : MonoBehaviour {
   		GameObject.Find("Script_Assist2").SendMessage("DgnInfoDisp",(short)10);
   	}
   	
-  	// 橋（梯子不能）
+  	// シュート（床が抜ける）
   	if(WordLen1 == 1 && StrHead == "S"){
   		GameObject.Find("Script_Assist2").SendMessage("DgnInfoDisp",(short)8);
   	}
   	
-  	// 上り・下り梯子（ここから）
+  	// 強制移動の床（ここから）
   	if(WordLen1 >= 2 && StrHead == "U"){
   		GameObject.Find("Script_Assist2").SendMessage("DgnInfoDisp",(short)9);
   	}
@@ -655,7 +655,7 @@ public partial class CDungeon : MonoBehaviour {
   	if(WordLen1 >= 2 && StrHead == "M"){
   		GameObject.Find("Script_Assist2").SendMessage("DgnInfoDisp",(short)9);
   	}
-  	// 上り・下り梯子（ここまで）
+  	// 強制移動の床（ここまで）
   }		// DgnInfoCheck　ここまで
   
   // 街キャンプへ飛ぶ用

@@ -170,6 +170,18 @@ public class CampTests
 		Assert.EndsWith(end, Text("ErrText"));
 	}
 
+	[Theory]
+	[InlineData(1, 5, 9, "前方の床がゆっくりと動いている")]	// the push tile UM at 5,11
+	[InlineData(2, 21, 3, "前方の床は今にも抜けそうだ")]		// the chute S at 21,5
+	public void SearchNamesAPushTileAndAChuteAsTheDungeonDoes(short floor, short x, short y, string end)
+	{
+		int p = Camping();
+		CDB.CDB05Syozoku.FloorID[p] = floor; CDB.CDB05Syozoku.FloorX[p] = x; CDB.CDB05Syozoku.FloorY[p] = y;
+		Play.Start("Camp");
+		CampClick(Search);
+		Assert.EndsWith(end, Text("ErrText"));
+	}
+
 	[Fact]
 	public void SearchNamesTheRuinsBelowFloorSix()
 	{

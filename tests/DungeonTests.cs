@@ -218,6 +218,28 @@ public class DungeonTests
 		Key("Z");
 		Assert.Equal("1", Mark(25, 5));
 	}
+
+	[Fact]
+	public void ADeclinedOrFailedKeyDoorStaysLockedAndAsksAgain()
+	{
+		Enter(1, 23, 5, 2);
+		Key("X");						// 鍵の解除を試みる：やめる
+		Key("Z");						// at the door again
+		Assert.Contains("鍵の解除を試みますか", Text("Guit001"));
+		Key("LeftArrow");				// はい
+		Key("Z");
+		Key("Z");						// 文字を解析する
+		CDB.CDB01PC.Int[0] = 0; CDB.CDB01PC.Luc[0] = 0;
+		UnityEngine.Random.seed = 0;	// the analysis fails
+		Key("Z", 300);					// アレン
+		Assert.Contains("鍵の解除に失敗しました", Text("Guit001"));
+		Key("Z");
+		Key("Z");
+		Assert.Contains("鍵の解除を試みますか", Text("Guit001"));
+		Assert.Equal(0, CDBSort.CDB22DoorChk(2, 5));
+		Assert.NotEqual("1", Mark(25, 5));
+	}
+
 	// アレンが開錠（190）を覚えていて MP が mp。
 	static void KnowsUnlock(short mp)
 	{
@@ -390,6 +412,7 @@ public class DungeonTests
 		Key("Z");
 		Key("Z", 60);					// the encounter message
 		Assert.Equal("Battle01", Application.loadedLevelName);
+		Assert.DoesNotContain("先制攻撃", GameObject.Find("BtlMsgLin1").guiText.text);	// an event battle is no first strike
 		int mx = System.Array.IndexOf(UDB.UDB20Monster.ID, Btl.MnID[0]);
 		Assert.Equal(1, UDB.UDB20Monster.Lv[mx]);
 	}
