@@ -249,21 +249,12 @@ public class ShopTests
 		Assert.Equal(70, CDB.CDB01PC.GP[0]);
 	}
 
-	// Copper ore made of two iron ore, for the material jobs
-	static void CopperFromIron()
-	{
-		UDB.UDB08Sozai.Szi[Ix(UDB.UDB08Sozai.ID, 4001)] = 0;
-		UDB.UDB08Sozai.Szi[Ix(UDB.UDB08Sozai.ID, 4002)] = 4001;
-		UDB.UDB08Sozai.SziK[Ix(UDB.UDB08Sozai.ID, 4002)] = 2;
-	}
-
 	static short Kosu(short id) { int i = System.Array.IndexOf(CDB.CDB06Sozai.SozaiID, id); return i < 0 ? (short)0 : CDB.CDB06Sozai.Kosu[i]; }
 
 	[Fact]
 	public void SynthesisTurnsMaterialsIntoTheNextOne()
 	{
 		Setup(100);
-		CopperFromIron();
 		CDBSort.CDB06Insert(4001); CDBSort.CDB06Insert(4001); CDBSort.CDB06Insert(4001);
 		Shop();
 		Member1(); Menu(1, 1);
@@ -280,7 +271,6 @@ public class ShopTests
 	public void DecompositionBreaksAMaterialDown()
 	{
 		Setup(100);
-		CopperFromIron();
 		CDBSort.CDB06Insert(4002);
 		Shop();
 		Member1(); Menu(1, 1);
