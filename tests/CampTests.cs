@@ -284,7 +284,7 @@ public class CampTests
 		Assert.Equal("素材一覧", Text("Gui00B"));
 		CampClick(8);			// 分類１
 		string name = UDB.UDB08Sozai.KName[System.Array.IndexOf(UDB.UDB08Sozai.ID, 4001)];
-		Assert.Matches("^" + name + "　*   3個", Text("SziTxt"));
+		Assert.Matches("^ 　　　【　鉱石類　】　　　\n\n" + name + "　*   3個", Text("SziTxt"));
 		CampClick(8);			// 分類選択へ戻る
 		CampClick(8 + 8);		// 素材一覧を閉じる
 		Assert.Equal(new Vector2(395, 540), GameObject.Find("Gui01B").guiText.pixelOffset);

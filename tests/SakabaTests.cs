@@ -336,8 +336,8 @@ public class SakabaTests
 	{
 		Open(() => { CDB.CDB06Sozai.SozaiID[0] = 4001; CDB.CDB06Sozai.Bunrui[0] = 1; CDB.CDB06Sozai.Kosu[0] = 3; });
 		Btn(Sozai);
-		Btn(8);								// 鉱石
-		Assert.StartsWith("鉄鉱石", Text("SziTxt"));
+		Btn(8);								// 鉱石類
+		Assert.Contains("\n鉄鉱石", Text("SziTxt"));
 		Assert.Contains("3個", Text("SziTxt"));
 		Assert.Empty(Stage.Errors);
 	}
