@@ -88,6 +88,18 @@ public class ShopTests
 	}
 
 	[Fact]
+	public void TheHolySpellBooksListTheTrapSeeingBook()
+	{
+		Setup(500);
+		Shop();
+		Member1();
+		Menu(0, 2);        // spell books and tools
+		Menu(0, 1);        // holy spell books
+		Assert.Equal("神聖魔法の呪文書", Text("Gui00T"));
+		Assert.Equal("罠看破の書", Text("I031a"));
+	}
+
+	[Fact]
 	public void BuyingIsRefusedWithoutMoneyOrRoomAndAsksWhenTheItemCannotBeEquipped()
 	{
 		Setup(5);
