@@ -572,14 +572,14 @@ public static class CKansu
 	}
 
 	// 日付を n 日進める（SW[4] は呼ぶ側が進める）
-	// 冒険者（消失を除く）の Day を進め、350日ごとに１歳とる。品切れ商品は入荷日（Nyu）を数え、0 で１個入荷
+	// 冒険者（消失を除く）の Day を進め、360日ごとに１歳とる。品切れ商品は入荷日（Nyu）を数え、0 で１個入荷
 	public static void OneDayProc(short n)
 	{
 		for (short i = 0; i < CDB.CDB01PC.ID.Length; i++) {
 			if (CDB.CDB01PC.ID[i] <= 0 || CDB.CDB01PC.Jty09[i] > 0) continue;
 			int day = CDB.CDB01PC.Day[i] + n;
 			int age = CDB.CDB01PC.Age[i];
-			while (day >= 350) { day -= 350; age++; }
+			while (day >= 360) { day -= 360; age++; }
 			if (age > 9999) age = 9999;
 			CDB.CDB01PC.Day[i] = (short)day;
 			CDB.CDB01PC.Age[i] = (short)age;

@@ -102,7 +102,7 @@ public class InnTests
 	public void BirthdayGivesOneChosenPointAndThePartyStayGoesOnToTheNextMember()
 	{
 		Party(("アリス", 5, 0, 1000), ("ボブ", 5, 0, 1000));
-		CDB.CDB01PC.Day[0] = 349;
+		CDB.CDB01PC.Day[0] = 359;
 		Tap(StayX, StayY);
 		Room(1);
 		Assert.Equal(21, CDB.CDB01PC.Age[0]);
@@ -156,7 +156,7 @@ public class InnTests
 	{
 		Party(("アリス", 1, 0, 100));
 		CDB.CDB01PC.Age[0] = 99;			// past 60 each birthday may be the last: at 80 and over it is
-		CDB.CDB01PC.Day[0] = 349;
+		CDB.CDB01PC.Day[0] = 359;
 		Tap(SingleX, SingleY);
 		Tap(480, PcY(0));
 		Room(0);
