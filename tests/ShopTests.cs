@@ -88,6 +88,18 @@ public class ShopTests
 	}
 
 	[Fact]
+	public void TheHolySpellBooksListTheTrapSeeingBook()
+	{
+		Setup(500);
+		Shop();
+		Member1();
+		Menu(0, 2);        // spell books and tools
+		Menu(0, 1);        // holy spell books
+		Assert.Equal("神聖魔法の呪文書", Text("Gui00T"));
+		Assert.Equal("罠看破の書", Text("I031a"));
+	}
+
+	[Fact]
 	public void BuyingIsRefusedWithoutMoneyOrRoomAndAsksWhenTheItemCannotBeEquipped()
 	{
 		Setup(5);
@@ -249,21 +261,12 @@ public class ShopTests
 		Assert.Equal(70, CDB.CDB01PC.GP[0]);
 	}
 
-	// Copper ore made of two iron ore, for the material jobs
-	static void CopperFromIron()
-	{
-		UDB.UDB08Sozai.Szi[Ix(UDB.UDB08Sozai.ID, 4001)] = 0;
-		UDB.UDB08Sozai.Szi[Ix(UDB.UDB08Sozai.ID, 4002)] = 4001;
-		UDB.UDB08Sozai.SziK[Ix(UDB.UDB08Sozai.ID, 4002)] = 2;
-	}
-
 	static short Kosu(short id) { int i = System.Array.IndexOf(CDB.CDB06Sozai.SozaiID, id); return i < 0 ? (short)0 : CDB.CDB06Sozai.Kosu[i]; }
 
 	[Fact]
 	public void SynthesisTurnsMaterialsIntoTheNextOne()
 	{
 		Setup(100);
-		CopperFromIron();
 		CDBSort.CDB06Insert(4001); CDBSort.CDB06Insert(4001); CDBSort.CDB06Insert(4001);
 		Shop();
 		Member1(); Menu(1, 1);
@@ -280,7 +283,6 @@ public class ShopTests
 	public void DecompositionBreaksAMaterialDown()
 	{
 		Setup(100);
-		CopperFromIron();
 		CDBSort.CDB06Insert(4002);
 		Shop();
 		Member1(); Menu(1, 1);
