@@ -1695,6 +1695,7 @@ public partial class CStatus : MonoBehaviour
 				MgListPos = 0;
 			}
 			MgListSnd = CKansu.UseMagicStr(UDB.Matagi.ItemShort[0], MgSyubetu, KDB.KDBMgcSort);
+			MgListStr = MgListSnd.Split(',');
 			ItiranHyouReady(1, "9," + MgListPos + "," + MgListSnd);
 			GameObject.Find("IRe1a").guiText.material.color = (Color)KDB.Iro[1];
 			GameObject.Find("IRe2a").guiText.text = "忘れる";

@@ -15,7 +15,9 @@ static class Play
 		string home = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
 		Directory.CreateDirectory(home);
 		Environment.SetEnvironmentVariable("GAME_HOME", home);
-		// settings start from their defaults, as in a new process
+		// settings start from their defaults, as in a new process (the initializer leaves out those whose default is 0)
+		KDB.SaveAuto = KDB.KDBEzySW = KDB.KDBItemSW = KDB.KDBSoukSW = KDB.KDBMgcDisp = KDB.KDBMgcSort = 0;
+		KDB.DayStepSW = KDB.SozaiAuto = KDB.WireFrameSW = KDB.DgnSikaiSW = KDB.HelpYudoSW = 0;
 		typeof(CKakinDataBase).TypeInitializer.Invoke(null, null);
 		typeof(CKakinDataBase.KDB01CtrlImg).TypeInitializer.Invoke(null, null);
 		KDB.UDBReadSW = 0;

@@ -17,7 +17,7 @@ public class StatusTests
 	}
 
 	// タイトルで save を作り、三人のパーティ（迷宮の１階、今のパーティ）を書いてから PcStatus01 を開く。
-	// アレン（戦士）の所持品：1 ダガー 2 革の胴着 3 薬草 4 未識別のスティレット 5 銅鉱石 6 火除けの指輪（ＳＰ：ＨＰ回復）。ベス（僧侶）は癒し・地図・加護・鑑定の祈りとスキル「大地の恵み」を覚えている。
+	// アレン（戦士）の所持品：1 ダガー 2 革の胴着 3 薬草 4 未識別のスティレット 5 銅鉱石 6 火除けの指輪（ＳＰ：ＨＰ回復）。ベス（僧侶）は癒し・地図・加護・鑑定の祈り（ユーザ表示順は癒し・加護・地図・鑑定）とスキル「大地の恵み」を覚えている。
 	static void Open(int matagiID, short pc = 1)
 	{
 		Play.NewHome();
@@ -31,7 +31,7 @@ public class StatusTests
 		CDBSort.CDB02Insert(1, 2006, 0, 0);
 		CDBSort.CDB02Insert(1, 4002, 1, 0);
 		CDBSort.CDB02Insert(1, 3650, 1, 0);
-		foreach (short act in new short[] { 83, 85, 102, 189 })
+		foreach (short act in new short[] { 83, 102, 85, 189 })
 		{
 			CDBSort.CDB03Insert(2, act);
 			CDBSort.CDB08Insert(2, act);
@@ -273,11 +273,11 @@ public class StatusTests
 		Open(2, 2);
 		Tap(MagicX, MenuY);
 		School(2);
-		Row(1);
-		SpellMenu(2, false);			// 並び順の指定
-		Row(3);							// 加護の場所へ
-		Assert.StartsWith("0085", CKansu.UseMagicStr(2, 3, 1));
-		Assert.Contains("0083", CKansu.UseMagicStr(2, 3, 1).Split(',')[2]);
+		Row(1);							// ID 順の一覧から癒し
+		SpellMenu(2, false);			// 並び順の指定：ユーザ表示順の一覧に替わる
+		Assert.EndsWith("(ユーザ表示順)", Text("Gui00Title"));
+		Row(3);							// 今の一覧の三行目、地図の場所へ
+		Assert.Equal("0102----,0085----,0083----,0189----,", CKansu.UseMagicStr(2, 3, 1));
 	}
 
 	[Fact]
