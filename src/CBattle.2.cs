@@ -1353,6 +1353,7 @@ public partial class CBattle : MonoBehaviour
                     // Moving up from the top row of a scrolled list scrolls back one row (2
                     // entries) and the cursor stays put.
                     MgListPos -= 2;
+                    if (MgListPos < 0) { MgListPos = 0; }
                     tx_S = "6," + MgListPos + "," + MgListSnd;
                     UnityEngine.GameObject.Find("Script_Itiran").SendMessage("ItiranCreate", tx_S);
                 }
