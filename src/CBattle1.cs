@@ -295,6 +295,7 @@ public class CBattle1 : MonoBehaviour {
                 if(ix == 3){PcID = CDB.CDB05Syozoku.PC04[SyIx];}
                 if(ix == 4){PcID = CDB.CDB05Syozoku.PC05[SyIx];}
                 if(ix == 5){PcID = CDB.CDB05Syozoku.PC06[SyIx];}
+                if(PcID <= 0){continue;}
                 PcIx = (short)System.Array.IndexOf<short>(CDB.CDB01PC.ID,PcID);
                 PcNK = (short)(PcNK + CDB.CDB01PC.Jad01[PcIx]);
             }
