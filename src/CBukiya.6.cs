@@ -169,7 +169,7 @@ public partial class CBukiya : MonoBehaviour {
 	short KeySetProc(){
 		short RtKS=0;
 		//画面操作
-		if(mouseSW==false){
+		if(mouseSW==false && Input.touchCount>0){
 			Vector2 TwPos=new Vector2();
 			TwPos=Input.GetTouch(0).position;
 			// Pkey[4..7] are x, y, width and height with the origin at the top left, so the touch
