@@ -1505,6 +1505,8 @@ public class CCamp : MonoBehaviour {
 			if (GUI.Button(new Rect (BRnk4L[4], BRnk4L[5], BRnk4L[6], BRnk4L[7]), string.Empty, NonSty)) EntSW = 104;
 			if (GUI.Button(new Rect (BRnk5L[4], BRnk5L[5], BRnk5L[6], BRnk5L[7]), string.Empty, NonSty)) EntSW = 105;
 			if (GUI.Button(new Rect (BRnk6L[4], BRnk6L[5], BRnk6L[6], BRnk6L[7]), string.Empty, NonSty)) EntSW = 106;  
+		}
+		if (CtrlSW == 10 && ErrorSW == 0) { // ランク
 			if (GUI.Button(new Rect (BRnk1M[4], BRnk1M[5], BRnk1M[6], BRnk1M[7]), string.Empty, NonSty)) EntSW = 107;
 			if (GUI.Button(new Rect (BRnk2M[4], BRnk2M[5], BRnk2M[6], BRnk2M[7]), string.Empty, NonSty)) EntSW = 108;
 			if (GUI.Button(new Rect (BRnk3M[4], BRnk3M[5], BRnk3M[6], BRnk3M[7]), string.Empty, NonSty)) EntSW = 109;
@@ -1523,6 +1525,8 @@ public class CCamp : MonoBehaviour {
 			if (GUI.Button(new Rect (BRnk4T[4], BRnk4T[5], BRnk4T[6], BRnk4T[7]), string.Empty, NonSty)) EntSW = 122;
 			if (GUI.Button(new Rect (BRnk5T[4], BRnk5T[5], BRnk5T[6], BRnk5T[7]), string.Empty, NonSty)) EntSW = 123;
 			if (GUI.Button(new Rect (BRnk6T[4], BRnk6T[5], BRnk6T[6], BRnk6T[7]), string.Empty, NonSty)) EntSW = 124;
+		}
+		if (CtrlSW >= 10 && CtrlSW <= 11 && ErrorSW == 0) { // ランク
 			if (GUI.Button(new Rect (BRnRet[4], BRnRet[5], BRnRet[6], BRnRet[7]), string.Empty, NonSty)) EntSW = 125; // リターン
 		}
 		if (CtrlSW == 12 && ErrorSW == 0) { // 分担

@@ -107,6 +107,24 @@ public class CampTests
 		Assert.Equal(1, CDB.CDB05Syozoku.PC02[p]);
 	}
 
+	// After the first pick only the left column answers: a click on the middle column's cell (front/back)
+	// neither toggles the row nor loses the pick, and the second pick swaps the two chosen members.
+	[Fact]
+	public void WhileASwapIsPendingTheOtherColumnsDoNotAnswer()
+	{
+		int p = Camping();
+		Play.Start("Camp");
+		CampClick(List);
+		Vector2 middle = Stage.Buttons[8 + 6].Rect.center;	// 中の列・１人目
+		CampClick(8 + 0);
+		Play.Tap(middle.x, middle.y);
+		CampClick(8 + 1, 200);
+		Assert.Equal(2, CDB.CDB05Syozoku.PC01[p]);
+		Assert.Equal(1, CDB.CDB05Syozoku.PC02[p]);
+		Assert.Equal(1, CDB.CDB05Syozoku.PC01FB[p]);
+		Assert.Empty(Stage.Errors);
+	}
+
 	[Fact]
 	public void DutyPanelGivesAMemberTheFirstDuty()
 	{
