@@ -758,7 +758,7 @@ public class CConfig : MonoBehaviour
 
 		//一方送受信：disp
 		if (EnterSW == 101 && EnterCnt >= SvKeyResponse) {
-			if (CtrlSW == 40) { CtrlSW = 41; CDBDataSosin(); }
+			if (CtrlSW == 40) { CtrlSW = 41; if (CDBDataSosin() != 0) { StrResult = "er"; } }
 			if (CtrlSW == 50) { CtrlSW = 51; CDBDataJusin(); }
 
 			CPositionSet.GUItextPositionSetTantai(GameObject.Find("G05C11"), G5C11Ps);
@@ -2395,11 +2395,17 @@ public class CConfig : MonoBehaviour
 						memoryData = null;
 					}
 					if (memoryData != null && memoryData.Length > 0) {
-						// FileMode.Truncate needs CDB.dat to exist already; it throws when it does
-						// not.
-						FileStream CDBFile = new FileStream(KDB.SaveDataPath + "/CDB.dat", FileMode.Truncate, FileAccess.Write);
-						CDBFile.Write(memoryData, 0, memoryData.Length);
-						CDBFile.Close();
+						// FileMode.Truncate needs CDB.dat to exist already; when it does not, or the
+						// write fails, the result is "er".
+						FileStream CDBFile = null;
+						try {
+							CDBFile = new FileStream(KDB.SaveDataPath + "/CDB.dat", FileMode.Truncate, FileAccess.Write);
+							CDBFile.Write(memoryData, 0, memoryData.Length);
+						} catch (IOException) {
+							dataOK = false;
+						} finally {
+							if (CDBFile != null) { CDBFile.Close(); }
+						}
 					} else {
 						dataOK = false;
 					}
