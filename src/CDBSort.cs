@@ -40,17 +40,17 @@ public partial class CDBSort : MonoBehaviour
 		}
 		for (short s = 0; s < 10; s += 1)
 		{
-			if (occupied[(int)s] == 0 && gapFound == 0)
+			if (occupied[(int)s] == 0)
 			{
-				gapFound = 1;
+				gapFound += 1;
 			}
-			// Each occupied slot after the first gap moves up one, so a single gap closes fully; a
-			// second gap is only narrowed.
-			if (occupied[(int)s] == 1 && gapFound == 1)
+			// Each occupied slot moves up by the number of empty slots before it, so every gap
+			// closes fully.
+			if (occupied[(int)s] == 1 && gapFound > 0)
 			{
 				short[] positions = CDB.CDB02SyojiItem.Pos;
 				short target = itemIndex[(int)s];
-				positions[(int)target] -= 1;
+				positions[(int)target] -= gapFound;
 			}
 		}
 		occupied = new short[10];
