@@ -831,7 +831,7 @@ public partial class CDungeon : MonoBehaviour {
             if (CtrlSW == 1) {WArow.transform.position = new Vector3(105, -20,-200);EnterSW = 12;}
             if (CtrlSW == 2) {WArow.transform.position = new Vector3(105,  20,-200);EnterSW = 12;}
             if (CtrlSW == 3) {WArow.transform.position = new Vector3(105,  20,-200);EnterSW = 12;}
-            if (CtrlSW == 6) {WArow.transform.position = new Vector3(  0, -20,-200);EnterSW = 132;}
+            if (CtrlSW == 6) {WArow.transform.position = new Vector3(  0,  60,-200);EnterSW = 132;}
             if (CtrlSW == 7) {WArow.transform.position = new Vector3(  0,-265,-200);EnterSW = 140;}
             if (CtrlSW == 9) {WArow.transform.position = new Vector3(105,  20,-200);EnterSW = 12;}
             if (CtrlSW == 10) {WArow.transform.position = new Vector3(105,  20,-200);EnterSW = 12;}
