@@ -70,7 +70,7 @@ public partial class CGuild : MonoBehaviour {
 		Vector2 TP;
 
 		KYNo = 0;
-		if( mouseSW == false ){
+		if( mouseSW == false && Input.touchCount > 0 ){
 			//ﾀﾂﾁ
 			TP = Input.GetTouch(0).position;
 			// The y value is flipped so it can be compared with Pkey, whose rectangle is x, y,
@@ -145,6 +145,7 @@ public partial class CGuild : MonoBehaviour {
 					}
 				}
 			}
+			if( Input.GetMouseButtonUp(0) ){ TwTime = 0; }
 		}
 			
 		return KYNo;
