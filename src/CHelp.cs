@@ -609,6 +609,7 @@ public class CHelp : MonoBehaviour
     {
     if (UDB.UDB50Help.HelpID[i] == 0) { i--; HelpDispIXb = i; break; }
     }
+    if (HelpDispIXb < 0) { HelpDispIXb = HelpDBLen; }
     }
     }
 /// <summary>次へ</summary>
