@@ -762,7 +762,7 @@ public partial class CJiin : MonoBehaviour
 			short num5 = HnListPos;
 			short num6 = (short)(Screen.height / 8);
 			float num7 = 0f;
-			if (!mouseSW)
+			if (!mouseSW && Input.touchCount > 0)
 			{
 				Vector2 position2 = Input.GetTouch(0).position;
 				// Touch and mouse coordinates have their origin at the bottom, while GUI rects use
@@ -1117,7 +1117,7 @@ public partial class CJiin : MonoBehaviour
 						HnListPos++;
 						// This branch scrolls the list by one and keeps the cursor on the bottom
 						// row.
-						GameObject.Find("Cursor580").transform.position = new Vector3(-5f, -168f, 100f);
+						GameObject.Find("Cursor580").transform.position = new Vector3(-5f, -168f, -110f);
 						GameObject.Find("Script_Itiran").SendMessage("ItiranCreate", "1," + HnListPos + "," + HnListSnd);
 					}
 				}
