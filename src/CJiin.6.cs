@@ -48,7 +48,7 @@ public partial class CJiin : MonoBehaviour
         short returnSW = 0;
 
         /// key touch sense / android
-        if (mouseSW == false)
+        if (mouseSW == false && Input.touchCount > 0)
         {
             Vector2 point = Input.GetTouch(0).position;
             // Input positions have their origin at the bottom left, while the Pkey rectangle is
@@ -134,6 +134,10 @@ public partial class CJiin : MonoBehaviour
                         }
                     }
                 }
+            }
+            if (Input.GetMouseButtonUp(0))
+            {
+                TwTime = 0.0f;
             }
         }
 
