@@ -469,8 +469,8 @@ public GUIStyle	AndSty;
 		}
 		if (EnterSW== 73) {
 			// An empty StrGet means the upload coroutine has not finished. This branch polls every
-			// frame until Tuusin sets "ok", "ng", "er" or "ti". Any other reply leaves StrGet
-			// empty, and the screen keeps waiting.
+			// frame until Tuusin sets "ok", "ng", "er" or "ti". Any other reply is reported as
+			// "er".
 			if (StrGet!= string.Empty) {
 				string wkMsg = "画面をタップ（クリック）すると" + '\n';
 				if (UDB.Matagi.SceneName == "MatiHazure01") { wkMsg += "　　［街はずれ］に戻ります　　"; }
@@ -729,6 +729,7 @@ public GUIStyle	AndSty;
 			if (mouseSW == false) {
 				// The touch position is flipped to GUI coordinates, with y growing downward,
 				// before it is tested against the CllSLD drag area.
+				if (Input.touchCount > 0) {
 				Vector2 wkVec = Input.GetTouch(0).position;		//ﾀｯﾁ位置を取得
 				wkVec.y = Screen.height - wkVec.y;					//スクリーン座標に変換
 				if (CllSLD[4] <= wkVec.x && CllSLD[4]+CllSLD[6] >= wkVec.x && CllSLD[5] <= wkVec.y && CllSLD[5]+CllSLD[7] >= wkVec.y) {
@@ -748,6 +749,7 @@ public GUIStyle	AndSty;
 						wkX = wkVec.x;
 						wkY = wkVec.y;
 					}}
+				}
 				}
 			}
 			if (mouseSW == true) {
@@ -1314,7 +1316,7 @@ public GUIStyle	AndSty;
 	}
 	private short KeySetProc() {
 		short	wkRes = 0;
-		if (mouseSW == false) {
+		if (mouseSW == false && Input.touchCount > 0) {
 			Vector2 wkVec = Input.GetTouch(0).position;		//ﾀｯﾁ位置を取得
 			wkVec.y = Screen.height - wkVec.y;					//スクリーン座標に変換
 			if (KDB.KDB02CtrlBtn.Pkey[4] <= wkVec.x && KDB.KDB02CtrlBtn.Pkey[4]+KDB.KDB02CtrlBtn.Pkey[6] >= wkVec.x && KDB.KDB02CtrlBtn.Pkey[5] <= wkVec.y && KDB.KDB02CtrlBtn.Pkey[5]+KDB.KDB02CtrlBtn.Pkey[7] >= wkVec.y) {
@@ -1490,7 +1492,8 @@ public GUIStyle	AndSty;
 	}
 	/// <summary>
 	/// This posts the Base64 save data and the 8-character keyword. It sets StrGet to "er" on a
-	/// transport error, "ti" after 5 seconds without completion, or "ok"/"ng" from the reply.
+	/// transport error, "ti" after 5 seconds without completion, or "ok"/"ng" from the reply,
+	/// and "er" for any other reply.
 	/// </summary>
 	private IEnumerator Tuusin() {
 		string wkURL = UDB.WebAccess.LibraryTuusinURL;
@@ -1515,10 +1518,12 @@ public GUIStyle	AndSty;
 			yield break;
 		}
 		// The reply is read at fixed positions. Characters 2–7 must be "result" and character 10
-		// must be "1" or "0". A reply shorter than 11 characters makes Substring throw.
+		// must be "1" or "0". A reply shorter than 11 characters, or any other reply, gives "er".
+		if (www.text == null || www.text.Length < 11) { StrGet = "er"; yield break; }
 		ret1 = www.text.Substring(2,6);
 		ret2 = www.text.Substring(10,1);
 		if (ret1 == "result" && ret2 == "1" ) { StrGet = "ok"; }
 		if (ret1 == "result" && ret2 == "0" ) { StrGet = "ng"; }
+		if (StrGet != "ok" && StrGet != "ng") { StrGet = "er"; }
 	}
 }//クラス宣言の中カッコ
