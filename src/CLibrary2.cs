@@ -1971,17 +1971,19 @@ public class CLibrary2 : MonoBehaviour
         }
 
         // Each pass swaps the first pair that is out of order. The loop ends when the scan reaches
-        // a free slot before finding such a pair, which leaves the filled slots ascending.
+        // a free slot or the last slot before finding such a pair, which leaves the filled slots
+        // ascending.
         while (true)
         {
             //配列ソート
             short ii = 0;
             short ww = 0;
-            for (ii = 0; ii <= iIwk02-1; ii++)
+            for (ii = 0; ii < iIwk02-1; ii++)
             {
                 if (iISID[ii] == -1) { break; }
                 if (iISID[ii] > iISID[ii + 1]) { break; }
             }
+            if (ii >= iIwk02 - 1) { break; }
             if (iISID[ii] == -1) { break; }
             if (iISID[ii+1] == -1) { break; }
             ww = iISID[ii];
