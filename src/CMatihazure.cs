@@ -1710,7 +1710,7 @@ public class CMatihazure : MonoBehaviour
 			short hp9 = (short)(Screen.height / 8);
 			float pkp = 0.0f;
 			
-			if(mouseSW == false)
+			if(mouseSW == false && Input.touchCount > 0)
 			{
 				Vector2 txx = Input.GetTouch(0).position;
 				// Touch and mouse y run bottom-up, while GUI rects run top-down, so y is flipped
@@ -2920,7 +2920,7 @@ public class CMatihazure : MonoBehaviour
 	{
 		short  retn = 0;
 	
-		if(mouseSW == false)
+		if(mouseSW == false && Input.touchCount > 0)
 		{
 			Vector2 txe = Input.GetTouch(0).position;
 			txe.y = Screen.height - txe.y;
