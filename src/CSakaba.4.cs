@@ -146,6 +146,7 @@ public partial class CSakaba : MonoBehaviour {
         CDB.CDB05Syozoku.PC06FB[SkPTIx] = SbPC06FB;
         CDB.CDB05Syozoku.Tanto1[SkPTIx] = SbTanto1;
         CDB.CDB05Syozoku.Tanto2[SkPTIx] = SbTanto2;
+        CDB.CDB05Syozoku.PTSeikak[SkPTIx] = SbPTSeik;
         if(SbPC01 > 0){
             SkIdx = (short)Array.IndexOf(CDB.CDB01PC.ID, SbPC01);
             CDB.CDB01PC.SzkSW[SkIdx] = SkPTID;
