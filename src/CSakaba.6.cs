@@ -452,7 +452,7 @@ public partial class CSakaba : MonoBehaviour
         //------------------
         // Touch判定
         //------------------
-        if (!mouseSW)
+        if (!mouseSW && Input.touchCount > 0)
         {
             // Unity reports positions with the origin at the bottom-left. Flipping y puts them in
             // the top-left space that Pkey uses. Pkey[4..7] act as x, y, width and height, with
