@@ -199,6 +199,10 @@ public partial class CStatus : MonoBehaviour
 
                 }
             }
+            else if (Input.GetMouseButtonUp(0))
+            {
+                TwTime = 0f;
+            }
         }
         return sbrt;
     }
