@@ -803,7 +803,7 @@ public partial class CStatus : MonoBehaviour {
 			MoveRange = (short)(Screen.height / 8);
 			TapX = 0;
 			TapY = 0;
-			if (!mouseSW) {
+			if (!mouseSW && Input.touchCount > 0) {
 				TouchPos = Input.GetTouch(0).position;
 				// Touch and mouse y count up from the bottom; GUI rectangles count down from the
 				// top, so y is flipped before testing the area.
@@ -812,8 +812,8 @@ public partial class CStatus : MonoBehaviour {
 				 && CllSLy[4] + CllSLy[6] >= TouchPos.x
 				 && CllSLy[5] <= TouchPos.y
 				 && CllSLy[5] + CllSLy[7] >= TouchPos.y) {
-					// Input.GetTouch(0) above is called before touchCount is checked. Each phase
-					// test below reads the same first touch.
+					// Input.GetTouch(0) above is read only while touchCount is above zero. Each
+					// phase test below reads the same first touch.
 					if (Input.touchCount > 0) {
 						if (Input.GetTouch(0).phase == TouchPhase.Began) {
 							// At the start of a touch, both ends of the drag are reset and the
@@ -935,7 +935,7 @@ public partial class CStatus : MonoBehaviour {
 				xMove = 11.0f;
 				xLimitM = 9999.0f;
 			}
-			if (!mouseSW) {
+			if (!mouseSW && Input.touchCount > 0) {
 				CursorPos = Input.GetTouch(0).position;
 				CursorPos.y = Screen.height - CursorPos.y;
 				// A touch that leaves the swipe area ends the swipe, so the labels snap back.
