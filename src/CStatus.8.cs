@@ -678,7 +678,7 @@ private void ObjSet( short OptSW )
 		// pPt stays -1 unless the branch below assigns it, and -1 passes the "pPt <= 0" town test
 		// further down.
 		short pPt = -1;
-		if( pTp >= 0 || pPy >= 1 )
+		if( pTp >= 0 && pPy >= 1 )
 		{
 			pPt = CDB.CDB05Syozoku.FloorID[ pTp ];
 		}
