@@ -2539,25 +2539,25 @@ public partial class CStatusItem : MonoBehaviour {
             }
             GameObject.Find("Gui612iLuc").guiText.text = "幸運　：" + tSetStr01 + "　";
             // Resistances come from different places depending on the source. Shop items use the
-            // base Re* values. Carried and stored items use only the instance Ad* values, with the
-            // base Re* values not added.
+            // base Re* values. Carried and stored items add the instance Ad* values to the base
+            // Re* values.
             short[] tValA03 = new short[15];
             if (tVal02 >= 1){
-                tValA03[0] = CDB.CDB02SyojiItem.AdMana[tVal08];
-                tValA03[1] = CDB.CDB02SyojiItem.AdHono[tVal08];
-                tValA03[2] = CDB.CDB02SyojiItem.AdKoor[tVal08];
-                tValA03[3] = CDB.CDB02SyojiItem.AdKaze[tVal08];
-                tValA03[4] = CDB.CDB02SyojiItem.AdKami[tVal08];
-                tValA03[5] = CDB.CDB02SyojiItem.AdDait[tVal08];
-                tValA03[6] = CDB.CDB02SyojiItem.AdSeik[tVal08];
-                tValA03[7] = CDB.CDB02SyojiItem.AdYami[tVal08];
-                tValA03[8] = CDB.CDB02SyojiItem.AdSuim[tVal08];
-                tValA03[9] = CDB.CDB02SyojiItem.AdTinm[tVal08];
-                tValA03[10] = CDB.CDB02SyojiItem.AdKyof[tVal08];
-                tValA03[11] = CDB.CDB02SyojiItem.AdDoku[tVal08];
-                tValA03[12] = CDB.CDB02SyojiItem.AdMahi[tVal08];
-                tValA03[13] = CDB.CDB02SyojiItem.AdSeki[tVal08];
-                tValA03[14] = CDB.CDB02SyojiItem.AdSoku[tVal08];
+                tValA03[0] = (short)(UDB.UDB07Bougu.ReMana[tVal07] + CDB.CDB02SyojiItem.AdMana[tVal08]);
+                tValA03[1] = (short)(UDB.UDB07Bougu.ReHi[tVal07] + CDB.CDB02SyojiItem.AdHono[tVal08]);
+                tValA03[2] = (short)(UDB.UDB07Bougu.ReKori[tVal07] + CDB.CDB02SyojiItem.AdKoor[tVal08]);
+                tValA03[3] = (short)(UDB.UDB07Bougu.ReKaze[tVal07] + CDB.CDB02SyojiItem.AdKaze[tVal08]);
+                tValA03[4] = (short)(UDB.UDB07Bougu.ReDen[tVal07] + CDB.CDB02SyojiItem.AdKami[tVal08]);
+                tValA03[5] = (short)(UDB.UDB07Bougu.ReTi[tVal07] + CDB.CDB02SyojiItem.AdDait[tVal08]);
+                tValA03[6] = (short)(UDB.UDB07Bougu.ReSei[tVal07] + CDB.CDB02SyojiItem.AdSeik[tVal08]);
+                tValA03[7] = (short)(UDB.UDB07Bougu.ReYami[tVal07] + CDB.CDB02SyojiItem.AdYami[tVal08]);
+                tValA03[8] = (short)(UDB.UDB07Bougu.ReSuim[tVal07] + CDB.CDB02SyojiItem.AdSuim[tVal08]);
+                tValA03[9] = (short)(UDB.UDB07Bougu.ReTinm[tVal07] + CDB.CDB02SyojiItem.AdTinm[tVal08]);
+                tValA03[10] = (short)(UDB.UDB07Bougu.ReKyof[tVal07] + CDB.CDB02SyojiItem.AdKyof[tVal08]);
+                tValA03[11] = (short)(UDB.UDB07Bougu.ReMoud[tVal07] + CDB.CDB02SyojiItem.AdDoku[tVal08]);
+                tValA03[12] = (short)(UDB.UDB07Bougu.ReMahi[tVal07] + CDB.CDB02SyojiItem.AdMahi[tVal08]);
+                tValA03[13] = (short)(UDB.UDB07Bougu.ReSeki[tVal07] + CDB.CDB02SyojiItem.AdSeki[tVal08]);
+                tValA03[14] = (short)(UDB.UDB07Bougu.ReSoku[tVal07] + CDB.CDB02SyojiItem.AdSoku[tVal08]);
             }
             if (tVal02 == -1){
                 tValA03[0] = (short)UDB.UDB07Bougu.ReMana[tVal07];
@@ -2577,21 +2577,21 @@ public partial class CStatusItem : MonoBehaviour {
                 tValA03[14] = (short)UDB.UDB07Bougu.ReSoku[tVal07];
             }
             if (tVal02 == -2){
-                tValA03[0] = CDB.CDB12Souko.AdMana[tVal08];
-                tValA03[1] = CDB.CDB12Souko.AdHono[tVal08];
-                tValA03[2] = CDB.CDB12Souko.AdKoor[tVal08];
-                tValA03[3] = CDB.CDB12Souko.AdKaze[tVal08];
-                tValA03[4] = CDB.CDB12Souko.AdKami[tVal08];
-                tValA03[5] = CDB.CDB12Souko.AdDait[tVal08];
-                tValA03[6] = CDB.CDB12Souko.AdSeik[tVal08];
-                tValA03[7] = CDB.CDB12Souko.AdYami[tVal08];
-                tValA03[8] = CDB.CDB12Souko.AdSuim[tVal08];
-                tValA03[9] = CDB.CDB12Souko.AdTinm[tVal08];
-                tValA03[10] = CDB.CDB12Souko.AdKyof[tVal08];
-                tValA03[11] = CDB.CDB12Souko.AdDoku[tVal08];
-                tValA03[12] = CDB.CDB12Souko.AdMahi[tVal08];
-                tValA03[13] = CDB.CDB12Souko.AdSeki[tVal08];
-                tValA03[14] = CDB.CDB12Souko.AdSoku[tVal08];
+                tValA03[0] = (short)(UDB.UDB07Bougu.ReMana[tVal07] + CDB.CDB12Souko.AdMana[tVal08]);
+                tValA03[1] = (short)(UDB.UDB07Bougu.ReHi[tVal07] + CDB.CDB12Souko.AdHono[tVal08]);
+                tValA03[2] = (short)(UDB.UDB07Bougu.ReKori[tVal07] + CDB.CDB12Souko.AdKoor[tVal08]);
+                tValA03[3] = (short)(UDB.UDB07Bougu.ReKaze[tVal07] + CDB.CDB12Souko.AdKaze[tVal08]);
+                tValA03[4] = (short)(UDB.UDB07Bougu.ReDen[tVal07] + CDB.CDB12Souko.AdKami[tVal08]);
+                tValA03[5] = (short)(UDB.UDB07Bougu.ReTi[tVal07] + CDB.CDB12Souko.AdDait[tVal08]);
+                tValA03[6] = (short)(UDB.UDB07Bougu.ReSei[tVal07] + CDB.CDB12Souko.AdSeik[tVal08]);
+                tValA03[7] = (short)(UDB.UDB07Bougu.ReYami[tVal07] + CDB.CDB12Souko.AdYami[tVal08]);
+                tValA03[8] = (short)(UDB.UDB07Bougu.ReSuim[tVal07] + CDB.CDB12Souko.AdSuim[tVal08]);
+                tValA03[9] = (short)(UDB.UDB07Bougu.ReTinm[tVal07] + CDB.CDB12Souko.AdTinm[tVal08]);
+                tValA03[10] = (short)(UDB.UDB07Bougu.ReKyof[tVal07] + CDB.CDB12Souko.AdKyof[tVal08]);
+                tValA03[11] = (short)(UDB.UDB07Bougu.ReMoud[tVal07] + CDB.CDB12Souko.AdDoku[tVal08]);
+                tValA03[12] = (short)(UDB.UDB07Bougu.ReMahi[tVal07] + CDB.CDB12Souko.AdMahi[tVal08]);
+                tValA03[13] = (short)(UDB.UDB07Bougu.ReSeki[tVal07] + CDB.CDB12Souko.AdSeki[tVal08]);
+                tValA03[14] = (short)(UDB.UDB07Bougu.ReSoku[tVal07] + CDB.CDB12Souko.AdSoku[tVal08]);
             }
                 // ZokuResist turns the number into display text. The result is padded and then cut
                 // to exactly 7 characters after HenMoji.

@@ -114,6 +114,16 @@ public class StatusTests
 		Assert.Contains("ダガー", Text("Gui001iName"));
 	}
 
+	// 持っている防具の抵抗は品物の基本値（火除けの指輪は火に耐性）に追加値を足して出る
+	[Fact]
+	public void ACarriedArmoursDetailsShowItsBaseResistance()
+	{
+		Open(3);
+		Tap(ItemsX, MenuY);
+		Slot(6);
+		Assert.StartsWith("火　　：耐性", Text("Gui614iZok"));
+	}
+
 	[Fact]
 	public void DetailsFromTheItemMenuShowTheItem()
 	{
