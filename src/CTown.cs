@@ -1230,7 +1230,7 @@ public class CTown : MonoBehaviour {
 		short KDBCur = 0;
 
 		//タッチ
-		if (mouseSW == false) {
+		if (mouseSW == false && Input.touchCount > 0) {
 		
 			Vector2 vec = Input.GetTouch (0).position;
 		
