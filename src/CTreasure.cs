@@ -3260,9 +3260,9 @@ public class CTreasure : MonoBehaviour
 	{
 		short keySw = 0 ;
 		
-		if( mouseSW == false )					//Iphone & Android
+		if( mouseSW == false && Input.touchCount > 0 )					//Iphone & Android
 		{
-			// Reads touch 0 before checking touchCount, so this throws when no finger is down.
+			// Reads touch 0 only while at least one finger is down.
 			Vector2 p = Input.GetTouch( 0 ).position;
 			p.y = Screen.height - p.y;
 
