@@ -41,8 +41,8 @@ public class  CTreasure1 : MonoBehaviour{
 		string[] wArg;wArg = wSndMsg.Split( new char[] { ',' } );
 		string wStr=string.Empty;
 		short wTrgID=0;
-		// SW[3] is the current party ID. It is also tested (> 0) inside every party loop before
-		// any member is touched.
+		// SW[3] is the current party ID. The party loops skip an empty slot (member ID 0)
+		// before any member is touched.
 		short wCSW3=CDB.CDB50ETC.SW[3];
 		short wIdx=(short)System.Array.IndexOf(CDB.CDB05Syozoku.PTID,wCSW3);
 		short wPC=short.Parse(wArg[0]);
@@ -237,7 +237,7 @@ public class  CTreasure1 : MonoBehaviour{
 					if( ii == 3 )	wPCID=CDB.CDB05Syozoku.PC04[wIdx];
 					if( ii == 4 )	wPCID=CDB.CDB05Syozoku.PC05[wIdx];
 					if( ii == 5 )	wPCID=CDB.CDB05Syozoku.PC06[wIdx];
-					if( wCSW3 > 0 )	{
+					if( wPCID > 0 )	{
 						wPCIdx=(short)System.Array.IndexOf(CDB.CDB01PC.ID,wPCID);
 						wSei=CDB.CDB01PC.Seikak[wPCIdx];
 						wSeiHos=1.0f;
@@ -383,7 +383,7 @@ public class  CTreasure1 : MonoBehaviour{
 					if( ii == 3 )	wPCID=CDB.CDB05Syozoku.PC04[wIdx];
 					if( ii == 4 )	wPCID=CDB.CDB05Syozoku.PC05[wIdx];
 					if( ii == 5 )	wPCID=CDB.CDB05Syozoku.PC06[wIdx];
-					if( wCSW3 > 0 )	{
+					if( wPCID > 0 )	{
 						wPCIdx=(short)System.Array.IndexOf(CDB.CDB01PC.ID,wPCID);
 						wSei=CDB.CDB01PC.Seikak[wPCIdx];
 						wSeiHos=1.0f;
@@ -478,7 +478,7 @@ public class  CTreasure1 : MonoBehaviour{
 					if( ii == 3 )	wPCID=CDB.CDB05Syozoku.PC04[wIdx];
 					if( ii == 4 )	wPCID=CDB.CDB05Syozoku.PC05[wIdx];
 					if( ii == 5 )	wPCID=CDB.CDB05Syozoku.PC06[wIdx];
-					if( wCSW3 > 0 )	{
+					if( wPCID > 0 )	{
 						wPCIdx=(short)System.Array.IndexOf(CDB.CDB01PC.ID,wPCID);
 						wSei=CDB.CDB01PC.Seikak[wPCIdx];
 						wSeiHos=1.0f;
@@ -554,7 +554,7 @@ public class  CTreasure1 : MonoBehaviour{
 					if( ii == 3 )	wPCID=CDB.CDB05Syozoku.PC04[wIdx];
 					if( ii == 4 )	wPCID=CDB.CDB05Syozoku.PC05[wIdx];
 					if( ii == 5 )	wPCID=CDB.CDB05Syozoku.PC06[wIdx];
-					if( wCSW3 > 0 )	{
+					if( wPCID > 0 )	{
 						wPCIdx=(short)System.Array.IndexOf(CDB.CDB01PC.ID,wPCID);
 						wSei=CDB.CDB01PC.Seikak[wPCIdx];
 						wSeiHos=1.0f;
@@ -597,7 +597,7 @@ public class  CTreasure1 : MonoBehaviour{
 					if( ii == 3 )	wPCID=CDB.CDB05Syozoku.PC04[wIdx];
 					if( ii == 4 )	wPCID=CDB.CDB05Syozoku.PC05[wIdx];
 					if( ii == 5 )	wPCID=CDB.CDB05Syozoku.PC06[wIdx];
-					if( wCSW3 > 0 )	{
+					if( wPCID > 0 )	{
 						wPCIdx=(short)System.Array.IndexOf(CDB.CDB01PC.ID,wPCID);
 						wSei=CDB.CDB01PC.Seikak[wPCIdx];
 						wSeiHos=1.0f;
@@ -648,7 +648,7 @@ public class  CTreasure1 : MonoBehaviour{
 					if( ii == 3 )	wPCID=CDB.CDB05Syozoku.PC04[wIdx];
 					if( ii == 4 )	wPCID=CDB.CDB05Syozoku.PC05[wIdx];
 					if( ii == 5 )	wPCID=CDB.CDB05Syozoku.PC06[wIdx];
-					if( wCSW3 > 0 )	{
+					if( wPCID > 0 )	{
 						wPCIdx=(short)System.Array.IndexOf(CDB.CDB01PC.ID,wPCID);
 						wSei=CDB.CDB01PC.Seikak[wPCIdx];
 						wSeiHos=1.0f;
@@ -726,7 +726,7 @@ public class  CTreasure1 : MonoBehaviour{
 					if( ii == 3 )	wPCID=CDB.CDB05Syozoku.PC04[wIdx];
 					if( ii == 4 )	wPCID=CDB.CDB05Syozoku.PC05[wIdx];
 					if( ii == 5 )	wPCID=CDB.CDB05Syozoku.PC06[wIdx];
-					if( wCSW3 > 0 )	{
+					if( wPCID > 0 )	{
 						wPCIdx=(short)System.Array.IndexOf(CDB.CDB01PC.ID,wPCID);
 						wSei=CDB.CDB01PC.Seikak[wPCIdx];
 						wSeiHos=1.0f;
@@ -812,7 +812,7 @@ public class  CTreasure1 : MonoBehaviour{
 					if( ii == 3 )	wPCID=CDB.CDB05Syozoku.PC04[wIdx];
 					if( ii == 4 )	wPCID=CDB.CDB05Syozoku.PC05[wIdx];
 					if( ii == 5 )	wPCID=CDB.CDB05Syozoku.PC06[wIdx];
-					if( wCSW3 > 0 )	{
+					if( wPCID > 0 )	{
 						wPCIdx=(short)System.Array.IndexOf(CDB.CDB01PC.ID,wPCID);
 						wSei=CDB.CDB01PC.Seikak[wPCIdx];
 						wSeiHos=1.0f;
@@ -858,7 +858,7 @@ public class  CTreasure1 : MonoBehaviour{
 					if( ii == 3 )	wPCID=CDB.CDB05Syozoku.PC04[wIdx];
 					if( ii == 4 )	wPCID=CDB.CDB05Syozoku.PC05[wIdx];
 					if( ii == 5 )	wPCID=CDB.CDB05Syozoku.PC06[wIdx];
-					if( wCSW3 > 0 )	{
+					if( wPCID > 0 )	{
 						wPCIdx=(short)System.Array.IndexOf(CDB.CDB01PC.ID,wPCID);
 						wSei=CDB.CDB01PC.Seikak[wPCIdx];
 						wSeiHos=1.0f;
