@@ -643,7 +643,7 @@ public partial class CBukiya : MonoBehaviour {
 			short	yListHei = (short)((float)Screen.height / 8);
 			float	InpFin = 0;
 
-			if(mouseSW == false)	// 特殊デバイス
+			if(mouseSW == false && Input.touchCount > 0)	// 特殊デバイス
 			{
 				Vector2 MsTch = Input.GetTouch(0).position;
 				// Touch positions count from the bottom of the screen, while GUI rectangles count
@@ -780,7 +780,7 @@ public partial class CBukiya : MonoBehaviour {
 			if(BtnSw == -3) { ix = 3; xSyuten = 40f; xSiten = 5f; bReset = -9999f; }
 			if(BtnSw == -4) { ix = 3; xSyuten = 40f; xSiten = 5f; fReset =  9999f; }
 
-			if(mouseSW == false)	// 特殊デバイス
+			if(mouseSW == false && Input.touchCount > 0)	// 特殊デバイス
 			{
 				Vector2 MsTch = Input.GetTouch(0).position;
 				MsTch.y = Screen.height - MsTch.y;
