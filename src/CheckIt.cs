@@ -152,7 +152,8 @@ public class CheckIt : MonoBehaviour
         // Fills both input boxes with the current row number and value, so the user edits the
         // value actually shown.
         InKey1 = DBIX.ToString();
-        InKey2 = Itemd.ToString();
+        if (DBID != 17) InKey2 = Itemd.ToString();
+        if (DBID == 17) InKey2 = GameObject.Find(wkItName + "d").guiText.text;
         // The field is found, so the search stops until the next button press.
         ChkOK = 0;
       }

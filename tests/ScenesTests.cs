@@ -440,6 +440,20 @@ public class ScenesTests : IDisposable
 		Assert.Empty(Stage.Errors);
 	}
 
+	// The string table's field fills the value box with its own text, so 変更 without an edit keeps it.
+	[Fact]
+	public void CheckItStringTableEditsItsOwnText()
+	{
+		Play.NewHome();
+		Play.Start("CheckIt");
+		string word = CDB.CDB52ETC.Word[0];
+		Play.Click("前のDB");
+		Assert.Equal("CDB52 その他データ(string型)", Text("GUITextDBName"));
+		Assert.Equal(word, Stage.TextFields[1].Text);
+		Play.Click("変更");
+		Assert.Equal(word, CDB.CDB52ETC.Word[0]);
+	}
+
 	[Fact]
 	public void CheckItChangesAValueAndWritesItToCdbDat()
 	{
