@@ -1315,7 +1315,7 @@ public class CCamp : MonoBehaviour {
 	/// </summary>
 	short KeySetProc() { // Pキー：短押しで位置変更・長押しで投稿画面
 		short KeyRet = 0;
-		if (mouseSW == false) {
+		if (mouseSW == false && Input.touchCount > 0) {
 			Vector2 TcXY = Input.GetTouch(0).position;
 			TcXY.y = Screen.height - TcXY.y;
 			if (KDB.KDB02CtrlBtn.Pkey[4] <= TcXY.x && KDB.KDB02CtrlBtn.Pkey[4] + KDB.KDB02CtrlBtn.Pkey[6] >= TcXY.x) {
@@ -1623,7 +1623,7 @@ public class CCamp : MonoBehaviour {
 			short OldPos = HnListPos;
 			short HnSas = (short)(Screen.height / 8);
 			float LoXY1 = 0;
-			if (mouseSW == false) {
+			if (mouseSW == false && Input.touchCount > 0) {
 				Vector2 LoXY;
 				LoXY = Input.GetTouch(0).position;
 				LoXY.y = Screen.height - LoXY.y;

@@ -1924,8 +1924,7 @@ public class CYadoya : MonoBehaviour
 
 		// Touch path. A short tap on the P key returns 8 (settings). Holding it past one second
 		// opens the tweet URL instead. TwTime 0 means no press is being tracked.
-		if (mouseSW == false) {
-			// GetTouch(0) is called before touchCount is checked.
+		if (mouseSW == false && Input.touchCount > 0) {
 			Vector2 wkTouchPosition = Input.GetTouch(0).position;								// キー情報
 			// Screen y is flipped to match GUI coordinates, which have their origin at the top
 			// left.
