@@ -766,6 +766,7 @@ public partial class CBattle : MonoBehaviour {
 					else if (TwTime < Time.time) {Application.OpenURL(UDB.WebAccess.TweetURL); CPositionSet.KeyImgDisp(8); TwTime = 0;}
 				}
 			}
+			if (Input.GetMouseButtonUp(0)) { TwTime = 0; }
 		}
 		return KYNo;
 	}

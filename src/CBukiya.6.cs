@@ -238,6 +238,7 @@ public partial class CBukiya : MonoBehaviour {
 					}
 				}
 			}
+			if(Input.GetMouseButtonUp(0)){ TwTime=0.0f; }
 		}
 		
 		return RtKS;

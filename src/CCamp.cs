@@ -1362,6 +1362,7 @@ public class CCamp : MonoBehaviour {
 					}
 				}
 			}
+			if (Input.GetMouseButtonUp(0)) { TwTime = 0f; }
 		}
 		return KeyRet;
 	}

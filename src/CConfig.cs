@@ -2207,6 +2207,7 @@ public class CConfig : MonoBehaviour
 					}
 				}
 			}
+			if (Input.GetMouseButtonUp(0)) { TwTime = 0f; }
 		}
 		return ret;
 	}

@@ -1351,6 +1351,7 @@ public GUIStyle	AndSty;
 					}}
 				}
 			}
+			if (Input.GetMouseButtonUp(0)) { TwTime = 0; }
 		}
 		return wkRes;
 	}

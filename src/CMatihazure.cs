@@ -3012,6 +3012,7 @@ public class CMatihazure : MonoBehaviour
 					}
 				}
 			}
+			if(Input.GetMouseButtonUp(0)) { TwTime = 0; }
 		}
 		return(retn);
 	}

@@ -545,6 +545,7 @@ public partial class CSakaba : MonoBehaviour
                     }
                 }
             }
+            if (Input.GetMouseButtonUp(0)) { TwTime = 0; }
         }
 
         return ky;

@@ -1300,6 +1300,7 @@ public class CTown : MonoBehaviour {
 					}
 				}
 			}//マウス
+			if (Input.GetMouseButtonUp(0)) { TwTime = 0.0f; }
 		}
 
 		return KDBCur;

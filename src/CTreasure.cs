@@ -3336,6 +3336,7 @@ public class CTreasure : MonoBehaviour
 					}
 				}
 			}
+			if( Input.GetMouseButtonUp(0) )	{ TwTime = 0 ; }
 		}
 
 		return keySw ;

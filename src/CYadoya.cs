@@ -1977,6 +1977,7 @@ public class CYadoya : MonoBehaviour
 					}
 				}
 			}
+			if (Input.GetMouseButtonUp(0)) { TwTime = 0; }
 		}
 		return rsKey;
 	}

@@ -113,6 +113,23 @@ public class ScenesTests : IDisposable
 		Assert.Equal("Town01", Application.loadedLevelName);
 	}
 
+	// A press on the key strip released off it is over: a later press elsewhere that ends on the strip opens
+	// no share page.
+	[Fact]
+	public void TownKeyStripPressReleasedElsewhereLeavesNothingPending()
+	{
+		Play.NewHome();
+		Play.Start("Town01");
+		float[] p = KDB.KDB02CtrlBtn.Pkey;
+		float x = p[4] + p[6] / 2f, y = p[5] + p[7] / 2f;
+		Stage.Drag(x, y, 900, 620);
+		Stage.RunFrames(90);
+		Stage.DrainLog();
+		Stage.Drag(900, 620, x, y);
+		Stage.RunFrames(90);
+		Assert.DoesNotContain(Stage.DrainLog(), e => e.StartsWith("[url]"));
+	}
+
 	[Fact]
 	public void TownBackgroundViewHidesTheScreenUntilAClick()
 	{
