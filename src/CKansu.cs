@@ -423,8 +423,11 @@ public static class CKansu
 				short[] hs = { UDB.UDB07Bougu.HPow[b], UDB.UDB07Bougu.HDex[b], UDB.UDB07Bougu.HQui[b], UDB.UDB07Bougu.HDur[b], UDB.UDB07Bougu.HVit[b], UDB.UDB07Bougu.HInt[b],
 					UDB.UDB07Bougu.HMap[b], UDB.UDB07Bougu.HFai[b], UDB.UDB07Bougu.HSpp[b], UDB.UDB07Bougu.HMen[b], UDB.UDB07Bougu.HLuc[b] };
 				for (short k = 0; k < 11; k++) h[k] += hs[k] + ad[k];
-				// 所持品の防具は抵抗値そのものを Ad 列に持つ（CStatusItem の表示と同じ）
-				for (short k = 0; k < 15; k++) h[26 + k] = TeikouGousei(h[26 + k], az[k]);
+				// 抵抗は品物の基本値（Re）に所持品の追加値（Ad）を足す（CStatusItem の表示と同じ）
+				short[] re = { UDB.UDB07Bougu.ReMana[b], UDB.UDB07Bougu.ReHi[b], UDB.UDB07Bougu.ReKori[b], UDB.UDB07Bougu.ReKaze[b], UDB.UDB07Bougu.ReDen[b], UDB.UDB07Bougu.ReTi[b],
+					UDB.UDB07Bougu.ReSei[b], UDB.UDB07Bougu.ReYami[b], UDB.UDB07Bougu.ReSuim[b], UDB.UDB07Bougu.ReTinm[b], UDB.UDB07Bougu.ReKyof[b], UDB.UDB07Bougu.ReMoud[b],
+					UDB.UDB07Bougu.ReMahi[b], UDB.UDB07Bougu.ReSeki[b], UDB.UDB07Bougu.ReSoku[b] };
+				for (short k = 0; k < 15; k++) h[26 + k] = TeikouGousei(h[26 + k], re[k] + az[k]);
 				h[48] += UDB.UDB07Bougu.HPKaihf[b];
 				h[49] += UDB.UDB07Bougu.Kaihi[b] + CDB.CDB02SyojiItem.Kaihi[i];
 				h[50] += UDB.UDB07Bougu.Bougo[b] + CDB.CDB02SyojiItem.Bougo[i];
