@@ -1186,6 +1186,7 @@ if(Clist==3) ///ﾉﾝｼﾞｬﾝ ﾁｪｯｸ swipe
 
    GameObject.Find("Cursor290").transform.position=new Vector3(Crp.x,152,-110);
    HnListPos-=2;
+   if(HnListPos<0) {HnListPos=0;}
    if(CtrlSW==32){Is="7,"+HnListPos+","+HnListSnd;}
    if(CtrlSW==49){Is="4,"+HnListPos+","+HnListSnd;}
 

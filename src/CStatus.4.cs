@@ -1114,6 +1114,9 @@ public partial class CStatus : MonoBehaviour {
 					GameObject.Find("Cursor290").transform.position = new Vector3(-150, -267, 100);
 				} else if (QC.y == 152 && MgListPos != 0) {
 					MgListPos -= 2;
+					if (MgListPos < 0) {
+						MgListPos = 0;
+					}
 					wkStr = "6," + MgListPos + "," + MgListSnd;
 					GameObject.Find("Script_Itiran").SendMessage("ItiranCreate", wkStr);
 				} else if (QC.y == -267) {
@@ -1142,6 +1145,9 @@ public partial class CStatus : MonoBehaviour {
 					GameObject.Find("Cursor290").transform.position = new Vector3(-150, -267, 100);
 				} else if (QC.y == 152 && MgListPos != 0) {
 					MgListPos -= 2;
+					if (MgListPos < 0) {
+						MgListPos = 0;
+					}
 					wkStr = "8," + MgListPos + "," + MgListSnd;
 					if (CtrlSW == 108) { wkStr = "9," + MgListPos + "," + MgListSnd; }
 					if (CtrlSW == 109) { wkStr = "9," + MgListPos + "," + MgListSnd; }

@@ -313,6 +313,26 @@ public class SakabaTests
 		Assert.Empty(Stage.Errors);
 	}
 
+	// Eleven items: up from the button row shows the last page (from the second item), and scrolling up
+	// from its top row comes back to the first item, not before it.
+	[Fact]
+	public void TheWarehouseListScrollsBackToItsFirstItem()
+	{
+		Open(() => {
+			for (short i = 0; i < 11; i++) { CDB.CDB12Souko.sID[i] = (short)(i + 1); CDB.CDB12Souko.sItID[i] = (short)(i == 0 ? 5002 : 6004); CDB.CDB12Souko.Siki[i] = 1; }
+		});
+		FormParty(8, 8);
+		Btn(Back);
+		Btn(Souko);
+		Btn(9);								// 引き出す
+		Btn(8);								// ＡＮＮ
+		Btn(8);								// 道具を引き出す
+		Btn(8);								// 全て
+		for (int i = 0; i < 7; i++) { Stage.Key(KeyCode.UpArrow); Stage.RunFrames(90); }
+		Assert.Equal("識別の書", Text("I003b"));
+		Assert.Empty(Stage.Errors);
+	}
+
 	[Fact]
 	public void MoneyIsCollectedAndShared()
 	{
