@@ -803,7 +803,7 @@ public partial class CStatus : MonoBehaviour {
 			MoveRange = (short)(Screen.height / 8);
 			TapX = 0;
 			TapY = 0;
-			if (!mouseSW) {
+			if (!mouseSW && Input.touchCount > 0) {
 				TouchPos = Input.GetTouch(0).position;
 				// Touch and mouse y count up from the bottom; GUI rectangles count down from the
 				// top, so y is flipped before testing the area.
@@ -812,8 +812,8 @@ public partial class CStatus : MonoBehaviour {
 				 && CllSLy[4] + CllSLy[6] >= TouchPos.x
 				 && CllSLy[5] <= TouchPos.y
 				 && CllSLy[5] + CllSLy[7] >= TouchPos.y) {
-					// Input.GetTouch(0) above is called before touchCount is checked. Each phase
-					// test below reads the same first touch.
+					// Input.GetTouch(0) above is read only while touchCount is above zero. Each
+					// phase test below reads the same first touch.
 					if (Input.touchCount > 0) {
 						if (Input.GetTouch(0).phase == TouchPhase.Began) {
 							// At the start of a touch, both ends of the drag are reset and the
@@ -935,7 +935,7 @@ public partial class CStatus : MonoBehaviour {
 				xMove = 11.0f;
 				xLimitM = 9999.0f;
 			}
-			if (!mouseSW) {
+			if (!mouseSW && Input.touchCount > 0) {
 				CursorPos = Input.GetTouch(0).position;
 				CursorPos.y = Screen.height - CursorPos.y;
 				// A touch that leaves the swipe area ends the swipe, so the labels snap back.
@@ -1114,6 +1114,9 @@ public partial class CStatus : MonoBehaviour {
 					GameObject.Find("Cursor290").transform.position = new Vector3(-150, -267, 100);
 				} else if (QC.y == 152 && MgListPos != 0) {
 					MgListPos -= 2;
+					if (MgListPos < 0) {
+						MgListPos = 0;
+					}
 					wkStr = "6," + MgListPos + "," + MgListSnd;
 					GameObject.Find("Script_Itiran").SendMessage("ItiranCreate", wkStr);
 				} else if (QC.y == -267) {
@@ -1142,6 +1145,9 @@ public partial class CStatus : MonoBehaviour {
 					GameObject.Find("Cursor290").transform.position = new Vector3(-150, -267, 100);
 				} else if (QC.y == 152 && MgListPos != 0) {
 					MgListPos -= 2;
+					if (MgListPos < 0) {
+						MgListPos = 0;
+					}
 					wkStr = "8," + MgListPos + "," + MgListSnd;
 					if (CtrlSW == 108) { wkStr = "9," + MgListPos + "," + MgListSnd; }
 					if (CtrlSW == 109) { wkStr = "9," + MgListPos + "," + MgListSnd; }

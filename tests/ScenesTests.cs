@@ -113,6 +113,23 @@ public class ScenesTests : IDisposable
 		Assert.Equal("Town01", Application.loadedLevelName);
 	}
 
+	// A press on the key strip released off it is over: a later press elsewhere that ends on the strip opens
+	// no share page.
+	[Fact]
+	public void TownKeyStripPressReleasedElsewhereLeavesNothingPending()
+	{
+		Play.NewHome();
+		Play.Start("Town01");
+		float[] p = KDB.KDB02CtrlBtn.Pkey;
+		float x = p[4] + p[6] / 2f, y = p[5] + p[7] / 2f;
+		Stage.Drag(x, y, 900, 620);
+		Stage.RunFrames(90);
+		Stage.DrainLog();
+		Stage.Drag(900, 620, x, y);
+		Stage.RunFrames(90);
+		Assert.DoesNotContain(Stage.DrainLog(), e => e.StartsWith("[url]"));
+	}
+
 	[Fact]
 	public void TownBackgroundViewHidesTheScreenUntilAClick()
 	{
@@ -438,6 +455,20 @@ public class ScenesTests : IDisposable
 		Play.Click("前のDB");
 		Assert.Equal("CDB52 その他データ(string型)", Text("GUITextDBName"));
 		Assert.Empty(Stage.Errors);
+	}
+
+	// The string table's field fills the value box with its own text, so 変更 without an edit keeps it.
+	[Fact]
+	public void CheckItStringTableEditsItsOwnText()
+	{
+		Play.NewHome();
+		Play.Start("CheckIt");
+		string word = CDB.CDB52ETC.Word[0];
+		Play.Click("前のDB");
+		Assert.Equal("CDB52 その他データ(string型)", Text("GUITextDBName"));
+		Assert.Equal(word, Stage.TextFields[1].Text);
+		Play.Click("変更");
+		Assert.Equal(word, CDB.CDB52ETC.Word[0]);
 	}
 
 	[Fact]
