@@ -6,7 +6,7 @@ using System;
 public class CAutoMapping : MonoBehaviour {
 
 	short EnterSW = 0;
-	string[] Muki = { "↑", "↓", "→", "←" };		// FloorMk 0 北(+Y) 1 南 2 東(+X) 3 西（CDungeon.4.cs の向き）
+	string[] Muki = { "↑", "↓", "→", "←" };		// FloorMk 0 北(+Y) 1 南 2 東(+X) 3 西（CDungeon.Steps.cs の向き）
 
 	void Start() {
 		if (KDB.UDBReadSW == 0) {

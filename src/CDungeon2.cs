@@ -119,7 +119,7 @@ public class CDungeon2 : MonoBehaviour {
 		for (short i = 0; i < 8; i++) { str = str + "0,"; }
 		str = str + GenSW + "," + hoho;
 		UDB.wkArea.wkAreaStr[0] = str;
-		UDB.wkArea.wkAreaInt[0] = 0;		// 先制・不意打ちは遭遇の処理（CDungeon.2.cs）が方法から付ける
+		UDB.wkArea.wkAreaInt[0] = 0;		// 先制・不意打ちは遭遇の処理（CDungeon.Update.cs）が方法から付ける
 		cNegoUsed.Clear();
 	}
 

@@ -2,7 +2,7 @@ using UnityEngine;
 using System;
 
 // PC ステータス画面（PcStatus01）の Script_Magic：キャンプ・町で呪文を唱える。
-// 呼び出し元 CStatus.3.cs が結果を読む：wkAreaInt[2] 0 成功、1 結果表示のみ（失敗・唱えられない）。
+// 呼び出し元 CStatus.Update.cs が結果を読む：wkAreaInt[2] 0 成功、1 結果表示のみ（失敗・唱えられない）。
 public class CMagic : MonoBehaviour {
 
 	Vector2 MgcMsg = new Vector2(480f, 420f);

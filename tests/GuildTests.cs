@@ -123,7 +123,7 @@ public class GuildTests
 		Assert.InRange(CDB.CDB01PC.Age[pc], 15, 18);
 		Assert.InRange(CDB.CDB01PC.GP[pc], 201, 300);
 
-		// rich, Pow 8 (>= 6), not a 17/18 race: 2223, 3041, 3120 (CGuild.5.cs)
+		// rich, Pow 8 (>= 6), not a 17/18 race: 2223, 3041, 3120 (CGuild.Create.cs)
 		Assert.Equal(new[] { 2223, 3041, 3120 }, ItemsOf(id));
 	}
 

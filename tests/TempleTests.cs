@@ -50,7 +50,7 @@ public class TempleTests
 
 	static string Text(string name) { return GameObject.Find(name).guiText.text; }
 
-	// The prayer shows its four lines one a second of real time (CJiin.2.cs, DateTime.Now), then the result.
+	// The prayer shows its four lines one a second of real time (CJiin.Update.cs, DateTime.Now), then the result.
 	static void Pray()
 	{
 		Tap(480, 335);					// 状態異常の治療
