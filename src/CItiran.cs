@@ -46,8 +46,8 @@ public class CItiran : MonoBehaviour {
 		Int16  wkItIx      = Int16.Parse(wkAr1[1]);
 		string[] wkItiran  = new string [opt01];
 		string AAAStr1=string.Empty;        string AAAStr2=string.Empty;        string AAAStr3=string.Empty;        string AAABuff=string.Empty;
-		Int16  AAAIdx1 = -1;
-		for ( Int16 AAAInt1 = 0 ; AAAInt1 < opt01 ; AAAInt1 ++){ wkItiran[AAAInt1] = wkAr1[AAAInt1 + 2];}        //ワーク配列（可変長）にコピー
+		Int16  wRowIx = -1;
+		for ( Int16 wCpIx = 0 ; wCpIx < opt01 ; wCpIx ++){ wkItiran[wCpIx] = wkAr1[wCpIx + 2];}        //ワーク配列（可変長）にコピー
 ////////////////一覧サイズ調整        //////ページ数に応じたスクロールバーの高さ・位置   ※基本が６行の一覧なので７以上を調整対象とするが、アイテム関連　技能関連　　呪文関連で表示行数が異なるのでそれぞれで対応する////////
 		float Hei_Sb = 83f;        float Hei_W0 = 494f;        float Top_W1 = 290f - 248f;        Int16  ItGyo = wkItIx;
 		Int16 Sb_Sb = 1 ;
@@ -76,20 +76,20 @@ public class CItiran : MonoBehaviour {
 		Int16 BLine = 0;		Int16 ELine = 0;
 		// Families 1 and 3 start drawing one entry above the top index and clear all 8 row
 		// triplets first, so stale text from a longer previous list never remains.
-		if(Sb_Sb == 1 || Sb_Sb == 3)         {BLine = (Int16)(wkItIx-1);               if(Sb_Sb == 1){ELine = (Int16)(wkItIx+7);} if(Sb_Sb == 3){ELine = (Int16)(wkItIx+6);}  for(Int16 BBBint = 0 ; BBBint < 8 ; BBBint ++){GameObject.Find(ItNm1a[BBBint]).guiText.text = string.Empty;GameObject.Find(ItNm2a[BBBint]).guiText.text = string.Empty;GameObject.Find(ItNm3a[BBBint]).guiText.text = string.Empty;}}
+		if(Sb_Sb == 1 || Sb_Sb == 3)         {BLine = (Int16)(wkItIx-1);               if(Sb_Sb == 1){ELine = (Int16)(wkItIx+7);} if(Sb_Sb == 3){ELine = (Int16)(wkItIx+6);}  for(Int16 wRow = 0 ; wRow < 8 ; wRow ++){GameObject.Find(ItNm1a[wRow]).guiText.text = string.Empty;GameObject.Find(ItNm2a[wRow]).guiText.text = string.Empty;GameObject.Find(ItNm3a[wRow]).guiText.text = string.Empty;}}
 		// The grid starts two entries above the top index and spans 14 cells, matching two cells
 		// per row.
-		if(Sb_Sb == 2   )                   {BLine = (Int16)(wkItIx-2);               ELine = (Int16)(wkItIx+12);  for(Int16 BBBint = 0 ; BBBint < 14 ; BBBint ++){GameObject.Find(ItNmbb[BBBint]).guiText.text = string.Empty;} }
-                                                                                                                                                                                                          // AAAIdx1 advances even for skipped negative
+		if(Sb_Sb == 2   )                   {BLine = (Int16)(wkItIx-2);               ELine = (Int16)(wkItIx+12);  for(Int16 wRow = 0 ; wRow < 14 ; wRow ++){GameObject.Find(ItNmbb[wRow]).guiText.text = string.Empty;} }
+                                                                                                                                                                                                          // wRowIx advances even for skipped negative
                                                                                                                                                                                                           // indices, so text slot numbers stay aligned with
                                                                                                                                                                                                           // screen rows; drawing stops at the end of the list.
-                                                                                                                                                                                                          for(Int16 EEEint = BLine ; EEEint < ELine ; EEEint ++){	AAAIdx1 = (Int16)(AAAIdx1 + 1);		if(EEEint >= opt01){break;} if(EEEint < 0){continue;}
+                                                                                                                                                                                                          for(Int16 wEntIx = BLine ; wEntIx < ELine ; wEntIx ++){	wRowIx = (Int16)(wRowIx + 1);		if(wEntIx >= opt01){break;} if(wEntIx < 0){continue;}
 ////////////////ＰＣステータス一覧     
-		if(wkItiranKbn >= 1 && wkItiranKbn <= 2){Int16 PcID = Int16.Parse(wkItiran[EEEint]);Int16 PcIx = (Int16)Array.IndexOf(CDB.CDB01PC.ID, PcID);	Int16 Pcjty= 0;	if(PcID <= -1){break;}
+		if(wkItiranKbn >= 1 && wkItiranKbn <= 2){Int16 PcID = Int16.Parse(wkItiran[wEntIx]);Int16 PcIx = (Int16)Array.IndexOf(CDB.CDB01PC.ID, PcID);	Int16 Pcjty= 0;	if(PcID <= -1){break;}
 		// Names are padded with full-width spaces and cut to 17 characters so the class text lines
 		// up in a fixed column.
 		AAAStr1 = (CDB.CDB01PC.Name[PcIx] + "　　　　　　　　　　　　　　　　　").Substring(0,17);	AAAStr1 += CKansu.PcSzkClsStr(PcID, 0) + "　　　　　";	//名前 階層 性別 クラス
-		GameObject.Find(ItNm1a[AAAIdx1]).guiText.text = AAAStr1;Int16 StIx = (Int16)AAAIdx1;	//ステータス１行目出力
+		GameObject.Find(ItNm1a[wRowIx]).guiText.text = AAAStr1;Int16 StIx = (Int16)wRowIx;	//ステータス１行目出力
 		// The trailing padding for current HP depends on its digit count (1 to 4 digits), so the
 		// max value that follows starts at the same place.
 		AAAStr1="　　ＨＰ：" + CDB.CDB01PC.NowHP[PcIx];	AAAStr2 =  "   ";  if (CDB.CDB01PC.NowHP[PcIx] >= 10){AAAStr1="　　ＨＰ：" + CDB.CDB01PC.NowHP[PcIx];   AAAStr2 =  "  ";}  if (CDB.CDB01PC.NowHP[PcIx] >= 100){AAAStr1="　　ＨＰ：" + CDB.CDB01PC.NowHP[PcIx];	 AAAStr2 =  " ";}  if (CDB.CDB01PC.NowHP[PcIx] >= 1000){AAAStr1="　　ＨＰ：" + CDB.CDB01PC.NowHP[PcIx];	 AAAStr2 =  string.Empty;}        //最大体力調整
@@ -97,7 +97,7 @@ public class CItiran : MonoBehaviour {
 		AAAStr3="／" + CDB.CDB01PC.MaxHP[PcIx]+AAAStr2+"   ";              if (CDB.CDB01PC.MaxHP[PcIx] >= 10){AAAStr3="／" + CDB.CDB01PC.MaxHP[PcIx]+AAAStr2+"  ";}    if (CDB.CDB01PC.MaxHP[PcIx] >= 100){AAAStr3="／" + CDB.CDB01PC.MaxHP[PcIx]+AAAStr2+" ";}    if (CDB.CDB01PC.MaxHP[PcIx] >= 1000){AAAStr3="／" + CDB.CDB01PC.MaxHP[PcIx]+AAAStr2+string.Empty;}	AAAStr1 = AAAStr1 + AAAStr3;        //最大体力調整   
 		AAAStr2="　　ＭＰ：" + CDB.CDB01PC.NowMP[PcIx];	AAABuff =  "   ";  if (CDB.CDB01PC.NowMP[PcIx] >= 10){AAAStr2="　　ＭＰ：" + CDB.CDB01PC.NowMP[PcIx];   AAABuff =  "  ";}  if (CDB.CDB01PC.NowMP[PcIx] >= 100){AAAStr2="　　ＭＰ：" + CDB.CDB01PC.NowMP[PcIx];	 AAABuff =  " ";}  if (CDB.CDB01PC.NowMP[PcIx] >= 1000){AAAStr2="　　ＭＰ：" + CDB.CDB01PC.NowMP[PcIx];	 AAABuff =  string.Empty;}        //魔力調整 
 		AAAStr3="／" + CDB.CDB01PC.MaxMP[PcIx]+AAABuff+"   ";              if (CDB.CDB01PC.MaxMP[PcIx] >= 10){AAAStr3="／" + CDB.CDB01PC.MaxMP[PcIx]+AAABuff+"  ";}    if (CDB.CDB01PC.MaxMP[PcIx] >= 100){AAAStr3="／" + CDB.CDB01PC.MaxMP[PcIx]+AAABuff+" ";}    if (CDB.CDB01PC.MaxMP[PcIx] >= 1000){AAAStr3="／" + CDB.CDB01PC.MaxMP[PcIx]+AAABuff+string.Empty;}          //魔力調整   
-		AAAStr1=AAAStr1 +  "　　　　　" +  AAAStr2 + AAAStr3 + "　　　　　";		GameObject.Find(ItNm2a[AAAIdx1]).guiText.text = AAAStr1;		Int16 SjIx = (Int16)AAAIdx1;	//ステータス２行目出力
+		AAAStr1=AAAStr1 +  "　　　　　" +  AAAStr2 + AAAStr3 + "　　　　　";		GameObject.Find(ItNm2a[wRowIx]).guiText.text = AAAStr1;		Int16 SjIx = (Int16)wRowIx;	//ステータス２行目出力
 		if(wkItiranKbn == 1){	                                         AAAStr1="　　状態：正常";  if(CDB.CDB01PC.Jty01[PcIx] > 0){	     AAAStr1="　　状態：昏睡"; Pcjty = 0;}		if(CDB.CDB01PC.Jty02[PcIx] > 0){	 AAAStr1="　　状態：沈黙"; Pcjty = 0;}		if(CDB.CDB01PC.Jty03[PcIx] > 0){	     AAAStr1="　　状態：恐怖"; Pcjty = 0;}        if(CDB.CDB01PC.Jty04[PcIx] > 0){	 AAAStr1="　　状態：猛毒"; Pcjty = 6;}	    if(CDB.CDB01PC.Jty05[PcIx] > 0){	     AAAStr1="　　状態：麻痺"; Pcjty = 7;}		if(CDB.CDB01PC.Jty06[PcIx] > 0){	 AAAStr1="　　状態：石化"; Pcjty = 8;}		if(CDB.CDB01PC.Jty07[PcIx] > 0){     AAAStr1="　　状態：死亡"; Pcjty = 9;}	    if(CDB.CDB01PC.Jty08[PcIx] > 0){	 AAAStr1="　　状態：灰化"; Pcjty = 9;}	    if(CDB.CDB01PC.Jty09[PcIx] > 0){	 AAAStr1="　　状態：消失"; Pcjty = 9;}}
 		if(wkItiranKbn == 2){
 		// SzkSW 0 or below leaves the line blank, -1 means in treatment, and a positive value is a
@@ -106,98 +106,98 @@ public class CItiran : MonoBehaviour {
 		if(CDB.CDB01PC.Jty01[PcIx] > 0){	     Pcjty = 0;}	if(CDB.CDB01PC.Jty02[PcIx] > 0){	 Pcjty = 0;}		if(CDB.CDB01PC.Jty03[PcIx] > 0){	     Pcjty = 0;}        if(CDB.CDB01PC.Jty04[PcIx] > 0){	 Pcjty = 6;}	    if(CDB.CDB01PC.Jty05[PcIx] > 0){	     Pcjty = 7;}		if(CDB.CDB01PC.Jty06[PcIx] > 0){	 Pcjty = 8;}		if(CDB.CDB01PC.Jty07[PcIx] > 0){     Pcjty = 9;}	    if(CDB.CDB01PC.Jty08[PcIx] > 0){	 Pcjty = 9;}	    if(CDB.CDB01PC.Jty09[PcIx] > 0){	 Pcjty = 9;}}
 		// The location text uses the party's floor: 0 or below means the tavern, 1 to 6 the tower,
 		// 7 and above the ruins; the party being controlled always shows as in operation.
-		AAAStr1 = (AAAStr1 + "　　　　　　　　　　　　　　　　　").Substring(0,17);		AAAStr3=AAAStr2;	if(CDB.CDB01PC.SzkSW[PcIx] == 0){	AAAStr3 =  "所在：ルイの酒場（フリー）";	}	if(CDB.CDB01PC.SzkSW[PcIx] == -1){	AAAStr3 =  "所在：センド寺院（フリー）";}	if(CDB.CDB01PC.SzkSW[PcIx] > 0){	Int16 OIx = (Int16)Array.IndexOf(CDB.CDB05Syozoku.PTID, CDB.CDB01PC.SzkSW[PcIx]); if(CDB.CDB05Syozoku.PTID[OIx] == CDB.CDB50ETC.SW[3]){	AAAStr3 =  "所在：操作中" + "　　　　　　　";} else if (CDB.CDB05Syozoku.FloorID[OIx] <= 0){				AAAStr3 =  "所在：ルイの酒場" + "　　　　　";}else if(CDB.CDB05Syozoku.FloorID[OIx] <= 6){       AAAStr3 =  "所在：予見の塔" + "　　　　　　";}else if(CDB.CDB05Syozoku.FloorID[OIx] >= 7){       AAAStr3 =  "所在：リル・マズアの遺跡" + "　";}}	GameObject.Find(ItNm3a[AAAIdx1]).guiText.text = AAAStr1 + AAAStr3;		GameObject.Find(ItNm1a[StIx]).guiText.material.color = KDB.Iro[Pcjty];		GameObject.Find(ItNm2a[SjIx]).guiText.material.color = KDB.Iro[Pcjty];		GameObject.Find(ItNm3a[SjIx]).guiText.material.color = KDB.Iro[Pcjty];		}//ivar
+		AAAStr1 = (AAAStr1 + "　　　　　　　　　　　　　　　　　").Substring(0,17);		AAAStr3=AAAStr2;	if(CDB.CDB01PC.SzkSW[PcIx] == 0){	AAAStr3 =  "所在：ルイの酒場（フリー）";	}	if(CDB.CDB01PC.SzkSW[PcIx] == -1){	AAAStr3 =  "所在：センド寺院（フリー）";}	if(CDB.CDB01PC.SzkSW[PcIx] > 0){	Int16 OIx = (Int16)Array.IndexOf(CDB.CDB05Syozoku.PTID, CDB.CDB01PC.SzkSW[PcIx]); if(CDB.CDB05Syozoku.PTID[OIx] == CDB.CDB50ETC.SW[3]){	AAAStr3 =  "所在：操作中" + "　　　　　　　";} else if (CDB.CDB05Syozoku.FloorID[OIx] <= 0){				AAAStr3 =  "所在：ルイの酒場" + "　　　　　";}else if(CDB.CDB05Syozoku.FloorID[OIx] <= 6){       AAAStr3 =  "所在：予見の塔" + "　　　　　　";}else if(CDB.CDB05Syozoku.FloorID[OIx] >= 7){       AAAStr3 =  "所在：リル・マズアの遺跡" + "　";}}	GameObject.Find(ItNm3a[wRowIx]).guiText.text = AAAStr1 + AAAStr3;		GameObject.Find(ItNm1a[StIx]).guiText.material.color = KDB.Iro[Pcjty];		GameObject.Find(ItNm2a[SjIx]).guiText.material.color = KDB.Iro[Pcjty];		GameObject.Find(ItNm3a[SjIx]).guiText.material.color = KDB.Iro[Pcjty];		}//ivar
 ////////////////パーティ一覧 所属          
-		if(wkItiranKbn == 3){Int16 wPTID = Int16.Parse(wkItiran[EEEint]);if(wPTID <= 0){break;}		 Int16 PTIx = (Int16)Array.IndexOf(CDB.CDB05Syozoku.PTID, wPTID);	 AAAStr1 = ""; if (CDB.CDB05Syozoku.FloorID[PTIx] <= 6){	AAAStr1 =  "（所在：予見の塔）" + "　　　　　";} if(CDB.CDB05Syozoku.FloorID[PTIx] >= 7){	AAAStr1 =  "（所在：リル・マズアの遺跡）";}if (CDB.CDB05Syozoku.FloorID[PTIx] <= 0){	AAAStr1 =  "（所在：ルイの酒場）" + "　　　　";}AAAStr1 = (CDB.CDB05Syozoku.PTName[PTIx] + AAAStr1  + "　　　　　　　　　　　　　　　" + "　　　　　　　　　　　　　　　").Substring(0,30);
-		AAAStr2 = "　";		AAAStr3 = "　";		for(Int16 AAAInt1 = 1 ; AAAInt1 < 7 ; AAAInt1 ++){	Int16 wPCID = 0; Int16 XXXIdx = 0;  string wPCname = string.Empty;
-                                                            if (AAAInt1 == 1){	wPCID = CDB.CDB05Syozoku.PC01[PTIx];}		if (AAAInt1 == 2){	wPCID = CDB.CDB05Syozoku.PC02[PTIx];}		if (AAAInt1 == 3){	wPCID = CDB.CDB05Syozoku.PC03[PTIx];}		if (AAAInt1 == 4){	wPCID = CDB.CDB05Syozoku.PC04[PTIx];}		if (AAAInt1 == 5){	wPCID = CDB.CDB05Syozoku.PC05[PTIx];}		if (AAAInt1 == 6){	wPCID = CDB.CDB05Syozoku.PC06[PTIx];}
+		if(wkItiranKbn == 3){Int16 wPTID = Int16.Parse(wkItiran[wEntIx]);if(wPTID <= 0){break;}		 Int16 PTIx = (Int16)Array.IndexOf(CDB.CDB05Syozoku.PTID, wPTID);	 AAAStr1 = ""; if (CDB.CDB05Syozoku.FloorID[PTIx] <= 6){	AAAStr1 =  "（所在：予見の塔）" + "　　　　　";} if(CDB.CDB05Syozoku.FloorID[PTIx] >= 7){	AAAStr1 =  "（所在：リル・マズアの遺跡）";}if (CDB.CDB05Syozoku.FloorID[PTIx] <= 0){	AAAStr1 =  "（所在：ルイの酒場）" + "　　　　";}AAAStr1 = (CDB.CDB05Syozoku.PTName[PTIx] + AAAStr1  + "　　　　　　　　　　　　　　　" + "　　　　　　　　　　　　　　　").Substring(0,30);
+		AAAStr2 = "　";		AAAStr3 = "　";		for(Int16 wMem = 1 ; wMem < 7 ; wMem ++){	Int16 wPCID = 0; Int16 wPcIx = 0;  string wPCname = string.Empty;
+                                                            if (wMem == 1){	wPCID = CDB.CDB05Syozoku.PC01[PTIx];}		if (wMem == 2){	wPCID = CDB.CDB05Syozoku.PC02[PTIx];}		if (wMem == 3){	wPCID = CDB.CDB05Syozoku.PC03[PTIx];}		if (wMem == 4){	wPCID = CDB.CDB05Syozoku.PC04[PTIx];}		if (wMem == 5){	wPCID = CDB.CDB05Syozoku.PC05[PTIx];}		if (wMem == 6){	wPCID = CDB.CDB05Syozoku.PC06[PTIx];}
 		// Empty member slots show a line placeholder; each name is cut to 10 characters so three
 		// members fill one 30-character line.
-		if(wPCID <= 0){wPCname = "────────";}else{XXXIdx = (Int16)Array.IndexOf(CDB.CDB01PC.ID, wPCID);	wPCname = CDB.CDB01PC.Name[XXXIdx];}		wPCname = (wPCname + "　　　　　　　　　　").Substring(0,10);
-		if(AAAInt1 <= 3){AAAStr2 += wPCname;}		if(AAAInt1 >= 4){AAAStr3 += wPCname;}							}
+		if(wPCID <= 0){wPCname = "────────";}else{wPcIx = (Int16)Array.IndexOf(CDB.CDB01PC.ID, wPCID);	wPCname = CDB.CDB01PC.Name[wPcIx];}		wPCname = (wPCname + "　　　　　　　　　　").Substring(0,10);
+		if(wMem <= 3){AAAStr2 += wPCname;}		if(wMem >= 4){AAAStr3 += wPCname;}							}
 		AAAStr2 +=                              "　　　　　　　　　　　　　　　　　　　　";		AAAStr2 = (AAAStr2 + "　　　　　　　　　　").Substring(0,30);		AAAStr3 += "　　　　　　　　　　　　　　　　　　　　";		AAAStr3 = (AAAStr3 + "　　　　　　　　　　").Substring(0,30);
-		GameObject.Find(ItNm1a[AAAIdx1]).guiText.text = AAAStr1;GameObject.Find(ItNm2a[AAAIdx1]).guiText.text = AAAStr2;GameObject.Find(ItNm3a[AAAIdx1]).guiText.text = AAAStr3;
+		GameObject.Find(ItNm1a[wRowIx]).guiText.text = AAAStr1;GameObject.Find(ItNm2a[wRowIx]).guiText.text = AAAStr2;GameObject.Find(ItNm3a[wRowIx]).guiText.text = AAAStr3;
 		// While a party is being controlled, every other party is drawn in the dimmed color.
-		if(CDB.CDB50ETC.SW[3] != 0 && CDB.CDB50ETC.SW[3] != wPTID)	{	GameObject.Find(ItNm1a[AAAIdx1]).guiText.material.color = KDB.Iro[4];	GameObject.Find(ItNm2a[AAAIdx1]).guiText.material.color = KDB.Iro[4];	GameObject.Find(ItNm3a[AAAIdx1]).guiText.material.color = KDB.Iro[4];	}}//ivar
+		if(CDB.CDB50ETC.SW[3] != 0 && CDB.CDB50ETC.SW[3] != wPTID)	{	GameObject.Find(ItNm1a[wRowIx]).guiText.material.color = KDB.Iro[4];	GameObject.Find(ItNm2a[wRowIx]).guiText.material.color = KDB.Iro[4];	GameObject.Find(ItNm3a[wRowIx]).guiText.material.color = KDB.Iro[4];	}}//ivar
 ////////////////アイテム一覧    
-		if(wkItiranKbn == 4){	if(wkItiran[EEEint]==string.Empty){GameObject.Find(ItNmbb[AAAIdx1]).guiText.text = string.Empty; break;}    Int16 wItemId = Int16.Parse(wkItiran[EEEint]);	string wStr1 = CKansu.HaveItem0(-2, wItemId).TrimStart(new char[0]);    string[] wItemAA = CKansu.HaveItem1(-2, wItemId).Split(',');		if(KDB.KDBItemSW == 1){wStr1 = wStr1 + '\n' +  wItemAA[3];}
-		if(KDB.KDBItemSW == 2){wStr1 = wStr1 + '\n' +  wItemAA[4];}		if(wItemAA[1] == "0"){GameObject.Find(ItNmbb[AAAIdx1]).guiText.material.color = KDB.Iro[5];}                                  if(wItemAA[1] == "1"){GameObject.Find(ItNmbb[AAAIdx1]).guiText.material.color = KDB.Iro[0];}
-		GameObject.Find(ItNmbb[AAAIdx1]).guiText.text = wStr1;						//アイテム
+		if(wkItiranKbn == 4){	if(wkItiran[wEntIx]==string.Empty){GameObject.Find(ItNmbb[wRowIx]).guiText.text = string.Empty; break;}    Int16 wItemId = Int16.Parse(wkItiran[wEntIx]);	string wStr1 = CKansu.HaveItem0(-2, wItemId).TrimStart(new char[0]);    string[] wItemAA = CKansu.HaveItem1(-2, wItemId).Split(',');		if(KDB.KDBItemSW == 1){wStr1 = wStr1 + '\n' +  wItemAA[3];}
+		if(KDB.KDBItemSW == 2){wStr1 = wStr1 + '\n' +  wItemAA[4];}		if(wItemAA[1] == "0"){GameObject.Find(ItNmbb[wRowIx]).guiText.material.color = KDB.Iro[5];}                                  if(wItemAA[1] == "1"){GameObject.Find(ItNmbb[wRowIx]).guiText.material.color = KDB.Iro[0];}
+		GameObject.Find(ItNmbb[wRowIx]).guiText.text = wStr1;						//アイテム
 		}//ivar
 ////////////////素材一覧    
-		if(wkItiranKbn == 5){if(wkItiran[EEEint]==string.Empty){break;}    Int16 wsozaiId = Int16.Parse(wkItiran[EEEint]);	                                             string[] wStr1 = CKansu.HaveItem1(-1, wsozaiId).Split(',');	string[] risut = UDB.wkArea.wkAreaStr[1].Split(',');
-		GameObject.Find(ItNm1a[AAAIdx1]).guiText.text = wStr1[7];		GameObject.Find(ItNm3a[AAAIdx1]).guiText.text = wStr1[5] + wStr1[6];
-		if(KDB.KDBItemSW == 0){GameObject.Find(ItNm2a[AAAIdx1]).guiText.text = string.Empty;}	if(KDB.KDBItemSW == 1){GameObject.Find(ItNm2a[AAAIdx1]).guiText.text = wStr1[3];}	if(KDB.KDBItemSW == 2){GameObject.Find(ItNm2a[AAAIdx1]).guiText.text = wStr1[4];}
+		if(wkItiranKbn == 5){if(wkItiran[wEntIx]==string.Empty){break;}    Int16 wsozaiId = Int16.Parse(wkItiran[wEntIx]);	                                             string[] wStr1 = CKansu.HaveItem1(-1, wsozaiId).Split(',');	string[] risut = UDB.wkArea.wkAreaStr[1].Split(',');
+		GameObject.Find(ItNm1a[wRowIx]).guiText.text = wStr1[7];		GameObject.Find(ItNm3a[wRowIx]).guiText.text = wStr1[5] + wStr1[6];
+		if(KDB.KDBItemSW == 0){GameObject.Find(ItNm2a[wRowIx]).guiText.text = string.Empty;}	if(KDB.KDBItemSW == 1){GameObject.Find(ItNm2a[wRowIx]).guiText.text = wStr1[3];}	if(KDB.KDBItemSW == 2){GameObject.Find(ItNm2a[wRowIx]).guiText.text = wStr1[4];}
 		// Materials whose flag in wkAreaStr[1] is 1, 3 or 4 are dimmed; an out-of-stock label
 		// overrides this with color 1.
-		if(risut[EEEint] == "1" || risut[EEEint] == "3"  || risut[EEEint] == "4") {GameObject.Find(ItNm1a[AAAIdx1]).guiText.material.color = KDB.Iro[4];	GameObject.Find(ItNm2a[AAAIdx1]).guiText.material.color = KDB.Iro[4];	GameObject.Find(ItNm3a[AAAIdx1]).guiText.material.color = KDB.Iro[4];}else{	GameObject.Find(ItNm1a[AAAIdx1]).guiText.material.color = KDB.Iro[0];	GameObject.Find(ItNm2a[AAAIdx1]).guiText.material.color = KDB.Iro[0];	GameObject.Find(ItNm3a[AAAIdx1]).guiText.material.color = KDB.Iro[0];}
-		if(wStr1[6] == "　　品切れ中　"){GameObject.Find(ItNm1a[AAAIdx1]).guiText.material.color = KDB.Iro[1];	GameObject.Find(ItNm2a[AAAIdx1]).guiText.material.color = KDB.Iro[1];GameObject.Find(ItNm3a[AAAIdx1]).guiText.material.color = KDB.Iro[1];}
+		if(risut[wEntIx] == "1" || risut[wEntIx] == "3"  || risut[wEntIx] == "4") {GameObject.Find(ItNm1a[wRowIx]).guiText.material.color = KDB.Iro[4];	GameObject.Find(ItNm2a[wRowIx]).guiText.material.color = KDB.Iro[4];	GameObject.Find(ItNm3a[wRowIx]).guiText.material.color = KDB.Iro[4];}else{	GameObject.Find(ItNm1a[wRowIx]).guiText.material.color = KDB.Iro[0];	GameObject.Find(ItNm2a[wRowIx]).guiText.material.color = KDB.Iro[0];	GameObject.Find(ItNm3a[wRowIx]).guiText.material.color = KDB.Iro[0];}
+		if(wStr1[6] == "　　品切れ中　"){GameObject.Find(ItNm1a[wRowIx]).guiText.material.color = KDB.Iro[1];	GameObject.Find(ItNm2a[wRowIx]).guiText.material.color = KDB.Iro[1];GameObject.Find(ItNm3a[wRowIx]).guiText.material.color = KDB.Iro[1];}
 		}//ivar
 ////////////////武器一覧  ///////////////防具一覧    
-		if(wkItiranKbn == 6 || wkItiranKbn == 9 ){	if(wkItiran[EEEint]==string.Empty){GameObject.Find(ItNmbb[AAAIdx1]).guiText.text = string.Empty;  break;}
+		if(wkItiranKbn == 6 || wkItiranKbn == 9 ){	if(wkItiran[wEntIx]==string.Empty){GameObject.Find(ItNmbb[wRowIx]).guiText.text = string.Empty;  break;}
                                                                                                     
 		// The first four characters of the entry hold the action ID; a custom UseName, marked with
 		// ＃, replaces the base action name.
-		Int16 wNhID = Int16.Parse(wkItiran[EEEint].Substring(0,4));  Int16 wNhIdx = (Int16)Array.IndexOf(UDB.UDB05Action.ID, (int)wNhID); Int16 wNhIdx2 = (Int16)Array.IndexOf(CDB.CDB03Action.ActID, wNhID);	string wStr1 = string.Empty;	string[] wnhMsg = CKansu2.MagicDispStr(0, wkItiran[EEEint]).Split(',');				if(CDB.CDB03Action.UseName[wNhIdx2] == null || CDB.CDB03Action.UseName[wNhIdx2] == string.Empty){wStr1 = UDB.UDB05Action.ActName[wNhIdx];}
+		Int16 wNhID = Int16.Parse(wkItiran[wEntIx].Substring(0,4));  Int16 wNhIdx = (Int16)Array.IndexOf(UDB.UDB05Action.ID, (int)wNhID); Int16 wNhIdx2 = (Int16)Array.IndexOf(CDB.CDB03Action.ActID, wNhID);	string wStr1 = string.Empty;	string[] wnhMsg = CKansu2.MagicDispStr(0, wkItiran[wEntIx]).Split(',');				if(CDB.CDB03Action.UseName[wNhIdx2] == null || CDB.CDB03Action.UseName[wNhIdx2] == string.Empty){wStr1 = UDB.UDB05Action.ActName[wNhIdx];}
 		if(CDB.CDB03Action.UseName[wNhIdx2] != null && CDB.CDB03Action.UseName[wNhIdx2] != string.Empty){wStr1 = CDB.CDB03Action.UseName[wNhIdx2] + "＃";}
-		wStr1 = wStr1 + "　　　　　　　　　　　　　　";	wStr1 = " " + wStr1.Substring(0,14) + " " + '\n' + wnhMsg[KDB.KDBMgcDisp];				GameObject.Find(ItNmbb[AAAIdx1]).guiText.text = wStr1;
+		wStr1 = wStr1 + "　　　　　　　　　　　　　　";	wStr1 = " " + wStr1.Substring(0,14) + " " + '\n' + wnhMsg[KDB.KDBMgcDisp];				GameObject.Find(ItNmbb[wRowIx]).guiText.text = wStr1;
 		// In the weapon/armor list kind 9, the entry matching wkAreaInt[0] is highlighted with
 		// color 2 and all others reset.
-		if(wkItiranKbn == 9 && wNhID == UDB.wkArea.wkAreaInt[0]){	GameObject.Find(ItNmbb[AAAIdx1]).guiText.material.color = KDB.Iro[2];}
-		if(wkItiranKbn == 9 && wNhID != UDB.wkArea.wkAreaInt[0]){	GameObject.Find(ItNmbb[AAAIdx1]).guiText.material.color = KDB.Iro[0];}
+		if(wkItiranKbn == 9 && wNhID == UDB.wkArea.wkAreaInt[0]){	GameObject.Find(ItNmbb[wRowIx]).guiText.material.color = KDB.Iro[2];}
+		if(wkItiranKbn == 9 && wNhID != UDB.wkArea.wkAreaInt[0]){	GameObject.Find(ItNmbb[wRowIx]).guiText.material.color = KDB.Iro[0];}
 //   KDBMgcDisp 全角判定/$/半角判定        KDBItemSW   1:値段　　2:装備可能ステータス
 		}//ivar
 ////////////////巻物一覧    
-		if(wkItiranKbn == 7 ){	if(wkItiran[EEEint]==string.Empty){GameObject.Find(ItNmbb[AAAIdx1]).guiText.text = string.Empty;  break;}
+		if(wkItiranKbn == 7 ){	if(wkItiran[wEntIx]==string.Empty){GameObject.Find(ItNmbb[wRowIx]).guiText.text = string.Empty;  break;}
                                                                                                     
-		Int16 wNhID = Int16.Parse(wkItiran[EEEint]);  Int16 wNhIdx = (Int16)Array.IndexOf(UDB.UDB09Jumonsyo.ID, (int)wNhID);				string wStr1 = UDB.UDB09Jumonsyo.KName[wNhIdx] + "　　　　　　　　　　　　　　　　　　　　　　　";
-                 string[] wnhMsg = CKansu2.MagicDispStr(1, wkItiran[EEEint]).Split(',');	wStr1 = wStr1.Substring(0,15) + '\n' + wnhMsg[KDB.KDBMgcDisp];				GameObject.Find(ItNmbb[AAAIdx1]).guiText.text = wStr1;					}
+		Int16 wNhID = Int16.Parse(wkItiran[wEntIx]);  Int16 wNhIdx = (Int16)Array.IndexOf(UDB.UDB09Jumonsyo.ID, (int)wNhID);				string wStr1 = UDB.UDB09Jumonsyo.KName[wNhIdx] + "　　　　　　　　　　　　　　　　　　　　　　　";
+                 string[] wnhMsg = CKansu2.MagicDispStr(1, wkItiran[wEntIx]).Split(',');	wStr1 = wStr1.Substring(0,15) + '\n' + wnhMsg[KDB.KDBMgcDisp];				GameObject.Find(ItNmbb[wRowIx]).guiText.text = wStr1;					}
 ////////////////技能一覧 
-		if(wkItiranKbn == 8){   if(wkItiran[EEEint]==string.Empty){GameObject.Find(ItNmbb[AAAIdx1]).guiText.text = string.Empty;  break;}                  
-		Int16 wNhID = Int16.Parse(wkItiran[EEEint]);  Int16 wNhIdx = (Int16)Array.IndexOf(UDB.UDB11Skill.ID, (int)wNhID);					string wStr1 = string.Empty;
+		if(wkItiranKbn == 8){   if(wkItiran[wEntIx]==string.Empty){GameObject.Find(ItNmbb[wRowIx]).guiText.text = string.Empty;  break;}                  
+		Int16 wNhID = Int16.Parse(wkItiran[wEntIx]);  Int16 wNhIdx = (Int16)Array.IndexOf(UDB.UDB11Skill.ID, (int)wNhID);					string wStr1 = string.Empty;
 		wStr1 = wStr1 + (" " + UDB.UDB11Skill.Name[wNhIdx] + "　　　　　　　　　　　　　　　　　　　　　　　" ).Substring(0,14)+  " " + '\n'; 
 		wStr1 = wStr1 + ("・" + UDB.UDB11Skill.Setumei1[wNhIdx] + "　　　　　　　　　　　　　　　").Substring(0,15) + '\n';
 		wStr1 = wStr1 + ("　" + UDB.UDB11Skill.Setumei2[wNhIdx] + "　　　　　　　　　　　　　　　").Substring(0,15) ;
-		GameObject.Find(ItNmbb[AAAIdx1]).guiText.text = wStr1;						//技能ひとつ
+		GameObject.Find(ItNmbb[wRowIx]).guiText.text = wStr1;						//技能ひとつ
 		}//ivar
 ////////////////宿屋の強化 一覧    
-		if(wkItiranKbn == 11 || wkItiranKbn == 12){   if(wkItiran[EEEint]==string.Empty){GameObject.Find(ItNmbb[AAAIdx1]).guiText.text = string.Empty;  break;}                  
-		Int16 wNhIdx = Int16.Parse(wkItiran[EEEint]);  Int16 wLoIdx = 0;
-		string[] wNhMsgBox = ItiranKyokaSozai(EEEint).Split(',');
-		GameObject.Find(ItNm1a[AAAIdx1]).guiText.text = CKansu.HojoMeisyo(wkItiranKbn, wNhIdx) + "の強化";		GameObject.Find(ItNm2a[AAAIdx1]).guiText.text = wNhMsgBox[0];
+		if(wkItiranKbn == 11 || wkItiranKbn == 12){   if(wkItiran[wEntIx]==string.Empty){GameObject.Find(ItNmbb[wRowIx]).guiText.text = string.Empty;  break;}                  
+		Int16 wNhIdx = Int16.Parse(wkItiran[wEntIx]);  Int16 wLoIdx = 0;
+		string[] wNhMsgBox = ItiranKyokaSozai(wEntIx).Split(',');
+		GameObject.Find(ItNm1a[wRowIx]).guiText.text = CKansu.HojoMeisyo(wkItiranKbn, wNhIdx) + "の強化";		GameObject.Find(ItNm2a[wRowIx]).guiText.text = wNhMsgBox[0];
 		wLoIdx = Int16.Parse(wNhMsgBox[1]);
-		GameObject.Find(ItNm1a[AAAIdx1]).guiText.material.color = KDB.Iro[wLoIdx];		GameObject.Find(ItNm2a[AAAIdx1]).guiText.material.color = KDB.Iro[wLoIdx];
+		GameObject.Find(ItNm1a[wRowIx]).guiText.material.color = KDB.Iro[wLoIdx];		GameObject.Find(ItNm2a[wRowIx]).guiText.material.color = KDB.Iro[wLoIdx];
 							}//ivar                                                           
 ////////////////宿屋の生成 一覧    
-		if(wkItiranKbn == 13){   if(wkItiran[EEEint]==string.Empty){GameObject.Find(ItNmbb[AAAIdx1]).guiText.text = string.Empty;  break;}
-		Int16 wSeiID = Int16.Parse(wkItiran[EEEint]);
-		string[] wNhMsgBox = ItiranSeiseiSozai(wSeiID, EEEint).Split(',');		Int16 wLoIdx = Int16.Parse(wNhMsgBox[1]);
-		GameObject.Find(ItNm1a[AAAIdx1]).guiText.text = wNhMsgBox[2];			GameObject.Find(ItNm2a[AAAIdx1]).guiText.text = wNhMsgBox[0];
-		GameObject.Find(ItNm1a[AAAIdx1]).guiText.material.color = KDB.Iro[wLoIdx];		GameObject.Find(ItNm2a[AAAIdx1]).guiText.material.color = KDB.Iro[wLoIdx];
+		if(wkItiranKbn == 13){   if(wkItiran[wEntIx]==string.Empty){GameObject.Find(ItNmbb[wRowIx]).guiText.text = string.Empty;  break;}
+		Int16 wSeiID = Int16.Parse(wkItiran[wEntIx]);
+		string[] wNhMsgBox = ItiranSeiseiSozai(wSeiID, wEntIx).Split(',');		Int16 wLoIdx = Int16.Parse(wNhMsgBox[1]);
+		GameObject.Find(ItNm1a[wRowIx]).guiText.text = wNhMsgBox[2];			GameObject.Find(ItNm2a[wRowIx]).guiText.text = wNhMsgBox[0];
+		GameObject.Find(ItNm1a[wRowIx]).guiText.material.color = KDB.Iro[wLoIdx];		GameObject.Find(ItNm2a[wRowIx]).guiText.material.color = KDB.Iro[wLoIdx];
 							}//ivar
 ////////////////宿屋の合成 一覧 ／宿屋の分解 一覧            
-		if(wkItiranKbn == 14 || wkItiranKbn == 15){ if(wkItiran[EEEint]==string.Empty){GameObject.Find(ItNmbb[AAAIdx1]).guiText.text = string.Empty;  break;}
-		string wsozaiMsgBox = string.Empty;        if(wkItiranKbn == 14){wsozaiMsgBox = ItiranGoseiSozai(EEEint);	}if(wkItiranKbn == 15){wsozaiMsgBox = ItiranBukaiSozai(EEEint);}                    string[] wNhMsgBox = wsozaiMsgBox.Split(',');		Int16 wLoIdx = Int16.Parse(wNhMsgBox[1]);
-		GameObject.Find(ItNm1a[AAAIdx1]).guiText.text = wNhMsgBox[0];			GameObject.Find(ItNm2a[AAAIdx1]).guiText.text = wNhMsgBox[2];
-		GameObject.Find(ItNm1a[AAAIdx1]).guiText.material.color = KDB.Iro[wLoIdx];		GameObject.Find(ItNm2a[AAAIdx1]).guiText.material.color = KDB.Iro[wLoIdx];
+		if(wkItiranKbn == 14 || wkItiranKbn == 15){ if(wkItiran[wEntIx]==string.Empty){GameObject.Find(ItNmbb[wRowIx]).guiText.text = string.Empty;  break;}
+		string wsozaiMsgBox = string.Empty;        if(wkItiranKbn == 14){wsozaiMsgBox = ItiranGoseiSozai(wEntIx);	}if(wkItiranKbn == 15){wsozaiMsgBox = ItiranBukaiSozai(wEntIx);}                    string[] wNhMsgBox = wsozaiMsgBox.Split(',');		Int16 wLoIdx = Int16.Parse(wNhMsgBox[1]);
+		GameObject.Find(ItNm1a[wRowIx]).guiText.text = wNhMsgBox[0];			GameObject.Find(ItNm2a[wRowIx]).guiText.text = wNhMsgBox[2];
+		GameObject.Find(ItNm1a[wRowIx]).guiText.material.color = KDB.Iro[wLoIdx];		GameObject.Find(ItNm2a[wRowIx]).guiText.material.color = KDB.Iro[wLoIdx];
 							}//ivar
 ////////////////合わせワザ 合成 不可能  説明    
-		if(wkItiranKbn == 81){   if(wkItiran[EEEint]==string.Empty){GameObject.Find(ItNmbb[AAAIdx1]).guiText.text = string.Empty;  break;}
+		if(wkItiranKbn == 81){   if(wkItiran[wEntIx]==string.Empty){GameObject.Find(ItNmbb[wRowIx]).guiText.text = string.Empty;  break;}
 		// Entries are 1-based, so one is subtracted to index BNM.
-		Int16 wNhID = (Int16)(Int16.Parse(wkItiran[EEEint]) - 1);	GameObject.Find(ItNmbb[AAAIdx1]).guiText.text = KDB.BNM[wNhID];
+		Int16 wNhID = (Int16)(Int16.Parse(wkItiran[wEntIx]) - 1);	GameObject.Find(ItNmbb[wRowIx]).guiText.text = KDB.BNM[wNhID];
 							}//ivar
 ////////////////モンスター確認       
-		if(wkItiranKbn == 82){   if(wkItiran[EEEint]==string.Empty){GameObject.Find(ItNmbb[AAAIdx1]).guiText.text = string.Empty;  break;}
+		if(wkItiranKbn == 82){   if(wkItiran[wEntIx]==string.Empty){GameObject.Find(ItNmbb[wRowIx]).guiText.text = string.Empty;  break;}
         // The record number is zero-padded to three digits, for example 7 becomes ００7 and 42
         // becomes ０42.
-        Int16 wMsthId = Int16.Parse(wkItiran[EEEint]);      Int16 wMstIdx = (Int16)Array.IndexOf(CDB.CDB11Toubatu.BatSID, wMsthId);         Int16 wMstId = CDB.CDB11Toubatu.BatID[wMstIdx];		Int16 mnDidx = (Int16)Array.IndexOf(UDB.UDB20Monster.ID, wMstId);		Int16 mnDat03 = UDB.UDB20Monster.Syubetu[mnDidx];		string wStr1 = "" + wMsthId;  if( wMsthId <= 99 ){wStr1 = "０" + wMsthId;}  if ( wMsthId <= 9 ){wStr1 = "００" + wMsthId;}  wStr1 = wStr1 + ":" + UDB.UDB20Monster.KName[mnDidx].Trim();  string wStr2 = "［" +  CKansu.HojoMeisyo(10, mnDat03).Trim() + "］";	wStr1 = CMoji.HenMoji(wStr1);	wStr2 = CMoji.HenMoji(wStr2);		GameObject.Find(ItNmbb[AAAIdx1]).guiText.text = wStr1 + '\n' + wStr2;
+        Int16 wMsthId = Int16.Parse(wkItiran[wEntIx]);      Int16 wMstIdx = (Int16)Array.IndexOf(CDB.CDB11Toubatu.BatSID, wMsthId);         Int16 wMstId = CDB.CDB11Toubatu.BatID[wMstIdx];		Int16 mnDidx = (Int16)Array.IndexOf(UDB.UDB20Monster.ID, wMstId);		Int16 mnDat03 = UDB.UDB20Monster.Syubetu[mnDidx];		string wStr1 = "" + wMsthId;  if( wMsthId <= 99 ){wStr1 = "０" + wMsthId;}  if ( wMsthId <= 9 ){wStr1 = "００" + wMsthId;}  wStr1 = wStr1 + ":" + UDB.UDB20Monster.KName[mnDidx].Trim();  string wStr2 = "［" +  CKansu.HojoMeisyo(10, mnDat03).Trim() + "］";	wStr1 = CMoji.HenMoji(wStr1);	wStr2 = CMoji.HenMoji(wStr2);		GameObject.Find(ItNmbb[wRowIx]).guiText.text = wStr1 + '\n' + wStr2;
                                                     }//ivar
 ////////////////トロフィー管理        
-		if(wkItiranKbn == 83){   if(wkItiran[EEEint]==string.Empty){break;}    string wUpKrId  = wkItiran[EEEint] + "," + (EEEint - BLine); 
+		if(wkItiranKbn == 83){   if(wkItiran[wEntIx]==string.Empty){break;}    string wUpKrId  = wkItiran[wEntIx] + "," + (wEntIx - BLine); 
 		GameObject.Find("Script_Trophy").SendMessage("TrophyDataDisplay" ,wUpKrId);
 		}//ivar
 
-		}}    //EEEint  AAAInt1
+		}}    //wEntIx  wMem
 	/////////////////////ボタン生成割愛///////////////////////////////////
 	private void   ItiranObjSet(Int16 optSW)
 	{
