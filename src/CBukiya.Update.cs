@@ -138,16 +138,16 @@ void Update (){
 		short PCIX = (short)System.Array.IndexOf( CDB.CDB01PC.ID , PCID );
 		// The nine Jty values are added up in a short, and the member is rejected with error 50
 		// only when the sum is above zero. Any other sum lets them into the shop.
-		short aaa =   CDB.CDB01PC.Jty01[ PCIX ];
-		      aaa += CDB.CDB01PC.Jty02[ PCIX ];
-		      aaa += CDB.CDB01PC.Jty03[ PCIX ];
-		      aaa += CDB.CDB01PC.Jty04[ PCIX ];
-		      aaa += CDB.CDB01PC.Jty05[ PCIX ];
-		      aaa += CDB.CDB01PC.Jty06[ PCIX ];
-		      aaa += CDB.CDB01PC.Jty07[ PCIX ];
-		      aaa += CDB.CDB01PC.Jty08[ PCIX ];
-		      aaa += CDB.CDB01PC.Jty09[ PCIX ];
-		if ( aaa > 0 ) {
+		short wJtySum =   CDB.CDB01PC.Jty01[ PCIX ];
+		      wJtySum += CDB.CDB01PC.Jty02[ PCIX ];
+		      wJtySum += CDB.CDB01PC.Jty03[ PCIX ];
+		      wJtySum += CDB.CDB01PC.Jty04[ PCIX ];
+		      wJtySum += CDB.CDB01PC.Jty05[ PCIX ];
+		      wJtySum += CDB.CDB01PC.Jty06[ PCIX ];
+		      wJtySum += CDB.CDB01PC.Jty07[ PCIX ];
+		      wJtySum += CDB.CDB01PC.Jty08[ PCIX ];
+		      wJtySum += CDB.CDB01PC.Jty09[ PCIX ];
+		if ( wJtySum > 0 ) {
 			Vector3 Cpos = GameObject.Find("Cursor420").transform.position;
 			// Pushing the cursor to z = 100 hides it while the error shows; the 999 handler for
 			// error 50 brings it back to z = -110 and layer 9.
@@ -379,14 +379,14 @@ void Update (){
 			string krg3 = BukPcID[ BukPcIx ] + "," + aji + ",0";
 			// ItiranSendMsgKyoka returns 1, 2 or 3 for items that cannot be strengthened; any
 			// other value goes on to choose materials.
-			short aaa = ItiranSendMsgKyoka( krg3 );
+			short wKyoka = ItiranSendMsgKyoka( krg3 );
 			Vector3 Cpos = GameObject.Find("Cursor290").transform.position;
 			GameObject.Find("Cursor29w").transform.position = new Vector3( Cpos.x , Cpos.y , -110f );
 			GameObject.Find("Cursor290").transform.position = new Vector3( Cpos.x , Cpos.y , 100f );
 			CtrlSWSv = CtrlSW;
-			if ( aaa == 1 ) { EnterSW = 998; ErrorSW = 17; }
-			if ( aaa == 2 ) { EnterSW = 998; ErrorSW = 18; }
-			if ( aaa == 3 ) { EnterSW = 998; ErrorSW = 19; }
+			if ( wKyoka == 1 ) { EnterSW = 998; ErrorSW = 17; }
+			if ( wKyoka == 2 ) { EnterSW = 998; ErrorSW = 18; }
+			if ( wKyoka == 3 ) { EnterSW = 998; ErrorSW = 19; }
 			// This check relies on ErrorSW being 0 on entry, which the 999 handler ensures; values
 			// 17..19 come only from the three lines above.
 			if ( ErrorSW >= 17 ) { return; }
@@ -505,13 +505,13 @@ void Update (){
 			string krg3 = BukPcID[ BukPcIx ] + "," + aln + ",0";
 			// The create check returns 1 or 2 for items that cannot be used; each sets its error
 			// and returns before the list opens.
-			short aaa = ItiranSendMsgSeisei( krg3 );
+			short wSeisei = ItiranSendMsgSeisei( krg3 );
 			Vector3 Cpos = GameObject.Find("Cursor290").transform.position;
 			GameObject.Find("Cursor29w").transform.position = new Vector3( Cpos.x , Cpos.y , -110f );
 			GameObject.Find("Cursor290").transform.position = new Vector3( Cpos.x , Cpos.y , 100f );
 			CtrlSWSv = CtrlSW; BukSelItPs = aln;
-			if ( aaa == 1 ) { EnterSW = 998; ErrorSW = 29; return; }
-			if ( aaa == 2 ) { EnterSW = 998; ErrorSW = 30; return; }
+			if ( wSeisei == 1 ) { EnterSW = 998; ErrorSW = 29; return; }
+			if ( wSeisei == 2 ) { EnterSW = 998; ErrorSW = 30; return; }
 			ObjVisible( 33 ); CtrlSW = 34;
 			// List layout 13 is the recipe list for creating items.
 			ItiranHyouReady( "13," + yListPos + "," + yListSnd , 0 );
@@ -883,7 +883,7 @@ void Update (){
 			if ( EnterSW == 996 ) { string[] PTMemGuiDbStr = { "Gui01B" , "Gui02B" , "Gui03B" , "Gui04B" , "Gui05B" , "Gui06B" };
 				string krg3 = BukPcID[ BukPcIx ]+ "," + BukSelItPs + ",1";
 				short ecd = 0 , itexx3 = (short)CDB.CDB02SyojiItem.ID.Length;
-				short aaa = (short)CDB.CDB10Zaiko.ItemID.Length;
+				short wZaikoLen = (short)CDB.CDB10Zaiko.ItemID.Length;
 				Vector3 Cpos = GameObject.Find("Cursor29w").transform.position;
 				for ( short ii01 = 0 ; ii01 < itexx3 ; ii01++ ) {
 					if ( BukPcID[ BukPcIx ] == CDB.CDB02SyojiItem.ID[ ii01 ] && BukSelItPs == CDB.CDB02SyojiItem.Pos[ ii01 ] ) {
@@ -894,7 +894,7 @@ void Update (){
 				// ErrorSW is set to -10 on each pass, so if no stock entry matches it stays -10,
 				// stock of 0 or less gives -11, and stock above 0 gives 10. The 998 step maps -10
 				// and -11 to their message and then sets 10.
-				for ( short ii02 = 0 ; ii02 < aaa ; ii02++ ) {
+				for ( short ii02 = 0 ; ii02 < wZaikoLen ; ii02++ ) {
 					ErrorSW = -10;
 					if ( CDB.CDB10Zaiko.ItemID[ ii02 ] == ecd && CDB.CDB10Zaiko.Zai[ ii02 ] <= 0 ) {
 						ErrorSW = -11;
