@@ -14,43 +14,36 @@ public partial class CDBSort : MonoBehaviour
 		short gapFound = 0;
 		for (short i = 0; i < count; i += 1)
 		{
-			if (CDB.CDB02SyojiItem.ID[(int)i] == PCID)
+			if (CDB.CDB02SyojiItem.ID[i] == PCID)
 			{
-				short slot = (short)(CDB.CDB02SyojiItem.Pos[(int)i] - 1);
+				short slot = (short)(CDB.CDB02SyojiItem.Pos[i] - 1);
 				// Clamping to slot 10 means two bad positions both land on slot 9, and the later
 				// row overwrites the earlier in these tables.
 				if (slot >= 10)
 				{
 					if (UDB.DebugSW)
 					{
-						MonoBehaviour.print(string.Concat(new object[]
-						{
-							"所持品DBに不正DATAが存在★……圧縮します…… 冒険者ID:",
-							CDB.CDB02SyojiItem.ID[(int)i],
-							" 所持位置Pos:",
-							CDB.CDB02SyojiItem.Pos[(int)i]
-						}));
+						MonoBehaviour.print("所持品DBに不正DATAが存在★……圧縮します…… 冒険者ID:" + CDB.CDB02SyojiItem.ID[i]
+							+ " 所持位置Pos:" + CDB.CDB02SyojiItem.Pos[i]);
 					}
-					CDB.CDB02SyojiItem.Pos[(int)i] = 10;
+					CDB.CDB02SyojiItem.Pos[i] = 10;
 					slot = 9;
 				}
-				occupied[(int)slot] = 1;
-				itemIndex[(int)slot] = i;
+				occupied[slot] = 1;
+				itemIndex[slot] = i;
 			}
 		}
 		for (short s = 0; s < 10; s += 1)
 		{
-			if (occupied[(int)s] == 0)
+			if (occupied[s] == 0)
 			{
 				gapFound += 1;
 			}
 			// Each occupied slot moves up by the number of empty slots before it, so every gap
 			// closes fully.
-			if (occupied[(int)s] == 1 && gapFound > 0)
+			if (occupied[s] == 1 && gapFound > 0)
 			{
-				short[] positions = CDB.CDB02SyojiItem.Pos;
-				short target = itemIndex[(int)s];
-				positions[(int)target] -= gapFound;
+				CDB.CDB02SyojiItem.Pos[itemIndex[s]] -= gapFound;
 			}
 		}
 		occupied = new short[10];
@@ -60,16 +53,16 @@ public partial class CDBSort : MonoBehaviour
 			short swapped = 0;
 			for (short i = 0; i < count; i += 1)
 			{
-				if (CDB.CDB02SyojiItem.ID[(int)i] == PCID)
+				if (CDB.CDB02SyojiItem.ID[i] == PCID)
 				{
-					short slot = (short)(CDB.CDB02SyojiItem.Pos[(int)i] - 1);
-					short equipped = CDB.CDB02SyojiItem.Soubi[(int)i];
-					occupied[(int)slot] = CDB.CDB02SyojiItem.ItemID[(int)i];
-					itemIndex[(int)slot] = i;
+					short slot = (short)(CDB.CDB02SyojiItem.Pos[i] - 1);
+					short equipped = CDB.CDB02SyojiItem.Soubi[i];
+					occupied[slot] = CDB.CDB02SyojiItem.ItemID[i];
+					itemIndex[slot] = i;
 					if (equipped == 0)
 					{
 						// 10000 sorts unequipped items after the real item numbers.
-						occupied[(int)slot] = 10000;
+						occupied[slot] = 10000;
 					}
 				}
 			}
@@ -78,19 +71,19 @@ public partial class CDBSort : MonoBehaviour
 				short left = j;
 				short right = (short)(j + 1);
 				// An empty slot ends the pass, so items beyond a gap stay unsorted.
-				if (occupied[(int)left] <= 0)
+				if (occupied[left] <= 0)
 				{
 					break;
 				}
-				if (occupied[(int)right] <= 0)
+				if (occupied[right] <= 0)
 				{
 					break;
 				}
-				if (occupied[(int)left] > occupied[(int)right])
+				if (occupied[left] > occupied[right])
 				{
-					short temp = CDB.CDB02SyojiItem.Pos[(int)itemIndex[(int)left]];
-					CDB.CDB02SyojiItem.Pos[(int)itemIndex[(int)left]] = CDB.CDB02SyojiItem.Pos[(int)itemIndex[(int)right]];
-					CDB.CDB02SyojiItem.Pos[(int)itemIndex[(int)right]] = temp;
+					short temp = CDB.CDB02SyojiItem.Pos[itemIndex[left]];
+					CDB.CDB02SyojiItem.Pos[itemIndex[left]] = CDB.CDB02SyojiItem.Pos[itemIndex[right]];
+					CDB.CDB02SyojiItem.Pos[itemIndex[right]] = temp;
 					swapped = 1;
 				}
 			}
