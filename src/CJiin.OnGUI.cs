@@ -3,7 +3,7 @@ using UnityEngine;
 public partial class CJiin : MonoBehaviour
 {
 	/// <summary>
-	/// Runs on every IMGUI event. It gathers at most one action code in num from the on-screen
+	/// Runs on every IMGUI event. It gathers at most one action code in wkKey from the on-screen
 	/// keys, page buttons, key input, wheel or touch, then acts on it. Codes 1 and 2 move the
 	/// cursor up and down, 3 and 4 move it sideways, and 5 confirms the item under the cursor. Code
 	/// 6 jumps to the last item and confirms it. Codes 7 to 10 go straight to EnterSW, and 11 and
@@ -19,71 +19,71 @@ public partial class CJiin : MonoBehaviour
 		}
 		CPositionSet.HelpYudoTenmetu();
 		CPositionSet.KeyImgDisp(88);
-		short num = 0;
-		short num2 = 0;
-		short num3 = 0;
-		GameObject gameObject = GameObject.Find("Cursor170");
+		short wkKey = 0;
+		short wkTopSW = 0;
+		short wkListSW = 0;
+		GameObject wkCursor = GameObject.Find("Cursor170");
 		if (CtrlSW == 1)
 		{
-			gameObject = GameObject.Find("Cursor270");
+			wkCursor = GameObject.Find("Cursor270");
 		}
 		if (CtrlSW == 2)
 		{
-			gameObject = GameObject.Find("Cursor580");
+			wkCursor = GameObject.Find("Cursor580");
 		}
 		if (CtrlSW == 3)
 		{
-			gameObject = GameObject.Find("Cursor420");
+			wkCursor = GameObject.Find("Cursor420");
 		}
 		if (CtrlSW == 4)
 		{
-			gameObject = GameObject.Find("Cursor420");
+			wkCursor = GameObject.Find("Cursor420");
 		}
 		if (CtrlSW == 5)
 		{
-			gameObject = GameObject.Find("Cursor270");
+			wkCursor = GameObject.Find("Cursor270");
 		}
 		if (CtrlSW == 6)
 		{
-			gameObject = GameObject.Find("Cursor270");
+			wkCursor = GameObject.Find("Cursor270");
 		}
 		if (CtrlSW == 7)
 		{
-			gameObject = GameObject.Find("Cursor580");
+			wkCursor = GameObject.Find("Cursor580");
 		}
 		if (CtrlSW == 8)
 		{
-			gameObject = GameObject.Find("Cursor270");
+			wkCursor = GameObject.Find("Cursor270");
 		}
 		if (CtrlSW == 9)
 		{
-			gameObject = GameObject.Find("Cursor140");
+			wkCursor = GameObject.Find("Cursor140");
 		}
 		if (CtrlSW == 10)
 		{
-			gameObject = GameObject.Find("Cursor580");
+			wkCursor = GameObject.Find("Cursor580");
 		}
 		if (CtrlSW == 11)
 		{
-			gameObject = GameObject.Find("Cursor420");
+			wkCursor = GameObject.Find("Cursor420");
 		}
 		if (CtrlSW == 12)
 		{
-			gameObject = GameObject.Find("Cursor270");
+			wkCursor = GameObject.Find("Cursor270");
 		}
 		if (CtrlSW == -999)
 		{
-			gameObject = GameObject.Find("QuitCursor");
+			wkCursor = GameObject.Find("QuitCursor");
 		}
 		// This position is read before anything moves the cursor. The later handlers compare it
 		// with exact literal values such as 232 or -135, so every cursor position must be written
 		// only from those same literals or no branch will match.
-		Vector3 position = gameObject.transform.position;
+		Vector3 wCurPos = wkCursor.transform.position;
 		// Normally the selection cursor blinks. Error states 2 to 10 blink ErrPoint instead, while
 		// error 1 blinks neither.
 		if (ErrorSW == 0)
 		{
-			CPositionSet.Tenmetu(gameObject);
+			CPositionSet.Tenmetu(wkCursor);
 		}
 		if (ErrorSW == 2)
 		{
@@ -134,165 +134,165 @@ public partial class CJiin : MonoBehaviour
 			CPositionSet.KeyImagePositionSetting();
 		}
 		// While an error is shown, an invisible button covers the whole screen so that any click
-		// dismisses it. The key buttons below can still overwrite num in the same event.
+		// dismisses it. The key buttons below can still overwrite wkKey in the same event.
 		if (ErrorSW == 1 && GUI.Button(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty, NonSty))
 		{
-			num = 999;
+			wkKey = 999;
 		}
 		if (ErrorSW == 2 && GUI.Button(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty, NonSty))
 		{
-			num = 999;
+			wkKey = 999;
 		}
 		if (ErrorSW == 3 && GUI.Button(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty, NonSty))
 		{
-			num = 999;
+			wkKey = 999;
 		}
 		if (ErrorSW == 4 && GUI.Button(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty, NonSty))
 		{
-			num = 999;
+			wkKey = 999;
 		}
 		if (ErrorSW == 5 && GUI.Button(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty, NonSty))
 		{
-			num = 999;
+			wkKey = 999;
 		}
 		if (ErrorSW == 6 && GUI.Button(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty, NonSty))
 		{
-			num = 999;
+			wkKey = 999;
 		}
 		if (ErrorSW == 7 && GUI.Button(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty, NonSty))
 		{
-			num = 999;
+			wkKey = 999;
 		}
 		if (ErrorSW == 8 && GUI.Button(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty, NonSty))
 		{
-			num = 999;
+			wkKey = 999;
 		}
 		if (ErrorSW == 9 && GUI.Button(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty, NonSty))
 		{
-			num = 999;
+			wkKey = 999;
 		}
 		if (ErrorSW == 10 && GUI.Button(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty, NonSty))
 		{
-			num = 999;
+			wkKey = 999;
 		}
 		if (GUI.Button(new Rect(KDB.KDB02CtrlBtn.Ukey[4], KDB.KDB02CtrlBtn.Ukey[5], KDB.KDB02CtrlBtn.Ukey[6], KDB.KDB02CtrlBtn.Ukey[7]), string.Empty, NonSty))
 		{
-			num = 1;
+			wkKey = 1;
 			CPositionSet.KeyImgDisp(1);
 		}
 		if (GUI.Button(new Rect(KDB.KDB02CtrlBtn.Skey[4], KDB.KDB02CtrlBtn.Skey[5], KDB.KDB02CtrlBtn.Skey[6], KDB.KDB02CtrlBtn.Skey[7]), string.Empty, NonSty))
 		{
-			num = 2;
+			wkKey = 2;
 			CPositionSet.KeyImgDisp(2);
 		}
 		if (GUI.Button(new Rect(KDB.KDB02CtrlBtn.Hkey[4], KDB.KDB02CtrlBtn.Hkey[5], KDB.KDB02CtrlBtn.Hkey[6], KDB.KDB02CtrlBtn.Hkey[7]), string.Empty, NonSty))
 		{
-			num = 3;
+			wkKey = 3;
 			CPositionSet.KeyImgDisp(3);
 		}
 		if (GUI.Button(new Rect(KDB.KDB02CtrlBtn.Mkey[4], KDB.KDB02CtrlBtn.Mkey[5], KDB.KDB02CtrlBtn.Mkey[6], KDB.KDB02CtrlBtn.Mkey[7]), string.Empty, NonSty))
 		{
-			num = 4;
+			wkKey = 4;
 			CPositionSet.KeyImgDisp(4);
 		}
 		if (GUI.Button(new Rect(KDB.KDB02CtrlBtn.Akey[4], KDB.KDB02CtrlBtn.Akey[5], KDB.KDB02CtrlBtn.Akey[6], KDB.KDB02CtrlBtn.Akey[7]), string.Empty, NonSty))
 		{
-			num = 5;
+			wkKey = 5;
 			CPositionSet.KeyImgDisp(5);
 		}
 		if (GUI.Button(new Rect(KDB.KDB02CtrlBtn.Bkey[4], KDB.KDB02CtrlBtn.Bkey[5], KDB.KDB02CtrlBtn.Bkey[6], KDB.KDB02CtrlBtn.Bkey[7]), string.Empty, NonSty))
 		{
-			num = 6;
+			wkKey = 6;
 			CPositionSet.KeyImgDisp(6);
 		}
 		if (GUI.Button(new Rect(KDB.KDB02CtrlBtn.Rkey[4], KDB.KDB02CtrlBtn.Rkey[5], KDB.KDB02CtrlBtn.Rkey[6], KDB.KDB02CtrlBtn.Rkey[7]), string.Empty, NonSty))
 		{
-			num = 7;
+			wkKey = 7;
 			CPositionSet.KeyImgDisp(7);
 		}
 		if (GUI.Button(new Rect(KDB.KDB02CtrlBtn.Manu[4], KDB.KDB02CtrlBtn.Manu[5], KDB.KDB02CtrlBtn.Manu[6], KDB.KDB02CtrlBtn.Manu[7]), string.Empty, NonSty))
 		{
-			num = 9;
+			wkKey = 9;
 			CPositionSet.KeyImgDisp(9);
 		}
 		// Inkey is consumed here so that one key press yields exactly one action. During an error,
 		// any key dismisses the error instead of being acted on.
 		if (ErrorSW == 0 && Inkey > 0)
 		{
-			num = Inkey;
+			wkKey = Inkey;
 			Inkey = 0;
 		}
 		if (ErrorSW >= 1 && Inkey > 0)
 		{
-			num = 999;
+			wkKey = 999;
 			Inkey = 0;
 		}
 		if (CtrlSW == 0 && ErrorSW == 0)
 		{
-			num2 = 1;
+			wkTopSW = 1;
 			if (GUI.Button(new Rect(Btn01T[4], Btn01T[5], Btn01T[6], Btn01T[7]), string.Empty, NonSty))
 			{
-				num = 11;
+				wkKey = 11;
 			}
 			if (GUI.Button(new Rect(Btn02T[4], Btn02T[5], Btn02T[6], Btn02T[7]), string.Empty, NonSty))
 			{
-				num = 12;
+				wkKey = 12;
 			}
 			if (GUI.Button(new Rect(Btn03T[4], Btn03T[5], Btn03T[6], Btn03T[7]), string.Empty, NonSty))
 			{
-				num = 13;
+				wkKey = 13;
 			}
 			if (GUI.Button(new Rect(Btn04T[4], Btn04T[5], Btn04T[6], Btn04T[7]), string.Empty, NonSty))
 			{
-				num = 14;
+				wkKey = 14;
 			}
 			if (GUI.Button(new Rect(Btn05T[4], Btn05T[5], Btn05T[6], Btn05T[7]), string.Empty, NonSty))
 			{
-				num = 15;
+				wkKey = 15;
 			}
 			if (GUI.Button(new Rect(Btn06T[4], Btn06T[5], Btn06T[6], Btn06T[7]), string.Empty, NonSty))
 			{
-				num = 16;
+				wkKey = 16;
 			}
 		}
 		if (CtrlSW == 1 && ErrorSW == 0)
 		{
 			if (GUI.Button(new Rect(BtOf1B[4], BtOf1B[5], BtOf1B[6], BtOf1B[7]), string.Empty, NonSty))
 			{
-				num = 21;
+				wkKey = 21;
 			}
 			if (GUI.Button(new Rect(BtOf2B[4], BtOf2B[5], BtOf2B[6], BtOf2B[7]), string.Empty, NonSty))
 			{
-				num = 22;
+				wkKey = 22;
 			}
 			if (GUI.Button(new Rect(BtOf3B[4], BtOf3B[5], BtOf3B[6], BtOf3B[7]), string.Empty, NonSty))
 			{
-				num = 23;
+				wkKey = 23;
 			}
 			if (GUI.Button(new Rect(BtOf4B[4], BtOf4B[5], BtOf4B[6], BtOf4B[7]), string.Empty, NonSty))
 			{
-				num = 24;
+				wkKey = 24;
 			}
 			if (GUI.Button(new Rect(BtOf5B[4], BtOf5B[5], BtOf5B[6], BtOf5B[7]), string.Empty, NonSty))
 			{
-				num = 25;
+				wkKey = 25;
 			}
 			if (GUI.Button(new Rect(BtOf6B[4], BtOf6B[5], BtOf6B[6], BtOf6B[7]), string.Empty, NonSty))
 			{
-				num = 26;
+				wkKey = 26;
 			}
 			if (GUI.Button(new Rect(BtOf7B[4], BtOf7B[5], BtOf7B[6], BtOf7B[7]), string.Empty, NonSty))
 			{
-				num = 27;
+				wkKey = 27;
 			}
 			if (GUI.Button(new Rect(BtOf8B[4], BtOf8B[5], BtOf8B[6], BtOf8B[7]), string.Empty, NonSty))
 			{
-				num = 28;
+				wkKey = 28;
 			}
 		}
 		if (CtrlSW == 2 && ErrorSW == 0)
 		{
-			num3 = 1;
+			wkListSW = 1;
 			// The list row buttons are used with a mouse, or on touch when all rows fit in six
 			// lines. A longer touch list is handled by the drag code further down, so row taps are
 			// not taken twice.
@@ -302,387 +302,387 @@ public partial class CJiin : MonoBehaviour
 				// both values makes each notch count only once.
 				if (InpWhlUpDw >= 0.2f)
 				{
-					num = 1;
+					wkKey = 1;
 					InpWhl = 0f;
 					InpWhlUpDw = 0f;
 				}
 				if (InpWhlUpDw <= -0.2f)
 				{
-					num = 2;
+					wkKey = 2;
 					InpWhl = 0f;
 					InpWhlUpDw = 0f;
 				}
 				if (GUI.Button(new Rect(BLst01[4], BLst01[5], BLst01[6], BLst01[7]), string.Empty, NonSty))
 				{
-					num = 31;
+					wkKey = 31;
 				}
 				if (GUI.Button(new Rect(BLst02[4], BLst02[5], BLst02[6], BLst02[7]), string.Empty, NonSty))
 				{
-					num = 32;
+					wkKey = 32;
 				}
 				if (GUI.Button(new Rect(BLst03[4], BLst03[5], BLst03[6], BLst03[7]), string.Empty, NonSty))
 				{
-					num = 33;
+					wkKey = 33;
 				}
 				if (GUI.Button(new Rect(BLst04[4], BLst04[5], BLst04[6], BLst04[7]), string.Empty, NonSty))
 				{
-					num = 34;
+					wkKey = 34;
 				}
 				if (GUI.Button(new Rect(BLst05[4], BLst05[5], BLst05[6], BLst05[7]), string.Empty, NonSty))
 				{
-					num = 35;
+					wkKey = 35;
 				}
 				if (GUI.Button(new Rect(BLst06[4], BLst06[5], BLst06[6], BLst06[7]), string.Empty, NonSty))
 				{
-					num = 36;
+					wkKey = 36;
 				}
 			}
 			if (GUI.Button(new Rect(BLstRt[4], BLstRt[5], BLstRt[6], BLstRt[7]), string.Empty, NonSty))
 			{
-				num = 37;
+				wkKey = 37;
 			}
 		}
 		if (CtrlSW >= 3 && CtrlSW <= 4 && ErrorSW == 0)
 		{
 			if (GUI.Button(new Rect(BtTr1T[4], BtTr1T[5], BtTr1T[6], BtTr1T[7]), string.Empty, NonSty))
 			{
-				num = 41;
+				wkKey = 41;
 			}
 			if (GUI.Button(new Rect(BtTr2T[4], BtTr2T[5], BtTr2T[6], BtTr2T[7]), string.Empty, NonSty))
 			{
-				num = 42;
+				wkKey = 42;
 			}
 			if (GUI.Button(new Rect(BtTr3T[4], BtTr3T[5], BtTr3T[6], BtTr3T[7]), string.Empty, NonSty))
 			{
-				num = 43;
+				wkKey = 43;
 			}
 			if (GUI.Button(new Rect(BtTr4T[4], BtTr4T[5], BtTr4T[6], BtTr4T[7]), string.Empty, NonSty))
 			{
-				num = 44;
+				wkKey = 44;
 			}
 			if (GUI.Button(new Rect(BtTr5T[4], BtTr5T[5], BtTr5T[6], BtTr5T[7]), string.Empty, NonSty))
 			{
-				num = 45;
+				wkKey = 45;
 			}
 		}
 		if (CtrlSW == 5 && ErrorSW == 0)
 		{
 			if (GUI.Button(new Rect(BtOf1B[4], BtOf1B[5], BtOf1B[6], BtOf1B[7]), string.Empty, NonSty))
 			{
-				num = 51;
+				wkKey = 51;
 			}
 			if (GUI.Button(new Rect(BtOf2B[4], BtOf2B[5], BtOf2B[6], BtOf2B[7]), string.Empty, NonSty))
 			{
-				num = 52;
+				wkKey = 52;
 			}
 			if (GUI.Button(new Rect(BtOf3B[4], BtOf3B[5], BtOf3B[6], BtOf3B[7]), string.Empty, NonSty))
 			{
-				num = 53;
+				wkKey = 53;
 			}
 			if (GUI.Button(new Rect(BtOf4B[4], BtOf4B[5], BtOf4B[6], BtOf4B[7]), string.Empty, NonSty))
 			{
-				num = 54;
+				wkKey = 54;
 			}
 			if (GUI.Button(new Rect(BtOf5B[4], BtOf5B[5], BtOf5B[6], BtOf5B[7]), string.Empty, NonSty))
 			{
-				num = 55;
+				wkKey = 55;
 			}
 			if (GUI.Button(new Rect(BtOf6B[4], BtOf6B[5], BtOf6B[6], BtOf6B[7]), string.Empty, NonSty))
 			{
-				num = 56;
+				wkKey = 56;
 			}
 			if (GUI.Button(new Rect(BtOf7B[4], BtOf7B[5], BtOf7B[6], BtOf7B[7]), string.Empty, NonSty))
 			{
-				num = 57;
+				wkKey = 57;
 			}
 			if (GUI.Button(new Rect(BtOf8B[4], BtOf8B[5], BtOf8B[6], BtOf8B[7]), string.Empty, NonSty))
 			{
-				num = 58;
+				wkKey = 58;
 			}
 		}
 		if (CtrlSW == 6 && ErrorSW == 0)
 		{
 			if (GUI.Button(new Rect(BtOf1B[4], BtOf1B[5], BtOf1B[6], BtOf1B[7]), string.Empty, NonSty))
 			{
-				num = 61;
+				wkKey = 61;
 			}
 			if (GUI.Button(new Rect(BtOf2B[4], BtOf2B[5], BtOf2B[6], BtOf2B[7]), string.Empty, NonSty))
 			{
-				num = 62;
+				wkKey = 62;
 			}
 			if (GUI.Button(new Rect(BtOf3B[4], BtOf3B[5], BtOf3B[6], BtOf3B[7]), string.Empty, NonSty))
 			{
-				num = 63;
+				wkKey = 63;
 			}
 			if (GUI.Button(new Rect(BtOf4B[4], BtOf4B[5], BtOf4B[6], BtOf4B[7]), string.Empty, NonSty))
 			{
-				num = 64;
+				wkKey = 64;
 			}
 			if (GUI.Button(new Rect(BtOf5B[4], BtOf5B[5], BtOf5B[6], BtOf5B[7]), string.Empty, NonSty))
 			{
-				num = 65;
+				wkKey = 65;
 			}
 			if (GUI.Button(new Rect(BtOf6B[4], BtOf6B[5], BtOf6B[6], BtOf6B[7]), string.Empty, NonSty))
 			{
-				num = 66;
+				wkKey = 66;
 			}
 			if (GUI.Button(new Rect(BtOf7B[4], BtOf7B[5], BtOf7B[6], BtOf7B[7]), string.Empty, NonSty))
 			{
-				num = 67;
+				wkKey = 67;
 			}
 			if (GUI.Button(new Rect(BtOf8B[4], BtOf8B[5], BtOf8B[6], BtOf8B[7]), string.Empty, NonSty))
 			{
-				num = 68;
+				wkKey = 68;
 			}
 		}
 		if (CtrlSW == 7 && ErrorSW == 0)
 		{
-			num3 = 1;
+			wkListSW = 1;
 			if (mouseSW || (!mouseSW && HnListLen <= 6))
 			{
 				if (InpWhlUpDw >= 0.2f)
 				{
-					num = 1;
+					wkKey = 1;
 					InpWhl = 0f;
 					InpWhlUpDw = 0f;
 				}
 				if (InpWhlUpDw <= -0.2f)
 				{
-					num = 2;
+					wkKey = 2;
 					InpWhl = 0f;
 					InpWhlUpDw = 0f;
 				}
 				if (GUI.Button(new Rect(BLst01[4], BLst01[5], BLst01[6], BLst01[7]), string.Empty, NonSty))
 				{
-					num = 71;
+					wkKey = 71;
 				}
 				if (GUI.Button(new Rect(BLst02[4], BLst02[5], BLst02[6], BLst02[7]), string.Empty, NonSty))
 				{
-					num = 72;
+					wkKey = 72;
 				}
 				if (GUI.Button(new Rect(BLst03[4], BLst03[5], BLst03[6], BLst03[7]), string.Empty, NonSty))
 				{
-					num = 73;
+					wkKey = 73;
 				}
 				if (GUI.Button(new Rect(BLst04[4], BLst04[5], BLst04[6], BLst04[7]), string.Empty, NonSty))
 				{
-					num = 74;
+					wkKey = 74;
 				}
 				if (GUI.Button(new Rect(BLst05[4], BLst05[5], BLst05[6], BLst05[7]), string.Empty, NonSty))
 				{
-					num = 75;
+					wkKey = 75;
 				}
 				if (GUI.Button(new Rect(BLst06[4], BLst06[5], BLst06[6], BLst06[7]), string.Empty, NonSty))
 				{
-					num = 76;
+					wkKey = 76;
 				}
 			}
 			if (GUI.Button(new Rect(BLstRt[4], BLstRt[5], BLstRt[6], BLstRt[7]), string.Empty, NonSty))
 			{
-				num = 77;
+				wkKey = 77;
 			}
 		}
 		if (CtrlSW == 8 && ErrorSW == 0)
 		{
 			if (GUI.Button(new Rect(BtOf1B[4], BtOf1B[5], BtOf1B[6], BtOf1B[7]), string.Empty, NonSty))
 			{
-				num = 81;
+				wkKey = 81;
 			}
 			if (GUI.Button(new Rect(BtOf2B[4], BtOf2B[5], BtOf2B[6], BtOf2B[7]), string.Empty, NonSty))
 			{
-				num = 82;
+				wkKey = 82;
 			}
 			if (GUI.Button(new Rect(BtOf3B[4], BtOf3B[5], BtOf3B[6], BtOf3B[7]), string.Empty, NonSty))
 			{
-				num = 83;
+				wkKey = 83;
 			}
 			if (GUI.Button(new Rect(BtOf4B[4], BtOf4B[5], BtOf4B[6], BtOf4B[7]), string.Empty, NonSty))
 			{
-				num = 84;
+				wkKey = 84;
 			}
 			if (GUI.Button(new Rect(BtOf5B[4], BtOf5B[5], BtOf5B[6], BtOf5B[7]), string.Empty, NonSty))
 			{
-				num = 85;
+				wkKey = 85;
 			}
 			if (GUI.Button(new Rect(BtOf6B[4], BtOf6B[5], BtOf6B[6], BtOf6B[7]), string.Empty, NonSty))
 			{
-				num = 86;
+				wkKey = 86;
 			}
 			if (GUI.Button(new Rect(BtOf7B[4], BtOf7B[5], BtOf7B[6], BtOf7B[7]), string.Empty, NonSty))
 			{
-				num = 87;
+				wkKey = 87;
 			}
 			if (GUI.Button(new Rect(BtOf8B[4], BtOf8B[5], BtOf8B[6], BtOf8B[7]), string.Empty, NonSty))
 			{
-				num = 88;
+				wkKey = 88;
 			}
 		}
 		if (CtrlSW == 9 && ErrorSW == 0)
 		{
 			if (GUI.Button(new Rect(BSsj00[4], BSsj00[5], BSsj00[6], BSsj00[7]), string.Empty, NonSty))
 			{
-				num = 90;
+				wkKey = 90;
 			}
 			if (GUI.Button(new Rect(BSsj01[4], BSsj01[5], BSsj01[6], BSsj01[7]), string.Empty, NonSty))
 			{
-				num = 91;
+				wkKey = 91;
 			}
 			if (GUI.Button(new Rect(BSsj02[4], BSsj02[5], BSsj02[6], BSsj02[7]), string.Empty, NonSty))
 			{
-				num = 92;
+				wkKey = 92;
 			}
 			if (GUI.Button(new Rect(BSsj03[4], BSsj03[5], BSsj03[6], BSsj03[7]), string.Empty, NonSty))
 			{
-				num = 93;
+				wkKey = 93;
 			}
 			if (GUI.Button(new Rect(BSsj04[4], BSsj04[5], BSsj04[6], BSsj04[7]), string.Empty, NonSty))
 			{
-				num = 94;
+				wkKey = 94;
 			}
 			if (GUI.Button(new Rect(BSsj05[4], BSsj05[5], BSsj05[6], BSsj05[7]), string.Empty, NonSty))
 			{
-				num = 95;
+				wkKey = 95;
 			}
 			if (GUI.Button(new Rect(BSsj06[4], BSsj06[5], BSsj06[6], BSsj06[7]), string.Empty, NonSty))
 			{
-				num = 96;
+				wkKey = 96;
 			}
 			if (GUI.Button(new Rect(BSsj07[4], BSsj07[5], BSsj07[6], BSsj07[7]), string.Empty, NonSty))
 			{
-				num = 97;
+				wkKey = 97;
 			}
 			if (GUI.Button(new Rect(BSsj08[4], BSsj08[5], BSsj08[6], BSsj08[7]), string.Empty, NonSty))
 			{
-				num = 98;
+				wkKey = 98;
 			}
 			if (GUI.Button(new Rect(BSsj09[4], BSsj09[5], BSsj09[6], BSsj09[7]), string.Empty, NonSty))
 			{
-				num = 99;
+				wkKey = 99;
 			}
 			if (GUI.Button(new Rect(BSsj10[4], BSsj10[5], BSsj10[6], BSsj10[7]), string.Empty, NonSty))
 			{
-				num = 100;
+				wkKey = 100;
 			}
 			if (GUI.Button(new Rect(BSsj11[4], BSsj11[5], BSsj11[6], BSsj11[7]), string.Empty, NonSty))
 			{
-				num = 101;
+				wkKey = 101;
 			}
 			if (GUI.Button(new Rect(BSsj12[4], BSsj12[5], BSsj12[6], BSsj12[7]), string.Empty, NonSty))
 			{
-				num = 102;
+				wkKey = 102;
 			}
 			if (GUI.Button(new Rect(BSsj13[4], BSsj13[5], BSsj13[6], BSsj13[7]), string.Empty, NonSty))
 			{
-				num = 103;
+				wkKey = 103;
 			}
 			if (GUI.Button(new Rect(BSsj14[4], BSsj14[5], BSsj14[6], BSsj14[7]), string.Empty, NonSty))
 			{
-				num = 104;
+				wkKey = 104;
 			}
 		}
 		if (CtrlSW == 10 && ErrorSW == 0)
 		{
-			num3 = 1;
+			wkListSW = 1;
 			if (mouseSW || (!mouseSW && HnListLen <= 6))
 			{
 				if (InpWhlUpDw >= 0.2f)
 				{
-					num = 1;
+					wkKey = 1;
 					InpWhl = 0f;
 					InpWhlUpDw = 0f;
 				}
 				if (InpWhlUpDw <= -0.2f)
 				{
-					num = 2;
+					wkKey = 2;
 					InpWhl = 0f;
 					InpWhlUpDw = 0f;
 				}
 				if (GUI.Button(new Rect(BLst01[4], BLst01[5], BLst01[6], BLst01[7]), string.Empty, NonSty))
 				{
-					num = 111;
+					wkKey = 111;
 				}
 				if (GUI.Button(new Rect(BLst02[4], BLst02[5], BLst02[6], BLst02[7]), string.Empty, NonSty))
 				{
-					num = 112;
+					wkKey = 112;
 				}
 				if (GUI.Button(new Rect(BLst03[4], BLst03[5], BLst03[6], BLst03[7]), string.Empty, NonSty))
 				{
-					num = 113;
+					wkKey = 113;
 				}
 				if (GUI.Button(new Rect(BLst04[4], BLst04[5], BLst04[6], BLst04[7]), string.Empty, NonSty))
 				{
-					num = 114;
+					wkKey = 114;
 				}
 				if (GUI.Button(new Rect(BLst05[4], BLst05[5], BLst05[6], BLst05[7]), string.Empty, NonSty))
 				{
-					num = 115;
+					wkKey = 115;
 				}
 				if (GUI.Button(new Rect(BLst06[4], BLst06[5], BLst06[6], BLst06[7]), string.Empty, NonSty))
 				{
-					num = 116;
+					wkKey = 116;
 				}
 			}
 			if (GUI.Button(new Rect(BLstRt[4], BLstRt[5], BLstRt[6], BLstRt[7]), string.Empty, NonSty))
 			{
-				num = 117;
+				wkKey = 117;
 			}
 		}
 		if (CtrlSW == 11 && ErrorSW == 0)
 		{
 			if (GUI.Button(new Rect(BtTr1T[4], BtTr1T[5], BtTr1T[6], BtTr1T[7]), string.Empty, NonSty))
 			{
-				num = 121;
+				wkKey = 121;
 			}
 			if (GUI.Button(new Rect(BtTr2T[4], BtTr2T[5], BtTr2T[6], BtTr2T[7]), string.Empty, NonSty))
 			{
-				num = 122;
+				wkKey = 122;
 			}
 			if (GUI.Button(new Rect(BtTr3T[4], BtTr3T[5], BtTr3T[6], BtTr3T[7]), string.Empty, NonSty))
 			{
-				num = 123;
+				wkKey = 123;
 			}
 			if (GUI.Button(new Rect(BtTr4T[4], BtTr4T[5], BtTr4T[6], BtTr4T[7]), string.Empty, NonSty))
 			{
-				num = 124;
+				wkKey = 124;
 			}
 			if (GUI.Button(new Rect(BtTr5T[4], BtTr5T[5], BtTr5T[6], BtTr5T[7]), string.Empty, NonSty))
 			{
-				num = 125;
+				wkKey = 125;
 			}
 		}
 		if (CtrlSW == 12 && ErrorSW == 0)
 		{
 			if (GUI.Button(new Rect(BtOf1B[4], BtOf1B[5], BtOf1B[6], BtOf1B[7]), string.Empty, NonSty))
 			{
-				num = 131;
+				wkKey = 131;
 			}
 			if (GUI.Button(new Rect(BtOf2B[4], BtOf2B[5], BtOf2B[6], BtOf2B[7]), string.Empty, NonSty))
 			{
-				num = 132;
+				wkKey = 132;
 			}
 			if (GUI.Button(new Rect(BtOf3B[4], BtOf3B[5], BtOf3B[6], BtOf3B[7]), string.Empty, NonSty))
 			{
-				num = 133;
+				wkKey = 133;
 			}
 			if (GUI.Button(new Rect(BtOf4B[4], BtOf4B[5], BtOf4B[6], BtOf4B[7]), string.Empty, NonSty))
 			{
-				num = 134;
+				wkKey = 134;
 			}
 			if (GUI.Button(new Rect(BtOf5B[4], BtOf5B[5], BtOf5B[6], BtOf5B[7]), string.Empty, NonSty))
 			{
-				num = 135;
+				wkKey = 135;
 			}
 			if (GUI.Button(new Rect(BtOf6B[4], BtOf6B[5], BtOf6B[6], BtOf6B[7]), string.Empty, NonSty))
 			{
-				num = 136;
+				wkKey = 136;
 			}
 			if (GUI.Button(new Rect(BtOf7B[4], BtOf7B[5], BtOf7B[6], BtOf7B[7]), string.Empty, NonSty))
 			{
-				num = 137;
+				wkKey = 137;
 			}
 			if (GUI.Button(new Rect(BtOf8B[4], BtOf8B[5], BtOf8B[6], BtOf8B[7]), string.Empty, NonSty))
 			{
-				num = 138;
+				wkKey = 138;
 			}
 		}
 		// The quit dialog handles its own input and always returns before the normal dispatch.
@@ -702,38 +702,38 @@ public partial class CJiin : MonoBehaviour
 			{
 				KDB.QuitEntSW = 2;
 			}
-			if (num != 0)
+			if (wkKey != 0)
 			{
 				// QuitCursor sits at x = -120 or x = 120. Negating x for the left/right keys (3 or
 				// 4) moves it to the other button; for example, -120 becomes 120.
-				float num4 = GameObject.Find("QuitCursor").transform.position.x;
-				if (num == 3 || num == 4)
+				float wQuitX = GameObject.Find("QuitCursor").transform.position.x;
+				if (wkKey == 3 || wkKey == 4)
 				{
-					num4 *= -1f;
+					wQuitX *= -1f;
 				}
-				if (num == 3 || num == 4)
+				if (wkKey == 3 || wkKey == 4)
 				{
 					GameObject.Find("SEPlayer").SendMessage("SE03Play");
 				}
 				// Confirm (5) picks the side under the cursor: -120 gives 1 and 120 gives 2. Code
 				// 6 always picks 2, whichever side the cursor is on.
-				if (num == 5 && num4 == -120f)
+				if (wkKey == 5 && wQuitX == -120f)
 				{
 					KDB.QuitEntSW = 1;
 				}
-				if (num == 5 && num4 == 120f)
+				if (wkKey == 5 && wQuitX == 120f)
 				{
 					KDB.QuitEntSW = 2;
 				}
-				if (num == 6 && num4 == -120f)
+				if (wkKey == 6 && wQuitX == -120f)
 				{
 					KDB.QuitEntSW = 2;
 				}
-				if (num == 6 && num4 == 120f)
+				if (wkKey == 6 && wQuitX == 120f)
 				{
 					KDB.QuitEntSW = 2;
 				}
-				GameObject.Find("QuitCursor").transform.position = new Vector3(num4, -25f, -120f);
+				GameObject.Find("QuitCursor").transform.position = new Vector3(wQuitX, -25f, -120f);
 			}
 			if (KDB.QuitEntSW == 1)
 			{
@@ -745,11 +745,11 @@ public partial class CJiin : MonoBehaviour
 			}
 			// Code 6 plays its own sound. Any other way of closing the dialog plays the regular
 			// confirm sound.
-			if (KDB.QuitEntSW >= 1 && num != 6)
+			if (KDB.QuitEntSW >= 1 && wkKey != 6)
 			{
 				GameObject.Find("SEPlayer").SendMessage("SE01Play");
 			}
-			if (KDB.QuitEntSW >= 1 && num == 6)
+			if (KDB.QuitEntSW >= 1 && wkKey == 6)
 			{
 				GameObject.Find("SEPlayer").SendMessage("SE02Play");
 			}
@@ -757,50 +757,50 @@ public partial class CJiin : MonoBehaviour
 		}
 		// This is drag scrolling for lists longer than six rows. One row step equals one eighth of
 		// the screen height; for example, a 800 px screen gives 100 px per row.
-		if (num3 == 1 && HnListLen > 6)
+		if (wkListSW == 1 && HnListLen > 6)
 		{
-			short num5 = HnListPos;
-			short num6 = (short)(Screen.height / 8);
-			float num7 = 0f;
+			short wOldPos = HnListPos;
+			short wRowHei = (short)(Screen.height / 8);
+			float wTchEndY = 0f;
 			if (!mouseSW && Input.touchCount > 0)
 			{
-				Vector2 position2 = Input.GetTouch(0).position;
+				Vector2 wTchPos = Input.GetTouch(0).position;
 				// Touch and mouse coordinates have their origin at the bottom, while GUI rects use
 				// the top. Flipping y lets the comparisons against CllSLD and BLst rects work.
-				position2.y = Screen.height - position2.y;
-				if (CllSLD[4] <= position2.x && CllSLD[4] + CllSLD[6] >= position2.x && CllSLD[5] <= position2.y && CllSLD[5] + CllSLD[7] >= position2.y)
+				wTchPos.y = Screen.height - wTchPos.y;
+				if (CllSLD[4] <= wTchPos.x && CllSLD[4] + CllSLD[6] >= wTchPos.x && CllSLD[5] <= wTchPos.y && CllSLD[5] + CllSLD[7] >= wTchPos.y)
 				{
 					if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began)
 					{
-						ySyuten = position2.y;
-						ySiten = position2.y;
+						ySyuten = wTchPos.y;
+						ySiten = wTchPos.y;
 						yMoveSw = 0;
 					}
 					if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Moved)
 					{
-						ySyuten = position2.y;
+						ySyuten = wTchPos.y;
 					}
 					if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Ended)
 					{
 						// When the touch is released, the drag points are cleared and the release
-						// y is kept in num7 so that a tap can select a row below.
+						// y is kept in wTchEndY so that a tap can select a row below.
 						ySyuten = 0f;
 						ySiten = 0f;
-						num7 = position2.y;
+						wTchEndY = wTchPos.y;
 					}
 				}
 			}
 			if (mouseSW)
 			{
-				Vector2 mousePosition = Input.mousePosition;
-				mousePosition.y = Screen.height - mousePosition.y;
+				Vector2 wMsPos = Input.mousePosition;
+				wMsPos.y = Screen.height - wMsPos.y;
 				if (Input.GetMouseButtonDown(0))
 				{
-					ySiten = mousePosition.y;
+					ySiten = wMsPos.y;
 				}
 				if (Input.GetMouseButton(0))
 				{
-					ySyuten = mousePosition.y;
+					ySyuten = wMsPos.y;
 				}
 			}
 			// After each step, the start point moves by one step toward the finger, so a long drag
@@ -809,27 +809,27 @@ public partial class CJiin : MonoBehaviour
 			if (ySiten > ySyuten)
 			{
 				yMoveByo = ySiten - ySyuten;
-				if (yMoveByo > num6)
+				if (yMoveByo > wRowHei)
 				{
 					HnListPos++;
-					ySiten -= num6;
+					ySiten -= wRowHei;
 					yMoveSw = 1;
 				}
 			}
 			if (ySiten < ySyuten)
 			{
 				yMoveByo = ySyuten - ySiten;
-				if (yMoveByo > num6)
+				if (yMoveByo > wRowHei)
 				{
 					HnListPos--;
-					ySiten += num6;
+					ySiten += wRowHei;
 					yMoveSw = 1;
 				}
 			}
 			// The list position is clamped to the range 0 to HnListLen - 6, so the last page
 			// always shows six rows. For example, with 10 items the highest position is 4. The
 			// list is rebuilt only when the position actually changed.
-			if (HnListPos != num5)
+			if (HnListPos != wOldPos)
 			{
 				if (HnListPos < 0)
 				{
@@ -841,81 +841,81 @@ public partial class CJiin : MonoBehaviour
 				}
 				GameObject.Find("Script_Itiran").SendMessage("ItiranCreate", "1," + HnListPos + "," + HnListSnd);
 			}
-			// A touch release that did not scroll picks the row whose band contains num7. The row
+			// A touch release that did not scroll picks the row whose band contains wTchEndY. The row
 			// number is mapped to the page's item code; for example, on page 7, row 3 becomes code
-			// 73. If num7 lies in no band, num stays 0.
-			if (!mouseSW && num == 0 && yMoveSw == 0)
+			// 73. If wTchEndY lies in no band, wkKey stays 0.
+			if (!mouseSW && wkKey == 0 && yMoveSw == 0)
 			{
-				short num8 = 0;
-				if (BLst01[5] <= num7 && BLst01[5] + BLst01[7] >= num7)
+				short wTapRow = 0;
+				if (BLst01[5] <= wTchEndY && BLst01[5] + BLst01[7] >= wTchEndY)
 				{
-					num8 = 1;
+					wTapRow = 1;
 				}
-				if (BLst02[5] <= num7 && BLst02[5] + BLst02[7] >= num7)
+				if (BLst02[5] <= wTchEndY && BLst02[5] + BLst02[7] >= wTchEndY)
 				{
-					num8 = 2;
+					wTapRow = 2;
 				}
-				if (BLst03[5] <= num7 && BLst03[5] + BLst03[7] >= num7)
+				if (BLst03[5] <= wTchEndY && BLst03[5] + BLst03[7] >= wTchEndY)
 				{
-					num8 = 3;
+					wTapRow = 3;
 				}
-				if (BLst04[5] <= num7 && BLst04[5] + BLst04[7] >= num7)
+				if (BLst04[5] <= wTchEndY && BLst04[5] + BLst04[7] >= wTchEndY)
 				{
-					num8 = 4;
+					wTapRow = 4;
 				}
-				if (BLst05[5] <= num7 && BLst05[5] + BLst05[7] >= num7)
+				if (BLst05[5] <= wTchEndY && BLst05[5] + BLst05[7] >= wTchEndY)
 				{
-					num8 = 5;
+					wTapRow = 5;
 				}
-				if (BLst06[5] <= num7 && BLst06[5] + BLst06[7] >= num7)
+				if (BLst06[5] <= wTchEndY && BLst06[5] + BLst06[7] >= wTchEndY)
 				{
-					num8 = 6;
+					wTapRow = 6;
 				}
-				if (CtrlSW == 2 && num8 >= 1)
+				if (CtrlSW == 2 && wTapRow >= 1)
 				{
-					num = (short)(num8 + 30);
+					wkKey = (short)(wTapRow + 30);
 				}
-				if (CtrlSW == 7 && num8 >= 1)
+				if (CtrlSW == 7 && wTapRow >= 1)
 				{
-					num = (short)(num8 + 70);
+					wkKey = (short)(wTapRow + 70);
 				}
-				if (CtrlSW == 10 && num8 >= 1)
+				if (CtrlSW == 10 && wTapRow >= 1)
 				{
-					num = (short)(num8 + 110);
+					wkKey = (short)(wTapRow + 110);
 				}
 			}
 		}
-		if (ErrorSW == 0 && num2 == 1)
+		if (ErrorSW == 0 && wkTopSW == 1)
 		{
 			if (GUI.Button(new Rect(EzySta[4], EzySta[5], EzySta[6], EzySta[7]), string.Empty, NonSty))
 			{
-				num = 10;
+				wkKey = 10;
 			}
 			GameObject.Find("Script_EzyStatus").SendMessage("CEzyStDisp");
 		}
 		// On pages without a list, stray wheel input is discarded so it cannot fire later, when a
 		// list page opens.
-		if (num3 == 0 && InpWhlUpDw != 0f)
+		if (wkListSW == 0 && InpWhlUpDw != 0f)
 		{
 			InpWhl = 0f;
 			InpWhlUpDw = 0f;
 		}
-		if (ErrorSW == 0 && num2 == 1 && GUI.Button(new Rect(HikPos[4], HikPos[5], HikPos[6], HikPos[7]), string.Empty, NonSty))
+		if (ErrorSW == 0 && wkTopSW == 1 && GUI.Button(new Rect(HikPos[4], HikPos[5], HikPos[6], HikPos[7]), string.Empty, NonSty))
 		{
-			num = 991;
+			wkKey = 991;
 		}
 		// The background toggle is disabled while WireFrameSW is 1, and its label is hidden to
 		// match.
-		if (KDB.WireFrameSW == 1 && num == 991)
+		if (KDB.WireFrameSW == 1 && wkKey == 991)
 		{
-			num = 0;
+			wkKey = 0;
 		}
 		// The background label is shown only on page 0 outside error states.
-		if (num2 == 1)
+		if (wkTopSW == 1)
 		{
 			GameObject.Find("HaikText").guiText.text = "背景表示／可";
 		}
-		if (num2 != 1)
+		if (wkTopSW != 1)
 		{
 			GameObject.Find("HaikText").guiText.text = string.Empty;
 		}
@@ -926,60 +926,60 @@ public partial class CJiin : MonoBehaviour
 		// A result of 8 from KeySetProc overrides any other action found in this event.
 		if (KeySetProc() == 8)
 		{
-			num = 8;
+			wkKey = 8;
 		}
-		if (num == 0)
+		if (wkKey == 0)
 		{
 			return;
 		}
 		// Moving up adds 80 to y and wraps to the bottom row after the top one. For example, on
 		// page 0 the rows are at 60, 140 and 220; 220 + 80 gives 300, which wraps to 60.
-		if (num == 1)
+		if (wkKey == 1)
 		{
 			if (CtrlSW == 0 || CtrlSW == 1 || CtrlSW == 3 || CtrlSW == 4 || CtrlSW == 5 || CtrlSW == 6 || CtrlSW == 8 || CtrlSW == 9 || CtrlSW == 11 || CtrlSW == 12)
 			{
-				position.y += 80f;
-				if (CtrlSW == 0 && position.y > 220f)
+				wCurPos.y += 80f;
+				if (CtrlSW == 0 && wCurPos.y > 220f)
 				{
-					position.y = 60f;
+					wCurPos.y = 60f;
 				}
-				if (CtrlSW == 1 && position.y > 140f)
+				if (CtrlSW == 1 && wCurPos.y > 140f)
 				{
-					position.y = -100f;
+					wCurPos.y = -100f;
 				}
-				if (CtrlSW == 3 && position.y > 65f)
+				if (CtrlSW == 3 && wCurPos.y > 65f)
 				{
-					position.y = -255f;
+					wCurPos.y = -255f;
 				}
-				if (CtrlSW == 4 && position.y > 65f)
+				if (CtrlSW == 4 && wCurPos.y > 65f)
 				{
-					position.y = -255f;
+					wCurPos.y = -255f;
 				}
-				if (CtrlSW == 5 && position.y > 140f)
+				if (CtrlSW == 5 && wCurPos.y > 140f)
 				{
-					position.y = -100f;
+					wCurPos.y = -100f;
 				}
-				if (CtrlSW == 6 && position.y > 140f)
+				if (CtrlSW == 6 && wCurPos.y > 140f)
 				{
-					position.y = -100f;
+					wCurPos.y = -100f;
 				}
-				if (CtrlSW == 8 && position.y > 140f)
+				if (CtrlSW == 8 && wCurPos.y > 140f)
 				{
-					position.y = -100f;
+					wCurPos.y = -100f;
 				}
-				if (CtrlSW == 9 && position.y > 65f)
+				if (CtrlSW == 9 && wCurPos.y > 65f)
 				{
-					position.y = -255f;
+					wCurPos.y = -255f;
 				}
-				if (CtrlSW == 11 && position.y > 65f)
+				if (CtrlSW == 11 && wCurPos.y > 65f)
 				{
-					position.y = -255f;
+					wCurPos.y = -255f;
 				}
-				if (CtrlSW == 12 && position.y > 140f)
+				if (CtrlSW == 12 && wCurPos.y > 140f)
 				{
-					position.y = -100f;
+					wCurPos.y = -100f;
 				}
-				gameObject.transform.position = position;
+				wkCursor.transform.position = wCurPos;
 			}
 			// On list pages, y = 232 is the top row and -267 is the return button. Moving up from
 			// the top row scrolls the list by one, or goes to the return button when the list is
@@ -987,7 +987,7 @@ public partial class CJiin : MonoBehaviour
 			// the list scrolled to its end.
 			if (CtrlSW == 2 || CtrlSW == 7 || CtrlSW == 10)
 			{
-				if (position.y == 232f)
+				if (wCurPos.y == 232f)
 				{
 					if (HnListPos == 0)
 					{
@@ -1002,7 +1002,7 @@ public partial class CJiin : MonoBehaviour
 						GameObject.Find("Script_Itiran").SendMessage("ItiranCreate", "1," + HnListPos + "," + HnListSnd);
 					}
 				}
-				else if (position.y == -267f)
+				else if (wCurPos.y == -267f)
 				{
 					GameObject.Find("Cursor580").transform.position = new Vector3(-5f, -168f, -110f);
 					HnListPos = (short)(HnListLen - 6);
@@ -1013,98 +1013,98 @@ public partial class CJiin : MonoBehaviour
 					// The cursor is placed on the bottom row of the last page. Rebuilding the list
 					// shows that page.
 					GameObject.Find("Script_Itiran").SendMessage("ItiranCreate", "1," + HnListPos + "," + HnListSnd);
-					position.y = -168f;
+					wCurPos.y = -168f;
 				}
 				else
 				{
-					position.y += 80f;
-					gameObject.transform.position = position;
+					wCurPos.y += 80f;
+					wkCursor.transform.position = wCurPos;
 				}
 				// These checks run in order from bottom to top, so a run of empty rows is skipped
 				// in one pass. When every row is empty, the cursor lands on the return button.
-				Vector3 position3 = GameObject.Find("Cursor580").transform.position;
-				if (position3.z == -110f)
+				Vector3 wLstUpPos = GameObject.Find("Cursor580").transform.position;
+				if (wLstUpPos.z == -110f)
 				{
-					if (position3.y == -168f && GameObject.Find("I061a").guiText.text == string.Empty)
+					if (wLstUpPos.y == -168f && GameObject.Find("I061a").guiText.text == string.Empty)
 					{
-						position3.y = -88f;
+						wLstUpPos.y = -88f;
 					}
-					if (position3.y == -88f && GameObject.Find("I051a").guiText.text == string.Empty)
+					if (wLstUpPos.y == -88f && GameObject.Find("I051a").guiText.text == string.Empty)
 					{
-						position3.y = -8f;
+						wLstUpPos.y = -8f;
 					}
-					if (position3.y == -8f && GameObject.Find("I041a").guiText.text == string.Empty)
+					if (wLstUpPos.y == -8f && GameObject.Find("I041a").guiText.text == string.Empty)
 					{
-						position3.y = 72f;
+						wLstUpPos.y = 72f;
 					}
-					if (position3.y == 72f && GameObject.Find("I031a").guiText.text == string.Empty)
+					if (wLstUpPos.y == 72f && GameObject.Find("I031a").guiText.text == string.Empty)
 					{
-						position3.y = 152f;
+						wLstUpPos.y = 152f;
 					}
-					if (position3.y == 152f && GameObject.Find("I021a").guiText.text == string.Empty)
+					if (wLstUpPos.y == 152f && GameObject.Find("I021a").guiText.text == string.Empty)
 					{
-						position3.y = 232f;
+						wLstUpPos.y = 232f;
 					}
-					if (position3.y == 232f && GameObject.Find("I011a").guiText.text == string.Empty)
+					if (wLstUpPos.y == 232f && GameObject.Find("I011a").guiText.text == string.Empty)
 					{
-						position3.y = -267f;
+						wLstUpPos.y = -267f;
 					}
-					GameObject.Find("Cursor580").transform.position = position3;
+					GameObject.Find("Cursor580").transform.position = wLstUpPos;
 				}
 			}
 			GameObject.Find("SEPlayer").SendMessage("SE03Play");
 			return;
 		}
-		if (num == 2)
+		if (wkKey == 2)
 		{
 			if (CtrlSW == 0 || CtrlSW == 1 || CtrlSW == 3 || CtrlSW == 4 || CtrlSW == 5 || CtrlSW == 6 || CtrlSW == 8 || CtrlSW == 9 || CtrlSW == 11 || CtrlSW == 12)
 			{
-				position.y -= 80f;
-				if (CtrlSW == 0 && position.y < 60f)
+				wCurPos.y -= 80f;
+				if (CtrlSW == 0 && wCurPos.y < 60f)
 				{
-					position.y = 220f;
+					wCurPos.y = 220f;
 				}
-				if (CtrlSW == 1 && position.y < -100f)
+				if (CtrlSW == 1 && wCurPos.y < -100f)
 				{
-					position.y = 140f;
+					wCurPos.y = 140f;
 				}
-				if (CtrlSW == 3 && position.y < -255f)
+				if (CtrlSW == 3 && wCurPos.y < -255f)
 				{
-					position.y = 65f;
+					wCurPos.y = 65f;
 				}
-				if (CtrlSW == 4 && position.y < -255f)
+				if (CtrlSW == 4 && wCurPos.y < -255f)
 				{
-					position.y = 65f;
+					wCurPos.y = 65f;
 				}
-				if (CtrlSW == 5 && position.y < -100f)
+				if (CtrlSW == 5 && wCurPos.y < -100f)
 				{
-					position.y = 140f;
+					wCurPos.y = 140f;
 				}
-				if (CtrlSW == 6 && position.y < -100f)
+				if (CtrlSW == 6 && wCurPos.y < -100f)
 				{
-					position.y = 140f;
+					wCurPos.y = 140f;
 				}
-				if (CtrlSW == 8 && position.y < -100f)
+				if (CtrlSW == 8 && wCurPos.y < -100f)
 				{
-					position.y = 140f;
+					wCurPos.y = 140f;
 				}
-				if (CtrlSW == 9 && position.y < -255f)
+				if (CtrlSW == 9 && wCurPos.y < -255f)
 				{
-					position.y = 65f;
+					wCurPos.y = 65f;
 				}
-				if (CtrlSW == 11 && position.y < -255f)
+				if (CtrlSW == 11 && wCurPos.y < -255f)
 				{
-					position.y = 65f;
+					wCurPos.y = 65f;
 				}
-				if (CtrlSW == 12 && position.y < -100f)
+				if (CtrlSW == 12 && wCurPos.y < -100f)
 				{
-					position.y = 140f;
+					wCurPos.y = 140f;
 				}
-				gameObject.transform.position = position;
+				wkCursor.transform.position = wCurPos;
 			}
 			if (CtrlSW == 2 || CtrlSW == 7 || CtrlSW == 10)
 			{
-				if (position.y == -168f)
+				if (wCurPos.y == -168f)
 				{
 					// When HnListPos is greater than HnListLen - 7, the last item is already on
 					// screen, so moving down goes to the return button instead of scrolling.
@@ -1121,7 +1121,7 @@ public partial class CJiin : MonoBehaviour
 						GameObject.Find("Script_Itiran").SendMessage("ItiranCreate", "1," + HnListPos + "," + HnListSnd);
 					}
 				}
-				else if (position.y == -267f)
+				else if (wCurPos.y == -267f)
 				{
 					// Moving down from the return button wraps to the top row, with the list reset
 					// to its start.
@@ -1131,613 +1131,613 @@ public partial class CJiin : MonoBehaviour
 				}
 				else
 				{
-					position.y -= 80f;
-					gameObject.transform.position = position;
+					wCurPos.y -= 80f;
+					wkCursor.transform.position = wCurPos;
 				}
-				Vector3 position4 = GameObject.Find("Cursor580").transform.position;
+				Vector3 wLstDnPos = GameObject.Find("Cursor580").transform.position;
 				// The empty-row skipping here runs from top to bottom, the mirror image of the
 				// upward move.
-				if (position4.y == 232f && GameObject.Find("I011a").guiText.text == string.Empty)
+				if (wLstDnPos.y == 232f && GameObject.Find("I011a").guiText.text == string.Empty)
 				{
-					position4.y = 152f;
+					wLstDnPos.y = 152f;
 				}
-				if (position4.y == 152f && GameObject.Find("I021a").guiText.text == string.Empty)
+				if (wLstDnPos.y == 152f && GameObject.Find("I021a").guiText.text == string.Empty)
 				{
-					position4.y = 72f;
+					wLstDnPos.y = 72f;
 				}
-				if (position4.y == 72f && GameObject.Find("I031a").guiText.text == string.Empty)
+				if (wLstDnPos.y == 72f && GameObject.Find("I031a").guiText.text == string.Empty)
 				{
-					position4.y = -8f;
+					wLstDnPos.y = -8f;
 				}
-				if (position4.y == -8f && GameObject.Find("I041a").guiText.text == string.Empty)
+				if (wLstDnPos.y == -8f && GameObject.Find("I041a").guiText.text == string.Empty)
 				{
-					position4.y = -88f;
+					wLstDnPos.y = -88f;
 				}
-				if (position4.y == -88f && GameObject.Find("I051a").guiText.text == string.Empty)
+				if (wLstDnPos.y == -88f && GameObject.Find("I051a").guiText.text == string.Empty)
 				{
-					position4.y = -168f;
+					wLstDnPos.y = -168f;
 				}
-				if (position4.y == -168f && GameObject.Find("I061a").guiText.text == string.Empty)
+				if (wLstDnPos.y == -168f && GameObject.Find("I061a").guiText.text == string.Empty)
 				{
-					position4.y = -267f;
+					wLstDnPos.y = -267f;
 				}
-				GameObject.Find("Cursor580").transform.position = position4;
+				GameObject.Find("Cursor580").transform.position = wLstDnPos;
 			}
 			GameObject.Find("SEPlayer").SendMessage("SE03Play");
 			return;
 		}
 		// Sideways moves flip between the two columns (±85, ±135). Page 9 has three columns at
 		// -140, 0 and 140 and cycles through them, in the opposite direction to key 4.
-		if (num == 3)
+		if (wkKey == 3)
 		{
-			if (CtrlSW == 0 && position.x == -85f)
+			if (CtrlSW == 0 && wCurPos.x == -85f)
 			{
-				GameObject.Find("Cursor170").transform.position = new Vector3(85f, position.y, -110f);
+				GameObject.Find("Cursor170").transform.position = new Vector3(85f, wCurPos.y, -110f);
 			}
-			if (CtrlSW == 0 && position.x == 85f)
+			if (CtrlSW == 0 && wCurPos.x == 85f)
 			{
-				GameObject.Find("Cursor170").transform.position = new Vector3(-85f, position.y, -110f);
+				GameObject.Find("Cursor170").transform.position = new Vector3(-85f, wCurPos.y, -110f);
 			}
-			if (CtrlSW == 1 && position.x == -135f)
+			if (CtrlSW == 1 && wCurPos.x == -135f)
 			{
-				GameObject.Find("Cursor270").transform.position = new Vector3(135f, position.y, -110f);
+				GameObject.Find("Cursor270").transform.position = new Vector3(135f, wCurPos.y, -110f);
 			}
-			if (CtrlSW == 1 && position.x == 135f)
+			if (CtrlSW == 1 && wCurPos.x == 135f)
 			{
-				GameObject.Find("Cursor270").transform.position = new Vector3(-135f, position.y, -110f);
+				GameObject.Find("Cursor270").transform.position = new Vector3(-135f, wCurPos.y, -110f);
 			}
-			if (CtrlSW == 5 && position.x == -135f)
+			if (CtrlSW == 5 && wCurPos.x == -135f)
 			{
-				GameObject.Find("Cursor270").transform.position = new Vector3(135f, position.y, -110f);
+				GameObject.Find("Cursor270").transform.position = new Vector3(135f, wCurPos.y, -110f);
 			}
-			if (CtrlSW == 5 && position.x == 135f)
+			if (CtrlSW == 5 && wCurPos.x == 135f)
 			{
-				GameObject.Find("Cursor270").transform.position = new Vector3(-135f, position.y, -110f);
+				GameObject.Find("Cursor270").transform.position = new Vector3(-135f, wCurPos.y, -110f);
 			}
-			if (CtrlSW == 6 && position.x == -135f)
+			if (CtrlSW == 6 && wCurPos.x == -135f)
 			{
-				GameObject.Find("Cursor270").transform.position = new Vector3(135f, position.y, -110f);
+				GameObject.Find("Cursor270").transform.position = new Vector3(135f, wCurPos.y, -110f);
 			}
-			if (CtrlSW == 6 && position.x == 135f)
+			if (CtrlSW == 6 && wCurPos.x == 135f)
 			{
-				GameObject.Find("Cursor270").transform.position = new Vector3(-135f, position.y, -110f);
+				GameObject.Find("Cursor270").transform.position = new Vector3(-135f, wCurPos.y, -110f);
 			}
-			if (CtrlSW == 8 && position.x == -135f)
+			if (CtrlSW == 8 && wCurPos.x == -135f)
 			{
-				GameObject.Find("Cursor270").transform.position = new Vector3(135f, position.y, -110f);
+				GameObject.Find("Cursor270").transform.position = new Vector3(135f, wCurPos.y, -110f);
 			}
-			if (CtrlSW == 8 && position.x == 135f)
+			if (CtrlSW == 8 && wCurPos.x == 135f)
 			{
-				GameObject.Find("Cursor270").transform.position = new Vector3(-135f, position.y, -110f);
+				GameObject.Find("Cursor270").transform.position = new Vector3(-135f, wCurPos.y, -110f);
 			}
-			if (CtrlSW == 9 && position.x == -140f)
+			if (CtrlSW == 9 && wCurPos.x == -140f)
 			{
-				GameObject.Find("Cursor140").transform.position = new Vector3(140f, position.y, -150f);
+				GameObject.Find("Cursor140").transform.position = new Vector3(140f, wCurPos.y, -150f);
 			}
-			if (CtrlSW == 9 && position.x == 0f)
+			if (CtrlSW == 9 && wCurPos.x == 0f)
 			{
-				GameObject.Find("Cursor140").transform.position = new Vector3(-140f, position.y, -150f);
+				GameObject.Find("Cursor140").transform.position = new Vector3(-140f, wCurPos.y, -150f);
 			}
-			if (CtrlSW == 9 && position.x == 140f)
+			if (CtrlSW == 9 && wCurPos.x == 140f)
 			{
-				GameObject.Find("Cursor140").transform.position = new Vector3(0f, position.y, -150f);
+				GameObject.Find("Cursor140").transform.position = new Vector3(0f, wCurPos.y, -150f);
 			}
-			if (CtrlSW == 12 && position.x == -135f)
+			if (CtrlSW == 12 && wCurPos.x == -135f)
 			{
-				GameObject.Find("Cursor270").transform.position = new Vector3(135f, position.y, -110f);
+				GameObject.Find("Cursor270").transform.position = new Vector3(135f, wCurPos.y, -110f);
 			}
-			if (CtrlSW == 12 && position.x == 135f)
+			if (CtrlSW == 12 && wCurPos.x == 135f)
 			{
-				GameObject.Find("Cursor270").transform.position = new Vector3(-135f, position.y, -110f);
+				GameObject.Find("Cursor270").transform.position = new Vector3(-135f, wCurPos.y, -110f);
 			}
 			GameObject.Find("SEPlayer").SendMessage("SE03Play");
 			return;
 		}
-		if (num == 4)
+		if (wkKey == 4)
 		{
-			if (CtrlSW == 0 && position.x == -85f)
+			if (CtrlSW == 0 && wCurPos.x == -85f)
 			{
-				GameObject.Find("Cursor170").transform.position = new Vector3(85f, position.y, -110f);
+				GameObject.Find("Cursor170").transform.position = new Vector3(85f, wCurPos.y, -110f);
 			}
-			if (CtrlSW == 0 && position.x == 85f)
+			if (CtrlSW == 0 && wCurPos.x == 85f)
 			{
-				GameObject.Find("Cursor170").transform.position = new Vector3(-85f, position.y, -110f);
+				GameObject.Find("Cursor170").transform.position = new Vector3(-85f, wCurPos.y, -110f);
 			}
-			if (CtrlSW == 1 && position.x == -135f)
+			if (CtrlSW == 1 && wCurPos.x == -135f)
 			{
-				GameObject.Find("Cursor270").transform.position = new Vector3(135f, position.y, -110f);
+				GameObject.Find("Cursor270").transform.position = new Vector3(135f, wCurPos.y, -110f);
 			}
-			if (CtrlSW == 1 && position.x == 135f)
+			if (CtrlSW == 1 && wCurPos.x == 135f)
 			{
-				GameObject.Find("Cursor270").transform.position = new Vector3(-135f, position.y, -110f);
+				GameObject.Find("Cursor270").transform.position = new Vector3(-135f, wCurPos.y, -110f);
 			}
-			if (CtrlSW == 5 && position.x == -135f)
+			if (CtrlSW == 5 && wCurPos.x == -135f)
 			{
-				GameObject.Find("Cursor270").transform.position = new Vector3(135f, position.y, -110f);
+				GameObject.Find("Cursor270").transform.position = new Vector3(135f, wCurPos.y, -110f);
 			}
-			if (CtrlSW == 5 && position.x == 135f)
+			if (CtrlSW == 5 && wCurPos.x == 135f)
 			{
-				GameObject.Find("Cursor270").transform.position = new Vector3(-135f, position.y, -110f);
+				GameObject.Find("Cursor270").transform.position = new Vector3(-135f, wCurPos.y, -110f);
 			}
-			if (CtrlSW == 6 && position.x == -135f)
+			if (CtrlSW == 6 && wCurPos.x == -135f)
 			{
-				GameObject.Find("Cursor270").transform.position = new Vector3(135f, position.y, -110f);
+				GameObject.Find("Cursor270").transform.position = new Vector3(135f, wCurPos.y, -110f);
 			}
-			if (CtrlSW == 6 && position.x == 135f)
+			if (CtrlSW == 6 && wCurPos.x == 135f)
 			{
-				GameObject.Find("Cursor270").transform.position = new Vector3(-135f, position.y, -110f);
+				GameObject.Find("Cursor270").transform.position = new Vector3(-135f, wCurPos.y, -110f);
 			}
-			if (CtrlSW == 8 && position.x == -135f)
+			if (CtrlSW == 8 && wCurPos.x == -135f)
 			{
-				GameObject.Find("Cursor270").transform.position = new Vector3(135f, position.y, -110f);
+				GameObject.Find("Cursor270").transform.position = new Vector3(135f, wCurPos.y, -110f);
 			}
-			if (CtrlSW == 8 && position.x == 135f)
+			if (CtrlSW == 8 && wCurPos.x == 135f)
 			{
-				GameObject.Find("Cursor270").transform.position = new Vector3(-135f, position.y, -110f);
+				GameObject.Find("Cursor270").transform.position = new Vector3(-135f, wCurPos.y, -110f);
 			}
-			if (CtrlSW == 9 && position.x == -140f)
+			if (CtrlSW == 9 && wCurPos.x == -140f)
 			{
-				GameObject.Find("Cursor140").transform.position = new Vector3(0f, position.y, -150f);
+				GameObject.Find("Cursor140").transform.position = new Vector3(0f, wCurPos.y, -150f);
 			}
-			if (CtrlSW == 9 && position.x == 0f)
+			if (CtrlSW == 9 && wCurPos.x == 0f)
 			{
-				GameObject.Find("Cursor140").transform.position = new Vector3(140f, position.y, -150f);
+				GameObject.Find("Cursor140").transform.position = new Vector3(140f, wCurPos.y, -150f);
 			}
-			if (CtrlSW == 9 && position.x == 140f)
+			if (CtrlSW == 9 && wCurPos.x == 140f)
 			{
-				GameObject.Find("Cursor140").transform.position = new Vector3(-140f, position.y, -150f);
+				GameObject.Find("Cursor140").transform.position = new Vector3(-140f, wCurPos.y, -150f);
 			}
-			if (CtrlSW == 12 && position.x == -135f)
+			if (CtrlSW == 12 && wCurPos.x == -135f)
 			{
-				GameObject.Find("Cursor270").transform.position = new Vector3(135f, position.y, -110f);
+				GameObject.Find("Cursor270").transform.position = new Vector3(135f, wCurPos.y, -110f);
 			}
-			if (CtrlSW == 12 && position.x == 135f)
+			if (CtrlSW == 12 && wCurPos.x == 135f)
 			{
-				GameObject.Find("Cursor270").transform.position = new Vector3(-135f, position.y, -110f);
+				GameObject.Find("Cursor270").transform.position = new Vector3(-135f, wCurPos.y, -110f);
 			}
 			GameObject.Find("SEPlayer").SendMessage("SE03Play");
 			return;
 		}
 		// Confirm turns the cursor position into the same item code a direct tap would produce.
 		// There is no return here, so the new code falls through to the item handlers below.
-		if (num == 5)
+		if (wkKey == 5)
 		{
-			if (CtrlSW == 0 && position.x == -85f && position.y == 220f)
+			if (CtrlSW == 0 && wCurPos.x == -85f && wCurPos.y == 220f)
 			{
-				num = 11;
+				wkKey = 11;
 			}
-			if (CtrlSW == 0 && position.x == -85f && position.y == 140f)
+			if (CtrlSW == 0 && wCurPos.x == -85f && wCurPos.y == 140f)
 			{
-				num = 12;
+				wkKey = 12;
 			}
-			if (CtrlSW == 0 && position.x == -85f && position.y == 60f)
+			if (CtrlSW == 0 && wCurPos.x == -85f && wCurPos.y == 60f)
 			{
-				num = 13;
+				wkKey = 13;
 			}
-			if (CtrlSW == 0 && position.x == 85f && position.y == 220f)
+			if (CtrlSW == 0 && wCurPos.x == 85f && wCurPos.y == 220f)
 			{
-				num = 14;
+				wkKey = 14;
 			}
-			if (CtrlSW == 0 && position.x == 85f && position.y == 140f)
+			if (CtrlSW == 0 && wCurPos.x == 85f && wCurPos.y == 140f)
 			{
-				num = 15;
+				wkKey = 15;
 			}
-			if (CtrlSW == 0 && position.x == 85f && position.y == 60f)
+			if (CtrlSW == 0 && wCurPos.x == 85f && wCurPos.y == 60f)
 			{
-				num = 16;
+				wkKey = 16;
 			}
-			if (CtrlSW == 1 && position.x == -135f && position.y == 140f)
+			if (CtrlSW == 1 && wCurPos.x == -135f && wCurPos.y == 140f)
 			{
-				num = 21;
+				wkKey = 21;
 			}
-			if (CtrlSW == 1 && position.x == -135f && position.y == 60f)
+			if (CtrlSW == 1 && wCurPos.x == -135f && wCurPos.y == 60f)
 			{
-				num = 22;
+				wkKey = 22;
 			}
-			if (CtrlSW == 1 && position.x == -135f && position.y == -20f)
+			if (CtrlSW == 1 && wCurPos.x == -135f && wCurPos.y == -20f)
 			{
-				num = 23;
+				wkKey = 23;
 			}
-			if (CtrlSW == 1 && position.x == 135f && position.y == 140f)
+			if (CtrlSW == 1 && wCurPos.x == 135f && wCurPos.y == 140f)
 			{
-				num = 24;
+				wkKey = 24;
 			}
-			if (CtrlSW == 1 && position.x == 135f && position.y == 60f)
+			if (CtrlSW == 1 && wCurPos.x == 135f && wCurPos.y == 60f)
 			{
-				num = 25;
+				wkKey = 25;
 			}
-			if (CtrlSW == 1 && position.x == 135f && position.y == -20f)
+			if (CtrlSW == 1 && wCurPos.x == 135f && wCurPos.y == -20f)
 			{
-				num = 26;
+				wkKey = 26;
 			}
-			if (CtrlSW == 1 && position.x == -135f && position.y == -100f)
+			if (CtrlSW == 1 && wCurPos.x == -135f && wCurPos.y == -100f)
 			{
-				num = 27;
+				wkKey = 27;
 			}
-			if (CtrlSW == 1 && position.x == 135f && position.y == -100f)
+			if (CtrlSW == 1 && wCurPos.x == 135f && wCurPos.y == -100f)
 			{
-				num = 28;
+				wkKey = 28;
 			}
-			if (CtrlSW == 2 && position.y == 232f)
+			if (CtrlSW == 2 && wCurPos.y == 232f)
 			{
-				num = 31;
+				wkKey = 31;
 			}
-			if (CtrlSW == 2 && position.y == 152f)
+			if (CtrlSW == 2 && wCurPos.y == 152f)
 			{
-				num = 32;
+				wkKey = 32;
 			}
-			if (CtrlSW == 2 && position.y == 72f)
+			if (CtrlSW == 2 && wCurPos.y == 72f)
 			{
-				num = 33;
+				wkKey = 33;
 			}
-			if (CtrlSW == 2 && position.y == -8f)
+			if (CtrlSW == 2 && wCurPos.y == -8f)
 			{
-				num = 34;
+				wkKey = 34;
 			}
-			if (CtrlSW == 2 && position.y == -88f)
+			if (CtrlSW == 2 && wCurPos.y == -88f)
 			{
-				num = 35;
+				wkKey = 35;
 			}
-			if (CtrlSW == 2 && position.y == -168f)
+			if (CtrlSW == 2 && wCurPos.y == -168f)
 			{
-				num = 36;
+				wkKey = 36;
 			}
-			if (CtrlSW == 2 && position.y == -267f)
+			if (CtrlSW == 2 && wCurPos.y == -267f)
 			{
-				num = 37;
+				wkKey = 37;
 			}
-			if (CtrlSW >= 3 && CtrlSW <= 4 && position.y == 65f)
+			if (CtrlSW >= 3 && CtrlSW <= 4 && wCurPos.y == 65f)
 			{
-				num = 41;
+				wkKey = 41;
 			}
-			if (CtrlSW >= 3 && CtrlSW <= 4 && position.y == -15f)
+			if (CtrlSW >= 3 && CtrlSW <= 4 && wCurPos.y == -15f)
 			{
-				num = 42;
+				wkKey = 42;
 			}
-			if (CtrlSW >= 3 && CtrlSW <= 4 && position.y == -95f)
+			if (CtrlSW >= 3 && CtrlSW <= 4 && wCurPos.y == -95f)
 			{
-				num = 43;
+				wkKey = 43;
 			}
-			if (CtrlSW >= 3 && CtrlSW <= 4 && position.y == -175f)
+			if (CtrlSW >= 3 && CtrlSW <= 4 && wCurPos.y == -175f)
 			{
-				num = 44;
+				wkKey = 44;
 			}
-			if (CtrlSW >= 3 && CtrlSW <= 4 && position.y == -255f)
+			if (CtrlSW >= 3 && CtrlSW <= 4 && wCurPos.y == -255f)
 			{
-				num = 45;
+				wkKey = 45;
 			}
-			if (CtrlSW == 5 && position.x == -135f && position.y == 140f)
+			if (CtrlSW == 5 && wCurPos.x == -135f && wCurPos.y == 140f)
 			{
-				num = 51;
+				wkKey = 51;
 			}
-			if (CtrlSW == 5 && position.x == -135f && position.y == 60f)
+			if (CtrlSW == 5 && wCurPos.x == -135f && wCurPos.y == 60f)
 			{
-				num = 52;
+				wkKey = 52;
 			}
-			if (CtrlSW == 5 && position.x == -135f && position.y == -20f)
+			if (CtrlSW == 5 && wCurPos.x == -135f && wCurPos.y == -20f)
 			{
-				num = 53;
+				wkKey = 53;
 			}
-			if (CtrlSW == 5 && position.x == 135f && position.y == 140f)
+			if (CtrlSW == 5 && wCurPos.x == 135f && wCurPos.y == 140f)
 			{
-				num = 54;
+				wkKey = 54;
 			}
-			if (CtrlSW == 5 && position.x == 135f && position.y == 60f)
+			if (CtrlSW == 5 && wCurPos.x == 135f && wCurPos.y == 60f)
 			{
-				num = 55;
+				wkKey = 55;
 			}
-			if (CtrlSW == 5 && position.x == 135f && position.y == -20f)
+			if (CtrlSW == 5 && wCurPos.x == 135f && wCurPos.y == -20f)
 			{
-				num = 56;
+				wkKey = 56;
 			}
-			if (CtrlSW == 5 && position.x == -135f && position.y == -100f)
+			if (CtrlSW == 5 && wCurPos.x == -135f && wCurPos.y == -100f)
 			{
-				num = 57;
+				wkKey = 57;
 			}
-			if (CtrlSW == 5 && position.x == 135f && position.y == -100f)
+			if (CtrlSW == 5 && wCurPos.x == 135f && wCurPos.y == -100f)
 			{
-				num = 58;
+				wkKey = 58;
 			}
-			if (CtrlSW == 6 && position.x == -135f && position.y == 140f)
+			if (CtrlSW == 6 && wCurPos.x == -135f && wCurPos.y == 140f)
 			{
-				num = 61;
+				wkKey = 61;
 			}
-			if (CtrlSW == 6 && position.x == -135f && position.y == 60f)
+			if (CtrlSW == 6 && wCurPos.x == -135f && wCurPos.y == 60f)
 			{
-				num = 62;
+				wkKey = 62;
 			}
-			if (CtrlSW == 6 && position.x == -135f && position.y == -20f)
+			if (CtrlSW == 6 && wCurPos.x == -135f && wCurPos.y == -20f)
 			{
-				num = 63;
+				wkKey = 63;
 			}
-			if (CtrlSW == 6 && position.x == 135f && position.y == 140f)
+			if (CtrlSW == 6 && wCurPos.x == 135f && wCurPos.y == 140f)
 			{
-				num = 64;
+				wkKey = 64;
 			}
-			if (CtrlSW == 6 && position.x == 135f && position.y == 60f)
+			if (CtrlSW == 6 && wCurPos.x == 135f && wCurPos.y == 60f)
 			{
-				num = 65;
+				wkKey = 65;
 			}
-			if (CtrlSW == 6 && position.x == 135f && position.y == -20f)
+			if (CtrlSW == 6 && wCurPos.x == 135f && wCurPos.y == -20f)
 			{
-				num = 66;
+				wkKey = 66;
 			}
-			if (CtrlSW == 6 && position.x == -135f && position.y == -100f)
+			if (CtrlSW == 6 && wCurPos.x == -135f && wCurPos.y == -100f)
 			{
-				num = 67;
+				wkKey = 67;
 			}
-			if (CtrlSW == 6 && position.x == 135f && position.y == -100f)
+			if (CtrlSW == 6 && wCurPos.x == 135f && wCurPos.y == -100f)
 			{
-				num = 68;
+				wkKey = 68;
 			}
-			if (CtrlSW == 7 && position.y == 232f)
+			if (CtrlSW == 7 && wCurPos.y == 232f)
 			{
-				num = 71;
+				wkKey = 71;
 			}
-			if (CtrlSW == 7 && position.y == 152f)
+			if (CtrlSW == 7 && wCurPos.y == 152f)
 			{
-				num = 72;
+				wkKey = 72;
 			}
-			if (CtrlSW == 7 && position.y == 72f)
+			if (CtrlSW == 7 && wCurPos.y == 72f)
 			{
-				num = 73;
+				wkKey = 73;
 			}
-			if (CtrlSW == 7 && position.y == -8f)
+			if (CtrlSW == 7 && wCurPos.y == -8f)
 			{
-				num = 74;
+				wkKey = 74;
 			}
-			if (CtrlSW == 7 && position.y == -88f)
+			if (CtrlSW == 7 && wCurPos.y == -88f)
 			{
-				num = 75;
+				wkKey = 75;
 			}
-			if (CtrlSW == 7 && position.y == -168f)
+			if (CtrlSW == 7 && wCurPos.y == -168f)
 			{
-				num = 76;
+				wkKey = 76;
 			}
-			if (CtrlSW == 7 && position.y == -267f)
+			if (CtrlSW == 7 && wCurPos.y == -267f)
 			{
-				num = 77;
+				wkKey = 77;
 			}
-			if (CtrlSW == 8 && position.x == -135f && position.y == 140f)
+			if (CtrlSW == 8 && wCurPos.x == -135f && wCurPos.y == 140f)
 			{
-				num = 81;
+				wkKey = 81;
 			}
-			if (CtrlSW == 8 && position.x == -135f && position.y == 60f)
+			if (CtrlSW == 8 && wCurPos.x == -135f && wCurPos.y == 60f)
 			{
-				num = 82;
+				wkKey = 82;
 			}
-			if (CtrlSW == 8 && position.x == -135f && position.y == -20f)
+			if (CtrlSW == 8 && wCurPos.x == -135f && wCurPos.y == -20f)
 			{
-				num = 83;
+				wkKey = 83;
 			}
-			if (CtrlSW == 8 && position.x == 135f && position.y == 140f)
+			if (CtrlSW == 8 && wCurPos.x == 135f && wCurPos.y == 140f)
 			{
-				num = 84;
+				wkKey = 84;
 			}
-			if (CtrlSW == 8 && position.x == 135f && position.y == 60f)
+			if (CtrlSW == 8 && wCurPos.x == 135f && wCurPos.y == 60f)
 			{
-				num = 85;
+				wkKey = 85;
 			}
-			if (CtrlSW == 8 && position.x == 135f && position.y == -20f)
+			if (CtrlSW == 8 && wCurPos.x == 135f && wCurPos.y == -20f)
 			{
-				num = 86;
+				wkKey = 86;
 			}
-			if (CtrlSW == 8 && position.x == -135f && position.y == -100f)
+			if (CtrlSW == 8 && wCurPos.x == -135f && wCurPos.y == -100f)
 			{
-				num = 87;
+				wkKey = 87;
 			}
-			if (CtrlSW == 8 && position.x == 135f && position.y == -100f)
+			if (CtrlSW == 8 && wCurPos.x == 135f && wCurPos.y == -100f)
 			{
-				num = 88;
+				wkKey = 88;
 			}
-			if (CtrlSW == 9 && position.x == -140f && position.y == -255f)
+			if (CtrlSW == 9 && wCurPos.x == -140f && wCurPos.y == -255f)
 			{
-				num = 90;
+				wkKey = 90;
 			}
-			if (CtrlSW == 9 && position.x == -140f && position.y == -175f)
+			if (CtrlSW == 9 && wCurPos.x == -140f && wCurPos.y == -175f)
 			{
-				num = 91;
+				wkKey = 91;
 			}
-			if (CtrlSW == 9 && position.x == 0f && position.y == -175f)
+			if (CtrlSW == 9 && wCurPos.x == 0f && wCurPos.y == -175f)
 			{
-				num = 92;
+				wkKey = 92;
 			}
-			if (CtrlSW == 9 && position.x == 140f && position.y == -175f)
+			if (CtrlSW == 9 && wCurPos.x == 140f && wCurPos.y == -175f)
 			{
-				num = 93;
+				wkKey = 93;
 			}
-			if (CtrlSW == 9 && position.x == -140f && position.y == -95f)
+			if (CtrlSW == 9 && wCurPos.x == -140f && wCurPos.y == -95f)
 			{
-				num = 94;
+				wkKey = 94;
 			}
-			if (CtrlSW == 9 && position.x == 0f && position.y == -95f)
+			if (CtrlSW == 9 && wCurPos.x == 0f && wCurPos.y == -95f)
 			{
-				num = 95;
+				wkKey = 95;
 			}
-			if (CtrlSW == 9 && position.x == 140f && position.y == -95f)
+			if (CtrlSW == 9 && wCurPos.x == 140f && wCurPos.y == -95f)
 			{
-				num = 96;
+				wkKey = 96;
 			}
-			if (CtrlSW == 9 && position.x == -140f && position.y == -15f)
+			if (CtrlSW == 9 && wCurPos.x == -140f && wCurPos.y == -15f)
 			{
-				num = 97;
+				wkKey = 97;
 			}
-			if (CtrlSW == 9 && position.x == 0f && position.y == -15f)
+			if (CtrlSW == 9 && wCurPos.x == 0f && wCurPos.y == -15f)
 			{
-				num = 98;
+				wkKey = 98;
 			}
-			if (CtrlSW == 9 && position.x == 140f && position.y == -15f)
+			if (CtrlSW == 9 && wCurPos.x == 140f && wCurPos.y == -15f)
 			{
-				num = 99;
+				wkKey = 99;
 			}
-			if (CtrlSW == 9 && position.x == -140f && position.y == 65f)
+			if (CtrlSW == 9 && wCurPos.x == -140f && wCurPos.y == 65f)
 			{
-				num = 100;
+				wkKey = 100;
 			}
-			if (CtrlSW == 9 && position.x == 0f && position.y == 65f)
+			if (CtrlSW == 9 && wCurPos.x == 0f && wCurPos.y == 65f)
 			{
-				num = 101;
+				wkKey = 101;
 			}
-			if (CtrlSW == 9 && position.x == 140f && position.y == 65f)
+			if (CtrlSW == 9 && wCurPos.x == 140f && wCurPos.y == 65f)
 			{
-				num = 102;
+				wkKey = 102;
 			}
-			if (CtrlSW == 9 && position.x == 0f && position.y == -255f)
+			if (CtrlSW == 9 && wCurPos.x == 0f && wCurPos.y == -255f)
 			{
-				num = 103;
+				wkKey = 103;
 			}
-			if (CtrlSW == 9 && position.x == 140f && position.y == -255f)
+			if (CtrlSW == 9 && wCurPos.x == 140f && wCurPos.y == -255f)
 			{
-				num = 104;
+				wkKey = 104;
 			}
-			if (CtrlSW == 10 && position.y == 232f)
+			if (CtrlSW == 10 && wCurPos.y == 232f)
 			{
-				num = 111;
+				wkKey = 111;
 			}
-			if (CtrlSW == 10 && position.y == 152f)
+			if (CtrlSW == 10 && wCurPos.y == 152f)
 			{
-				num = 112;
+				wkKey = 112;
 			}
-			if (CtrlSW == 10 && position.y == 72f)
+			if (CtrlSW == 10 && wCurPos.y == 72f)
 			{
-				num = 113;
+				wkKey = 113;
 			}
-			if (CtrlSW == 10 && position.y == -8f)
+			if (CtrlSW == 10 && wCurPos.y == -8f)
 			{
-				num = 114;
+				wkKey = 114;
 			}
-			if (CtrlSW == 10 && position.y == -88f)
+			if (CtrlSW == 10 && wCurPos.y == -88f)
 			{
-				num = 115;
+				wkKey = 115;
 			}
-			if (CtrlSW == 10 && position.y == -168f)
+			if (CtrlSW == 10 && wCurPos.y == -168f)
 			{
-				num = 116;
+				wkKey = 116;
 			}
-			if (CtrlSW == 10 && position.y == -267f)
+			if (CtrlSW == 10 && wCurPos.y == -267f)
 			{
-				num = 117;
+				wkKey = 117;
 			}
-			if (CtrlSW == 11 && position.y == 65f)
+			if (CtrlSW == 11 && wCurPos.y == 65f)
 			{
-				num = 121;
+				wkKey = 121;
 			}
-			if (CtrlSW == 11 && position.y == -15f)
+			if (CtrlSW == 11 && wCurPos.y == -15f)
 			{
-				num = 122;
+				wkKey = 122;
 			}
-			if (CtrlSW == 11 && position.y == -95f)
+			if (CtrlSW == 11 && wCurPos.y == -95f)
 			{
-				num = 123;
+				wkKey = 123;
 			}
-			if (CtrlSW == 11 && position.y == -175f)
+			if (CtrlSW == 11 && wCurPos.y == -175f)
 			{
-				num = 124;
+				wkKey = 124;
 			}
-			if (CtrlSW == 11 && position.y == -255f)
+			if (CtrlSW == 11 && wCurPos.y == -255f)
 			{
-				num = 125;
+				wkKey = 125;
 			}
-			if (CtrlSW == 12 && position.x == -135f && position.y == 140f)
+			if (CtrlSW == 12 && wCurPos.x == -135f && wCurPos.y == 140f)
 			{
-				num = 131;
+				wkKey = 131;
 			}
-			if (CtrlSW == 12 && position.x == -135f && position.y == 60f)
+			if (CtrlSW == 12 && wCurPos.x == -135f && wCurPos.y == 60f)
 			{
-				num = 132;
+				wkKey = 132;
 			}
-			if (CtrlSW == 12 && position.x == -135f && position.y == -20f)
+			if (CtrlSW == 12 && wCurPos.x == -135f && wCurPos.y == -20f)
 			{
-				num = 133;
+				wkKey = 133;
 			}
-			if (CtrlSW == 12 && position.x == 135f && position.y == 140f)
+			if (CtrlSW == 12 && wCurPos.x == 135f && wCurPos.y == 140f)
 			{
-				num = 134;
+				wkKey = 134;
 			}
-			if (CtrlSW == 12 && position.x == 135f && position.y == 60f)
+			if (CtrlSW == 12 && wCurPos.x == 135f && wCurPos.y == 60f)
 			{
-				num = 135;
+				wkKey = 135;
 			}
-			if (CtrlSW == 12 && position.x == 135f && position.y == -20f)
+			if (CtrlSW == 12 && wCurPos.x == 135f && wCurPos.y == -20f)
 			{
-				num = 136;
+				wkKey = 136;
 			}
-			if (CtrlSW == 12 && position.x == -135f && position.y == -100f)
+			if (CtrlSW == 12 && wCurPos.x == -135f && wCurPos.y == -100f)
 			{
-				num = 137;
+				wkKey = 137;
 			}
-			if (CtrlSW == 12 && position.x == 135f && position.y == -100f)
+			if (CtrlSW == 12 && wCurPos.x == 135f && wCurPos.y == -100f)
 			{
-				num = 138;
+				wkKey = 138;
 			}
 		}
 		// Code 6 places the cursor on the page's last item and enters that item's code directly.
-		if (num == 6)
+		if (wkKey == 6)
 		{
 			if (CtrlSW == 0)
 			{
-				gameObject.transform.position = new Vector3(85f, 60f, -110f);
+				wkCursor.transform.position = new Vector3(85f, 60f, -110f);
 				EnterSW = 16;
 				HaikeiDisplay(1);
 			}
 			if (CtrlSW == 1)
 			{
-				gameObject.transform.position = new Vector3(135f, -100f, -110f);
+				wkCursor.transform.position = new Vector3(135f, -100f, -110f);
 				EnterSW = 28;
 			}
 			if (CtrlSW == 2)
 			{
-				gameObject.transform.position = new Vector3(-5f, -267f, -110f);
+				wkCursor.transform.position = new Vector3(-5f, -267f, -110f);
 				EnterSW = 37;
 			}
 			if (CtrlSW == 3)
 			{
-				gameObject.transform.position = new Vector3(0f, -255f, -110f);
+				wkCursor.transform.position = new Vector3(0f, -255f, -110f);
 				EnterSW = 45;
 			}
 			if (CtrlSW == 4)
 			{
-				gameObject.transform.position = new Vector3(0f, -255f, -110f);
+				wkCursor.transform.position = new Vector3(0f, -255f, -110f);
 				EnterSW = 45;
 			}
 			if (CtrlSW == 5)
 			{
-				gameObject.transform.position = new Vector3(135f, -100f, -110f);
+				wkCursor.transform.position = new Vector3(135f, -100f, -110f);
 				EnterSW = 58;
 			}
 			if (CtrlSW == 6)
 			{
-				gameObject.transform.position = new Vector3(135f, -100f, -110f);
+				wkCursor.transform.position = new Vector3(135f, -100f, -110f);
 				EnterSW = 68;
 			}
 			if (CtrlSW == 7)
 			{
-				gameObject.transform.position = new Vector3(-5f, -267f, -110f);
+				wkCursor.transform.position = new Vector3(-5f, -267f, -110f);
 				EnterSW = 77;
 			}
 			if (CtrlSW == 8)
 			{
-				gameObject.transform.position = new Vector3(135f, -100f, -110f);
+				wkCursor.transform.position = new Vector3(135f, -100f, -110f);
 				EnterSW = 88;
 			}
 			if (CtrlSW == 9)
 			{
-				gameObject.transform.position = new Vector3(140f, 65f, -150f);
+				wkCursor.transform.position = new Vector3(140f, 65f, -150f);
 				EnterSW = 102;
 			}
 			if (CtrlSW == 10)
 			{
-				gameObject.transform.position = new Vector3(-5f, -267f, -110f);
+				wkCursor.transform.position = new Vector3(-5f, -267f, -110f);
 				EnterSW = 117;
 			}
 			if (CtrlSW == 11)
 			{
-				gameObject.transform.position = new Vector3(0f, -255f, -110f);
+				wkCursor.transform.position = new Vector3(0f, -255f, -110f);
 				EnterSW = 125;
 			}
 			if (CtrlSW == 12)
 			{
-				gameObject.transform.position = new Vector3(135f, -100f, -110f);
+				wkCursor.transform.position = new Vector3(135f, -100f, -110f);
 				EnterSW = 138;
 			}
 			GameObject.Find("SEPlayer").SendMessage("SE02Play");
@@ -1745,594 +1745,594 @@ public partial class CJiin : MonoBehaviour
 		}
 		// Code 7 plays a different sound from 8 to 10. Code 8 repositions the controls and leaves
 		// EnterSW unchanged.
-		if (num >= 7 && num <= 10)
+		if (wkKey >= 7 && wkKey <= 10)
 		{
-			if (num == 7)
+			if (wkKey == 7)
 			{
 				GameObject.Find("SEPlayer").SendMessage("SE04Play");
 			}
-			if (num != 7)
+			if (wkKey != 7)
 			{
 				GameObject.Find("SEPlayer").SendMessage("SE01Play");
 			}
-			if (num == 8)
+			if (wkKey == 8)
 			{
 				CPositionSet.CtrlPositionChange();
 			}
-			if (num != 8)
+			if (wkKey != 8)
 			{
-				EnterSW = num;
+				EnterSW = wkKey;
 			}
 			return;
 		}
-		if (num >= 11 && num <= 16)
+		if (wkKey >= 11 && wkKey <= 16)
 		{
-			if (num == 11)
+			if (wkKey == 11)
 			{
 				GameObject.Find("Cursor170").transform.position = new Vector3(-85f, 220f, -110f);
 			}
-			if (num == 12)
+			if (wkKey == 12)
 			{
 				GameObject.Find("Cursor170").transform.position = new Vector3(-85f, 140f, -110f);
 			}
-			if (num == 13)
+			if (wkKey == 13)
 			{
 				GameObject.Find("Cursor170").transform.position = new Vector3(-85f, 60f, -110f);
 			}
-			if (num == 14)
+			if (wkKey == 14)
 			{
 				GameObject.Find("Cursor170").transform.position = new Vector3(85f, 220f, -110f);
 			}
-			if (num == 15)
+			if (wkKey == 15)
 			{
 				GameObject.Find("Cursor170").transform.position = new Vector3(85f, 140f, -110f);
 			}
-			if (num == 16)
+			if (wkKey == 16)
 			{
 				GameObject.Find("Cursor170").transform.position = new Vector3(85f, 60f, -110f);
 			}
-			if (num == 16)
+			if (wkKey == 16)
 			{
 				HaikeiDisplay(1);
 			}
 			// An item whose text has the colour Iro[4] is treated as unavailable. Its code is set
 			// to 0, so EnterSW becomes 0 and nothing is entered, but the cursor still moves and
 			// the sound still plays.
-			if (num == 12 && GameObject.Find("Gui02B").guiText.material.color == KDB.Iro[4])
+			if (wkKey == 12 && GameObject.Find("Gui02B").guiText.material.color == KDB.Iro[4])
 			{
-				num = 0;
+				wkKey = 0;
 			}
-			if (num == 13 && GameObject.Find("Gui03B").guiText.material.color == KDB.Iro[4])
+			if (wkKey == 13 && GameObject.Find("Gui03B").guiText.material.color == KDB.Iro[4])
 			{
-				num = 0;
+				wkKey = 0;
 			}
-			if (num == 15 && GameObject.Find("Gui05B").guiText.material.color == KDB.Iro[4])
+			if (wkKey == 15 && GameObject.Find("Gui05B").guiText.material.color == KDB.Iro[4])
 			{
-				num = 0;
+				wkKey = 0;
 			}
 			GameObject.Find("SEPlayer").SendMessage("SE01Play");
-			EnterSW = num;
+			EnterSW = wkKey;
 		}
-		if (num >= 21 && num <= 28)
+		if (wkKey >= 21 && wkKey <= 28)
 		{
 			// The cursor moves and the item is entered only when its label is not in the Iro[4]
 			// colour. The sound plays either way.
-			bool flag = false;
-			if (num == 21 && GameObject.Find("GuOf1B").guiText.material.color != KDB.Iro[4])
+			bool wEntOK = false;
+			if (wkKey == 21 && GameObject.Find("GuOf1B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(-135f, 140f, -110f);
-				flag = true;
+				wkCursor.transform.position = new Vector3(-135f, 140f, -110f);
+				wEntOK = true;
 			}
-			if (num == 22 && GameObject.Find("GuOf2B").guiText.material.color != KDB.Iro[4])
+			if (wkKey == 22 && GameObject.Find("GuOf2B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(-135f, 60f, -110f);
-				flag = true;
+				wkCursor.transform.position = new Vector3(-135f, 60f, -110f);
+				wEntOK = true;
 			}
-			if (num == 23 && GameObject.Find("GuOf3B").guiText.material.color != KDB.Iro[4])
+			if (wkKey == 23 && GameObject.Find("GuOf3B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(-135f, -20f, -110f);
-				flag = true;
+				wkCursor.transform.position = new Vector3(-135f, -20f, -110f);
+				wEntOK = true;
 			}
-			if (num == 24 && GameObject.Find("GuOf4B").guiText.material.color != KDB.Iro[4])
+			if (wkKey == 24 && GameObject.Find("GuOf4B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(135f, 140f, -110f);
-				flag = true;
+				wkCursor.transform.position = new Vector3(135f, 140f, -110f);
+				wEntOK = true;
 			}
-			if (num == 25 && GameObject.Find("GuOf5B").guiText.material.color != KDB.Iro[4])
+			if (wkKey == 25 && GameObject.Find("GuOf5B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(135f, 60f, -110f);
-				flag = true;
+				wkCursor.transform.position = new Vector3(135f, 60f, -110f);
+				wEntOK = true;
 			}
-			if (num == 26 && GameObject.Find("GuOf6B").guiText.material.color != KDB.Iro[4])
+			if (wkKey == 26 && GameObject.Find("GuOf6B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(135f, -20f, -110f);
-				flag = true;
+				wkCursor.transform.position = new Vector3(135f, -20f, -110f);
+				wEntOK = true;
 			}
-			if (num == 27 && GameObject.Find("GuOf7B").guiText.material.color != KDB.Iro[4])
+			if (wkKey == 27 && GameObject.Find("GuOf7B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(-135f, -100f, -110f);
-				flag = true;
+				wkCursor.transform.position = new Vector3(-135f, -100f, -110f);
+				wEntOK = true;
 			}
-			if (num == 28 && GameObject.Find("GuOf8B").guiText.material.color != KDB.Iro[4])
+			if (wkKey == 28 && GameObject.Find("GuOf8B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(135f, -100f, -110f);
-				flag = true;
+				wkCursor.transform.position = new Vector3(135f, -100f, -110f);
+				wEntOK = true;
 			}
 			GameObject.Find("SEPlayer").SendMessage("SE01Play");
-			if (flag)
+			if (wEntOK)
 			{
-				EnterSW = num;
+				EnterSW = wkKey;
 			}
 		}
-		if (num >= 31 && num <= 37)
+		if (wkKey >= 31 && wkKey <= 37)
 		{
-			bool flag2 = false;
+			bool wEntOK = false;
 			// Rows with empty text cannot be selected. The return button (37) is always accepted.
-			if (num == 31 && GameObject.Find(LtObjNm[0]).guiText.text != string.Empty)
+			if (wkKey == 31 && GameObject.Find(LtObjNm[0]).guiText.text != string.Empty)
 			{
-				position = new Vector3(-5f, 232f, -110f);
-				flag2 = true;
+				wCurPos = new Vector3(-5f, 232f, -110f);
+				wEntOK = true;
 			}
-			if (num == 32 && GameObject.Find(LtObjNm[1]).guiText.text != string.Empty)
+			if (wkKey == 32 && GameObject.Find(LtObjNm[1]).guiText.text != string.Empty)
 			{
-				position = new Vector3(-5f, 152f, -110f);
-				flag2 = true;
+				wCurPos = new Vector3(-5f, 152f, -110f);
+				wEntOK = true;
 			}
-			if (num == 33 && GameObject.Find(LtObjNm[2]).guiText.text != string.Empty)
+			if (wkKey == 33 && GameObject.Find(LtObjNm[2]).guiText.text != string.Empty)
 			{
-				position = new Vector3(-5f, 72f, -110f);
-				flag2 = true;
+				wCurPos = new Vector3(-5f, 72f, -110f);
+				wEntOK = true;
 			}
-			if (num == 34 && GameObject.Find(LtObjNm[3]).guiText.text != string.Empty)
+			if (wkKey == 34 && GameObject.Find(LtObjNm[3]).guiText.text != string.Empty)
 			{
-				position = new Vector3(-5f, -8f, -110f);
-				flag2 = true;
+				wCurPos = new Vector3(-5f, -8f, -110f);
+				wEntOK = true;
 			}
-			if (num == 35 && GameObject.Find(LtObjNm[4]).guiText.text != string.Empty)
+			if (wkKey == 35 && GameObject.Find(LtObjNm[4]).guiText.text != string.Empty)
 			{
-				position = new Vector3(-5f, -88f, -110f);
-				flag2 = true;
+				wCurPos = new Vector3(-5f, -88f, -110f);
+				wEntOK = true;
 			}
-			if (num == 36 && GameObject.Find(LtObjNm[5]).guiText.text != string.Empty)
+			if (wkKey == 36 && GameObject.Find(LtObjNm[5]).guiText.text != string.Empty)
 			{
-				position = new Vector3(-5f, -168f, -110f);
-				flag2 = true;
+				wCurPos = new Vector3(-5f, -168f, -110f);
+				wEntOK = true;
 			}
-			if (num == 37)
+			if (wkKey == 37)
 			{
-				position = new Vector3(-5f, -267f, -110f);
-				flag2 = true;
+				wCurPos = new Vector3(-5f, -267f, -110f);
+				wEntOK = true;
 			}
 			GameObject.Find("SEPlayer").SendMessage("SE01Play");
-			if (flag2)
+			if (wEntOK)
 			{
-				gameObject.transform.position = position;
-				EnterSW = num;
+				wkCursor.transform.position = wCurPos;
+				EnterSW = wkKey;
 			}
 		}
 		// Pages 3 and 4 share Cursor420 and the codes 41 to 45. These codes have no availability
 		// check.
-		if (num >= 41 && num <= 45)
+		if (wkKey >= 41 && wkKey <= 45)
 		{
-			if (num == 41)
+			if (wkKey == 41)
 			{
 				GameObject.Find("Cursor420").transform.position = new Vector3(0f, 65f, -100f);
 			}
-			if (num == 42)
+			if (wkKey == 42)
 			{
 				GameObject.Find("Cursor420").transform.position = new Vector3(0f, -15f, -100f);
 			}
-			if (num == 43)
+			if (wkKey == 43)
 			{
 				GameObject.Find("Cursor420").transform.position = new Vector3(0f, -95f, -100f);
 			}
-			if (num == 44)
+			if (wkKey == 44)
 			{
 				GameObject.Find("Cursor420").transform.position = new Vector3(0f, -175f, -100f);
 			}
-			if (num == 45)
+			if (wkKey == 45)
 			{
 				GameObject.Find("Cursor420").transform.position = new Vector3(0f, -255f, -100f);
 			}
 			GameObject.Find("SEPlayer").SendMessage("SE01Play");
-			EnterSW = num;
+			EnterSW = wkKey;
 		}
-		if (num >= 51 && num <= 58)
+		if (wkKey >= 51 && wkKey <= 58)
 		{
-			bool flag3 = false;
-			if (num == 51 && GameObject.Find("GuOf1B").guiText.material.color != KDB.Iro[4])
+			bool wEntOK = false;
+			if (wkKey == 51 && GameObject.Find("GuOf1B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(-135f, 140f, -110f);
-				flag3 = true;
+				wkCursor.transform.position = new Vector3(-135f, 140f, -110f);
+				wEntOK = true;
 			}
-			if (num == 52 && GameObject.Find("GuOf2B").guiText.material.color != KDB.Iro[4])
+			if (wkKey == 52 && GameObject.Find("GuOf2B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(-135f, 60f, -110f);
-				flag3 = true;
+				wkCursor.transform.position = new Vector3(-135f, 60f, -110f);
+				wEntOK = true;
 			}
-			if (num == 53 && GameObject.Find("GuOf3B").guiText.material.color != KDB.Iro[4])
+			if (wkKey == 53 && GameObject.Find("GuOf3B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(-135f, -20f, -110f);
-				flag3 = true;
+				wkCursor.transform.position = new Vector3(-135f, -20f, -110f);
+				wEntOK = true;
 			}
-			if (num == 54 && GameObject.Find("GuOf4B").guiText.material.color != KDB.Iro[4])
+			if (wkKey == 54 && GameObject.Find("GuOf4B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(135f, 140f, -110f);
-				flag3 = true;
+				wkCursor.transform.position = new Vector3(135f, 140f, -110f);
+				wEntOK = true;
 			}
-			if (num == 55 && GameObject.Find("GuOf5B").guiText.material.color != KDB.Iro[4])
+			if (wkKey == 55 && GameObject.Find("GuOf5B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(135f, 60f, -110f);
-				flag3 = true;
+				wkCursor.transform.position = new Vector3(135f, 60f, -110f);
+				wEntOK = true;
 			}
-			if (num == 56 && GameObject.Find("GuOf6B").guiText.material.color != KDB.Iro[4])
+			if (wkKey == 56 && GameObject.Find("GuOf6B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(135f, -20f, -110f);
-				flag3 = true;
+				wkCursor.transform.position = new Vector3(135f, -20f, -110f);
+				wEntOK = true;
 			}
-			if (num == 57 && GameObject.Find("GuOf7B").guiText.material.color != KDB.Iro[4])
+			if (wkKey == 57 && GameObject.Find("GuOf7B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(-135f, -100f, -110f);
-				flag3 = true;
+				wkCursor.transform.position = new Vector3(-135f, -100f, -110f);
+				wEntOK = true;
 			}
-			if (num == 58 && GameObject.Find("GuOf8B").guiText.material.color != KDB.Iro[4])
+			if (wkKey == 58 && GameObject.Find("GuOf8B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(135f, -100f, -110f);
-				flag3 = true;
+				wkCursor.transform.position = new Vector3(135f, -100f, -110f);
+				wEntOK = true;
 			}
 			GameObject.Find("SEPlayer").SendMessage("SE01Play");
-			if (flag3)
+			if (wEntOK)
 			{
-				EnterSW = num;
+				EnterSW = wkKey;
 			}
 		}
-		if (num >= 61 && num <= 68)
+		if (wkKey >= 61 && wkKey <= 68)
 		{
-			bool flag4 = false;
-			if (num == 61 && GameObject.Find("GuOf1B").guiText.material.color != KDB.Iro[4])
+			bool wEntOK = false;
+			if (wkKey == 61 && GameObject.Find("GuOf1B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(-135f, 140f, -110f);
-				flag4 = true;
+				wkCursor.transform.position = new Vector3(-135f, 140f, -110f);
+				wEntOK = true;
 			}
-			if (num == 62 && GameObject.Find("GuOf2B").guiText.material.color != KDB.Iro[4])
+			if (wkKey == 62 && GameObject.Find("GuOf2B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(-135f, 60f, -110f);
-				flag4 = true;
+				wkCursor.transform.position = new Vector3(-135f, 60f, -110f);
+				wEntOK = true;
 			}
-			if (num == 63 && GameObject.Find("GuOf3B").guiText.material.color != KDB.Iro[4])
+			if (wkKey == 63 && GameObject.Find("GuOf3B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(-135f, -20f, -110f);
-				flag4 = true;
+				wkCursor.transform.position = new Vector3(-135f, -20f, -110f);
+				wEntOK = true;
 			}
-			if (num == 64 && GameObject.Find("GuOf4B").guiText.material.color != KDB.Iro[4])
+			if (wkKey == 64 && GameObject.Find("GuOf4B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(135f, 140f, -110f);
-				flag4 = true;
+				wkCursor.transform.position = new Vector3(135f, 140f, -110f);
+				wEntOK = true;
 			}
-			if (num == 65 && GameObject.Find("GuOf5B").guiText.material.color != KDB.Iro[4])
+			if (wkKey == 65 && GameObject.Find("GuOf5B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(135f, 60f, -110f);
-				flag4 = true;
+				wkCursor.transform.position = new Vector3(135f, 60f, -110f);
+				wEntOK = true;
 			}
-			if (num == 66 && GameObject.Find("GuOf6B").guiText.material.color != KDB.Iro[4])
+			if (wkKey == 66 && GameObject.Find("GuOf6B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(135f, -20f, -110f);
-				flag4 = true;
+				wkCursor.transform.position = new Vector3(135f, -20f, -110f);
+				wEntOK = true;
 			}
-			if (num == 67 && GameObject.Find("GuOf7B").guiText.material.color != KDB.Iro[4])
+			if (wkKey == 67 && GameObject.Find("GuOf7B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(-135f, -100f, -110f);
-				flag4 = true;
+				wkCursor.transform.position = new Vector3(-135f, -100f, -110f);
+				wEntOK = true;
 			}
-			if (num == 68 && GameObject.Find("GuOf8B").guiText.material.color != KDB.Iro[4])
+			if (wkKey == 68 && GameObject.Find("GuOf8B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(135f, -100f, -110f);
-				flag4 = true;
+				wkCursor.transform.position = new Vector3(135f, -100f, -110f);
+				wEntOK = true;
 			}
 			GameObject.Find("SEPlayer").SendMessage("SE01Play");
-			if (flag4)
+			if (wEntOK)
 			{
-				EnterSW = num;
+				EnterSW = wkKey;
 			}
 		}
-		if (num >= 71 && num <= 77)
+		if (wkKey >= 71 && wkKey <= 77)
 		{
-			bool flag5 = false;
-			if (num == 71 && GameObject.Find(LtObjNm[0]).guiText.text != string.Empty)
+			bool wEntOK = false;
+			if (wkKey == 71 && GameObject.Find(LtObjNm[0]).guiText.text != string.Empty)
 			{
-				position = new Vector3(-5f, 232f, -110f);
-				flag5 = true;
+				wCurPos = new Vector3(-5f, 232f, -110f);
+				wEntOK = true;
 			}
-			if (num == 72 && GameObject.Find(LtObjNm[1]).guiText.text != string.Empty)
+			if (wkKey == 72 && GameObject.Find(LtObjNm[1]).guiText.text != string.Empty)
 			{
-				position = new Vector3(-5f, 152f, -110f);
-				flag5 = true;
+				wCurPos = new Vector3(-5f, 152f, -110f);
+				wEntOK = true;
 			}
-			if (num == 73 && GameObject.Find(LtObjNm[2]).guiText.text != string.Empty)
+			if (wkKey == 73 && GameObject.Find(LtObjNm[2]).guiText.text != string.Empty)
 			{
-				position = new Vector3(-5f, 72f, -110f);
-				flag5 = true;
+				wCurPos = new Vector3(-5f, 72f, -110f);
+				wEntOK = true;
 			}
-			if (num == 74 && GameObject.Find(LtObjNm[3]).guiText.text != string.Empty)
+			if (wkKey == 74 && GameObject.Find(LtObjNm[3]).guiText.text != string.Empty)
 			{
-				position = new Vector3(-5f, -8f, -110f);
-				flag5 = true;
+				wCurPos = new Vector3(-5f, -8f, -110f);
+				wEntOK = true;
 			}
-			if (num == 75 && GameObject.Find(LtObjNm[4]).guiText.text != string.Empty)
+			if (wkKey == 75 && GameObject.Find(LtObjNm[4]).guiText.text != string.Empty)
 			{
-				position = new Vector3(-5f, -88f, -110f);
-				flag5 = true;
+				wCurPos = new Vector3(-5f, -88f, -110f);
+				wEntOK = true;
 			}
-			if (num == 76 && GameObject.Find(LtObjNm[5]).guiText.text != string.Empty)
+			if (wkKey == 76 && GameObject.Find(LtObjNm[5]).guiText.text != string.Empty)
 			{
-				position = new Vector3(-5f, -168f, -110f);
-				flag5 = true;
+				wCurPos = new Vector3(-5f, -168f, -110f);
+				wEntOK = true;
 			}
-			if (num == 77)
+			if (wkKey == 77)
 			{
-				position = new Vector3(-5f, -267f, -110f);
-				flag5 = true;
+				wCurPos = new Vector3(-5f, -267f, -110f);
+				wEntOK = true;
 			}
 			GameObject.Find("SEPlayer").SendMessage("SE01Play");
-			if (flag5)
+			if (wEntOK)
 			{
-				gameObject.transform.position = position;
-				EnterSW = num;
+				wkCursor.transform.position = wCurPos;
+				EnterSW = wkKey;
 			}
 		}
-		if (num >= 81 && num <= 88)
+		if (wkKey >= 81 && wkKey <= 88)
 		{
-			bool flag6 = false;
-			if (num == 81 && GameObject.Find("GuOf1B").guiText.material.color != KDB.Iro[4])
+			bool wEntOK = false;
+			if (wkKey == 81 && GameObject.Find("GuOf1B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(-135f, 140f, -110f);
-				flag6 = true;
+				wkCursor.transform.position = new Vector3(-135f, 140f, -110f);
+				wEntOK = true;
 			}
-			if (num == 82 && GameObject.Find("GuOf2B").guiText.material.color != KDB.Iro[4])
+			if (wkKey == 82 && GameObject.Find("GuOf2B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(-135f, 60f, -110f);
-				flag6 = true;
+				wkCursor.transform.position = new Vector3(-135f, 60f, -110f);
+				wEntOK = true;
 			}
-			if (num == 83 && GameObject.Find("GuOf3B").guiText.material.color != KDB.Iro[4])
+			if (wkKey == 83 && GameObject.Find("GuOf3B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(-135f, -20f, -110f);
-				flag6 = true;
+				wkCursor.transform.position = new Vector3(-135f, -20f, -110f);
+				wEntOK = true;
 			}
-			if (num == 84 && GameObject.Find("GuOf4B").guiText.material.color != KDB.Iro[4])
+			if (wkKey == 84 && GameObject.Find("GuOf4B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(135f, 140f, -110f);
-				flag6 = true;
+				wkCursor.transform.position = new Vector3(135f, 140f, -110f);
+				wEntOK = true;
 			}
-			if (num == 85 && GameObject.Find("GuOf5B").guiText.material.color != KDB.Iro[4])
+			if (wkKey == 85 && GameObject.Find("GuOf5B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(135f, 60f, -110f);
-				flag6 = true;
+				wkCursor.transform.position = new Vector3(135f, 60f, -110f);
+				wEntOK = true;
 			}
-			if (num == 86 && GameObject.Find("GuOf6B").guiText.material.color != KDB.Iro[4])
+			if (wkKey == 86 && GameObject.Find("GuOf6B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(135f, -20f, -110f);
-				flag6 = true;
+				wkCursor.transform.position = new Vector3(135f, -20f, -110f);
+				wEntOK = true;
 			}
-			if (num == 87 && GameObject.Find("GuOf7B").guiText.material.color != KDB.Iro[4])
+			if (wkKey == 87 && GameObject.Find("GuOf7B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(-135f, -100f, -110f);
-				flag6 = true;
+				wkCursor.transform.position = new Vector3(-135f, -100f, -110f);
+				wEntOK = true;
 			}
-			if (num == 88 && GameObject.Find("GuOf8B").guiText.material.color != KDB.Iro[4])
+			if (wkKey == 88 && GameObject.Find("GuOf8B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(135f, -100f, -110f);
-				flag6 = true;
+				wkCursor.transform.position = new Vector3(135f, -100f, -110f);
+				wEntOK = true;
 			}
 			GameObject.Find("SEPlayer").SendMessage("SE01Play");
-			if (flag6)
+			if (wEntOK)
 			{
-				EnterSW = num;
+				EnterSW = wkKey;
 			}
 		}
 		// Page 9 is a grid of three columns at x = -140, 0 and 140 and five rows from y = -255 to
 		// 65. Only the middle and right cells of the bottom row exist, besides the -140 cell for
 		// code 90.
-		if (num >= 90 && num <= 104)
+		if (wkKey >= 90 && wkKey <= 104)
 		{
-			if (num == 90)
+			if (wkKey == 90)
 			{
-				gameObject.transform.position = new Vector3(-140f, -255f, -150f);
+				wkCursor.transform.position = new Vector3(-140f, -255f, -150f);
 			}
-			if (num == 91)
+			if (wkKey == 91)
 			{
-				gameObject.transform.position = new Vector3(-140f, -175f, -150f);
+				wkCursor.transform.position = new Vector3(-140f, -175f, -150f);
 			}
-			if (num == 92)
+			if (wkKey == 92)
 			{
-				gameObject.transform.position = new Vector3(0f, -175f, -150f);
+				wkCursor.transform.position = new Vector3(0f, -175f, -150f);
 			}
-			if (num == 93)
+			if (wkKey == 93)
 			{
-				gameObject.transform.position = new Vector3(140f, -175f, -150f);
+				wkCursor.transform.position = new Vector3(140f, -175f, -150f);
 			}
-			if (num == 94)
+			if (wkKey == 94)
 			{
-				gameObject.transform.position = new Vector3(-140f, -95f, -150f);
+				wkCursor.transform.position = new Vector3(-140f, -95f, -150f);
 			}
-			if (num == 95)
+			if (wkKey == 95)
 			{
-				gameObject.transform.position = new Vector3(0f, -95f, -150f);
+				wkCursor.transform.position = new Vector3(0f, -95f, -150f);
 			}
-			if (num == 96)
+			if (wkKey == 96)
 			{
-				gameObject.transform.position = new Vector3(140f, -95f, -150f);
+				wkCursor.transform.position = new Vector3(140f, -95f, -150f);
 			}
-			if (num == 97)
+			if (wkKey == 97)
 			{
-				gameObject.transform.position = new Vector3(-140f, -15f, -150f);
+				wkCursor.transform.position = new Vector3(-140f, -15f, -150f);
 			}
-			if (num == 98)
+			if (wkKey == 98)
 			{
-				gameObject.transform.position = new Vector3(0f, -15f, -150f);
+				wkCursor.transform.position = new Vector3(0f, -15f, -150f);
 			}
-			if (num == 99)
+			if (wkKey == 99)
 			{
-				gameObject.transform.position = new Vector3(140f, -15f, -150f);
+				wkCursor.transform.position = new Vector3(140f, -15f, -150f);
 			}
-			if (num == 100)
+			if (wkKey == 100)
 			{
-				gameObject.transform.position = new Vector3(-140f, 65f, -150f);
+				wkCursor.transform.position = new Vector3(-140f, 65f, -150f);
 			}
-			if (num == 101)
+			if (wkKey == 101)
 			{
-				gameObject.transform.position = new Vector3(0f, 65f, -150f);
+				wkCursor.transform.position = new Vector3(0f, 65f, -150f);
 			}
-			if (num == 102)
+			if (wkKey == 102)
 			{
-				gameObject.transform.position = new Vector3(140f, 65f, -150f);
+				wkCursor.transform.position = new Vector3(140f, 65f, -150f);
 			}
-			if (num == 103)
+			if (wkKey == 103)
 			{
-				gameObject.transform.position = new Vector3(0f, -255f, -150f);
+				wkCursor.transform.position = new Vector3(0f, -255f, -150f);
 			}
-			if (num == 104)
+			if (wkKey == 104)
 			{
-				gameObject.transform.position = new Vector3(140f, -255f, -150f);
+				wkCursor.transform.position = new Vector3(140f, -255f, -150f);
 			}
 			// These items start EnterCnt at three quarters of KeyResponse, using integer division;
 			// for example, 20 gives 15. The count therefore begins partway through the wait that
 			// follows entry.
-			if ((num >= 90 && num <= 99) || num == 103)
+			if ((wkKey >= 90 && wkKey <= 99) || wkKey == 103)
 			{
 				EnterCnt = (short)(KDB.KeyResponse * 3 / 4);
 			}
 			GameObject.Find("SEPlayer").SendMessage("SE01Play");
-			EnterSW = num;
+			EnterSW = wkKey;
 		}
-		if (num >= 111 && num <= 117)
+		if (wkKey >= 111 && wkKey <= 117)
 		{
-			bool flag7 = false;
-			if (num == 111 && GameObject.Find(LtObjNm[0]).guiText.text != string.Empty)
+			bool wEntOK = false;
+			if (wkKey == 111 && GameObject.Find(LtObjNm[0]).guiText.text != string.Empty)
 			{
-				position = new Vector3(-5f, 232f, -110f);
-				flag7 = true;
+				wCurPos = new Vector3(-5f, 232f, -110f);
+				wEntOK = true;
 			}
-			if (num == 112 && GameObject.Find(LtObjNm[1]).guiText.text != string.Empty)
+			if (wkKey == 112 && GameObject.Find(LtObjNm[1]).guiText.text != string.Empty)
 			{
-				position = new Vector3(-5f, 152f, -110f);
-				flag7 = true;
+				wCurPos = new Vector3(-5f, 152f, -110f);
+				wEntOK = true;
 			}
-			if (num == 113 && GameObject.Find(LtObjNm[2]).guiText.text != string.Empty)
+			if (wkKey == 113 && GameObject.Find(LtObjNm[2]).guiText.text != string.Empty)
 			{
-				position = new Vector3(-5f, 72f, -110f);
-				flag7 = true;
+				wCurPos = new Vector3(-5f, 72f, -110f);
+				wEntOK = true;
 			}
-			if (num == 114 && GameObject.Find(LtObjNm[3]).guiText.text != string.Empty)
+			if (wkKey == 114 && GameObject.Find(LtObjNm[3]).guiText.text != string.Empty)
 			{
-				position = new Vector3(-5f, -8f, -110f);
-				flag7 = true;
+				wCurPos = new Vector3(-5f, -8f, -110f);
+				wEntOK = true;
 			}
-			if (num == 115 && GameObject.Find(LtObjNm[4]).guiText.text != string.Empty)
+			if (wkKey == 115 && GameObject.Find(LtObjNm[4]).guiText.text != string.Empty)
 			{
-				position = new Vector3(-5f, -88f, -110f);
-				flag7 = true;
+				wCurPos = new Vector3(-5f, -88f, -110f);
+				wEntOK = true;
 			}
-			if (num == 116 && GameObject.Find(LtObjNm[5]).guiText.text != string.Empty)
+			if (wkKey == 116 && GameObject.Find(LtObjNm[5]).guiText.text != string.Empty)
 			{
-				position = new Vector3(-5f, -168f, -110f);
-				flag7 = true;
+				wCurPos = new Vector3(-5f, -168f, -110f);
+				wEntOK = true;
 			}
-			if (num == 117)
+			if (wkKey == 117)
 			{
-				position = new Vector3(-5f, -267f, -110f);
-				flag7 = true;
+				wCurPos = new Vector3(-5f, -267f, -110f);
+				wEntOK = true;
 			}
 			GameObject.Find("SEPlayer").SendMessage("SE01Play");
-			if (flag7)
+			if (wEntOK)
 			{
-				gameObject.transform.position = position;
-				EnterSW = num;
+				wkCursor.transform.position = wCurPos;
+				EnterSW = wkKey;
 			}
 		}
-		if (num >= 121 && num <= 125)
+		if (wkKey >= 121 && wkKey <= 125)
 		{
-			if (num == 121)
+			if (wkKey == 121)
 			{
-				gameObject.transform.position = new Vector3(0f, 65f, -100f);
+				wkCursor.transform.position = new Vector3(0f, 65f, -100f);
 			}
-			if (num == 122)
+			if (wkKey == 122)
 			{
-				gameObject.transform.position = new Vector3(0f, -15f, -100f);
+				wkCursor.transform.position = new Vector3(0f, -15f, -100f);
 			}
-			if (num == 123)
+			if (wkKey == 123)
 			{
-				gameObject.transform.position = new Vector3(0f, -95f, -100f);
+				wkCursor.transform.position = new Vector3(0f, -95f, -100f);
 			}
-			if (num == 124)
+			if (wkKey == 124)
 			{
-				gameObject.transform.position = new Vector3(0f, -175f, -100f);
+				wkCursor.transform.position = new Vector3(0f, -175f, -100f);
 			}
-			if (num == 125)
+			if (wkKey == 125)
 			{
-				gameObject.transform.position = new Vector3(0f, -255f, -100f);
+				wkCursor.transform.position = new Vector3(0f, -255f, -100f);
 			}
 			GameObject.Find("SEPlayer").SendMessage("SE01Play");
-			EnterSW = num;
+			EnterSW = wkKey;
 		}
-		if (num >= 131 && num <= 138)
+		if (wkKey >= 131 && wkKey <= 138)
 		{
-			bool flag8 = false;
-			if (num == 131 && GameObject.Find("GuOf1B").guiText.material.color != KDB.Iro[4])
+			bool wEntOK = false;
+			if (wkKey == 131 && GameObject.Find("GuOf1B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(-135f, 140f, -110f);
-				flag8 = true;
+				wkCursor.transform.position = new Vector3(-135f, 140f, -110f);
+				wEntOK = true;
 			}
-			if (num == 132 && GameObject.Find("GuOf2B").guiText.material.color != KDB.Iro[4])
+			if (wkKey == 132 && GameObject.Find("GuOf2B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(-135f, 60f, -110f);
-				flag8 = true;
+				wkCursor.transform.position = new Vector3(-135f, 60f, -110f);
+				wEntOK = true;
 			}
-			if (num == 133 && GameObject.Find("GuOf3B").guiText.material.color != KDB.Iro[4])
+			if (wkKey == 133 && GameObject.Find("GuOf3B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(-135f, -20f, -110f);
-				flag8 = true;
+				wkCursor.transform.position = new Vector3(-135f, -20f, -110f);
+				wEntOK = true;
 			}
-			if (num == 134 && GameObject.Find("GuOf4B").guiText.material.color != KDB.Iro[4])
+			if (wkKey == 134 && GameObject.Find("GuOf4B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(135f, 140f, -110f);
-				flag8 = true;
+				wkCursor.transform.position = new Vector3(135f, 140f, -110f);
+				wEntOK = true;
 			}
-			if (num == 135 && GameObject.Find("GuOf5B").guiText.material.color != KDB.Iro[4])
+			if (wkKey == 135 && GameObject.Find("GuOf5B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(135f, 60f, -110f);
-				flag8 = true;
+				wkCursor.transform.position = new Vector3(135f, 60f, -110f);
+				wEntOK = true;
 			}
-			if (num == 136 && GameObject.Find("GuOf6B").guiText.material.color != KDB.Iro[4])
+			if (wkKey == 136 && GameObject.Find("GuOf6B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(135f, -20f, -110f);
-				flag8 = true;
+				wkCursor.transform.position = new Vector3(135f, -20f, -110f);
+				wEntOK = true;
 			}
-			if (num == 137 && GameObject.Find("GuOf7B").guiText.material.color != KDB.Iro[4])
+			if (wkKey == 137 && GameObject.Find("GuOf7B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(-135f, -100f, -110f);
-				flag8 = true;
+				wkCursor.transform.position = new Vector3(-135f, -100f, -110f);
+				wEntOK = true;
 			}
-			if (num == 138 && GameObject.Find("GuOf8B").guiText.material.color != KDB.Iro[4])
+			if (wkKey == 138 && GameObject.Find("GuOf8B").guiText.material.color != KDB.Iro[4])
 			{
-				gameObject.transform.position = new Vector3(135f, -100f, -110f);
-				flag8 = true;
+				wkCursor.transform.position = new Vector3(135f, -100f, -110f);
+				wEntOK = true;
 			}
 			GameObject.Find("SEPlayer").SendMessage("SE01Play");
-			if (flag8)
+			if (wEntOK)
 			{
-				EnterSW = num;
+				EnterSW = wkKey;
 			}
 		}
 		// Background toggling and error dismissal are both entered through EnterSW, like the other
 		// items.
-		if (num == 991 || num == 999)
+		if (wkKey == 991 || wkKey == 999)
 		{
-			if (num == 991)
+			if (wkKey == 991)
 			{
 				HaikeiDisplay(1);
 			}
 			GameObject.Find("SEPlayer").SendMessage("SE01Play");
-			EnterSW = num;
+			EnterSW = wkKey;
 		}
 	}
 }
