@@ -221,12 +221,12 @@ public partial class CSakaba : MonoBehaviour {
 		if (EnterSW == 9) {
 			// Fade alpha falls 6.2 per frame as EnterCnt nears KeyResponse, clamped at 0. Example:
 			// 10 frames left gives 62. Fading starts only in the last 40 frames.
-			float fA9 = (KDB.KeyResponse - EnterCnt) * 6.2f;
-			if (fA9 <= 0) {
-				fA9 = 0;
+			float wFadeAlp = (KDB.KeyResponse - EnterCnt) * 6.2f;
+			if (wFadeAlp <= 0) {
+				wFadeAlp = 0;
 			}
 			if (EnterCnt + 40 >= KDB.KeyResponse) {
-				CPositionSet.ObjFadeOut(2, fA9);
+				CPositionSet.ObjFadeOut(2, wFadeAlp);
 			}
 			// The object is forced fully faded before the help is shown. HelpHkeyLy keeps the key
 			// image layer so the help can restore it.
@@ -332,8 +332,8 @@ public partial class CSakaba : MonoBehaviour {
 				ErrorSW = 1;
 				EnterSW = 998;
 				//最後に画面位置を移動する
-				Vector3 SkarReZ = GameObject.Find ("Cursor210").transform.position;
-				GameObject.Find ("Cursor210").transform.position = new Vector3(SkarReZ.x, SkarReZ.y, 100);
+				Vector3 wCurPos = GameObject.Find ("Cursor210").transform.position;
+				GameObject.Find ("Cursor210").transform.position = new Vector3(wCurPos.x, wCurPos.y, 100);
 			}
 			else {
 				//Itiran01を表示する
@@ -376,8 +376,8 @@ public partial class CSakaba : MonoBehaviour {
 				ErrorSW = 2;
 				EnterSW = 998;
 				//最後に画面位置を移動する
-				Vector3 KetuyoKen = GameObject.Find ("Cursor210").transform.position;
-				GameObject.Find ("Cursor210").transform.position = new Vector3(KetuyoKen.x, KetuyoKen.y, 100);
+				Vector3 wCurPos = GameObject.Find ("Cursor210").transform.position;
+				GameObject.Find ("Cursor210").transform.position = new Vector3(wCurPos.x, wCurPos.y, 100);
 			}
 			else {
 				//Itiran01を表示する
@@ -429,8 +429,8 @@ public partial class CSakaba : MonoBehaviour {
 		// already hidden on the error path.
 		if (EnterSW == 15 && EnterCnt >= KDB.KeyResponse) {
 			//最後に画面位置を移動する
-			Vector3 NQRu4Jr = GameObject.Find ("Cursor210").transform.position;
-			GameObject.Find ("Cursor210").transform.position = new Vector3(NQRu4Jr.x, NQRu4Jr.y, 100);
+			Vector3 wCurPos = GameObject.Find ("Cursor210").transform.position;
+			GameObject.Find ("Cursor210").transform.position = new Vector3(wCurPos.x, wCurPos.y, 100);
 			
 			if (CDB.CDB50ETC.SW[3] == 0){
 				ErrorSW = 10;
@@ -452,10 +452,10 @@ public partial class CSakaba : MonoBehaviour {
 		// The materials list needs no current party.
 		if (EnterSW == 16 && EnterCnt >= KDB.KeyResponse) {
 			//最後に画面位置を移動する
-			Vector3 KmtdAxZs = GameObject.Find ("Cursor210").transform.position;
+			Vector3 wCurPos = GameObject.Find ("Cursor210").transform.position;
 			
 				GameObject.Find ("SelectWaku").transform.position = new Vector3(0, 100, 100);
-				GameObject.Find ("Cursor210").transform.position = new Vector3(KmtdAxZs.x, KmtdAxZs.y, 100);
+				GameObject.Find ("Cursor210").transform.position = new Vector3(wCurPos.x, wCurPos.y, 100);
 				GameObject.Find ("Script_Sozai").SendMessage("SozaiDispPosSetting");
 				GameObject.Find ("Gui00").guiText.text = "素材一覧";
 				
@@ -470,12 +470,12 @@ public partial class CSakaba : MonoBehaviour {
 		// Same fade timing as EnterSW 9. The town scene loads only after the fade finishes.
 		// Autosave runs only when KDB.SaveAuto is 0.
 		if (EnterSW == 17) {
-			float fA17 = (KDB.KeyResponse - EnterCnt) * 6.2f;
-			if (fA17 <= 0) {
-				fA17 = 0;
+			float wFadeAlp = (KDB.KeyResponse - EnterCnt) * 6.2f;
+			if (wFadeAlp <= 0) {
+				wFadeAlp = 0;
 			}
 			if (EnterCnt + 40 >= KDB.KeyResponse) {
-				CPositionSet.ObjFadeOut(1, fA17);
+				CPositionSet.ObjFadeOut(1, wFadeAlp);
 			}
 			
 			if (EnterCnt >= KDB.KeyResponse) {
@@ -508,8 +508,8 @@ public partial class CSakaba : MonoBehaviour {
 				EnterSW = 998;
 				
 				//最後に画面位置を移動する
-				Vector3 kenBD5yk = GameObject.Find ("Cursor210").transform.position;
-				GameObject.Find ("Cursor210").transform.position = new Vector3(kenBD5yk.x, kenBD5yk.y, 100);
+				Vector3 wCurPos = GameObject.Find ("Cursor210").transform.position;
+				GameObject.Find ("Cursor210").transform.position = new Vector3(wCurPos.x, wCurPos.y, 100);
 			}
 			else {
 				//カメラ２消す
@@ -550,8 +550,8 @@ public partial class CSakaba : MonoBehaviour {
 				EnterSW = 998;
 				
 				//最後に画面位置を移動する
-				Vector3 k32uiTk = GameObject.Find ("Cursor210").transform.position;
-				GameObject.Find ("Cursor210").transform.position = new Vector3(k32uiTk.x, k32uiTk.y, 100);
+				Vector3 wCurPos = GameObject.Find ("Cursor210").transform.position;
+				GameObject.Find ("Cursor210").transform.position = new Vector3(wCurPos.x, wCurPos.y, 100);
 			}
 			else {
 				//カメラ２消す
@@ -601,8 +601,8 @@ public partial class CSakaba : MonoBehaviour {
 					EnterSW = 998;
 					
 					//最後に画面位置を移動する
-					Vector3 jYRezd = GameObject.Find ("Cursor210").transform.position;
-					GameObject.Find ("Cursor210").transform.position = new Vector3(jYRezd.x, jYRezd.y, 100);
+					Vector3 wCurPos = GameObject.Find ("Cursor210").transform.position;
+					GameObject.Find ("Cursor210").transform.position = new Vector3(wCurPos.x, wCurPos.y, 100);
 				}
 				else {
 					//カメラ２消す
@@ -632,8 +632,8 @@ public partial class CSakaba : MonoBehaviour {
 					EnterCnt = 0;
 					
 					//表示ポジション再調整
-					short Casaba4 = (short)(HnListPos + 6);
-					if (HnListLen < Casaba4) {
+					short wPageEnd = (short)(HnListPos + 6);
+					if (HnListLen < wPageEnd) {
 						HnListPos--;
 					}
 					if (HnListPos < 0) {
@@ -643,34 +643,34 @@ public partial class CSakaba : MonoBehaviour {
 					ItiranHyouReady((short)4);
 					
 					//カーソル再調整
-					float Kz4Y9hY = GameObject.Find ("Cursor580").transform.position.y;
-					Vector3 Kz4Y9rT = GameObject.Find ("Cursor580").transform.position;
-					if (Kz4Y9rT.y == 152) {
+					float wCurY = GameObject.Find ("Cursor580").transform.position.y;
+					Vector3 wCurPos = GameObject.Find ("Cursor580").transform.position;
+					if (wCurPos.y == 152) {
 						if (GameObject.Find ("I021a").guiText.text == string.Empty) {
-							Kz4Y9hY = 232;
+							wCurY = 232;
 						}
 					}
-					if (Kz4Y9rT.y == 72) {
+					if (wCurPos.y == 72) {
 						if (GameObject.Find ("I031a").guiText.text == string.Empty) {
-							Kz4Y9hY = 152;
+							wCurY = 152;
 						}
 					}
-					if (Kz4Y9rT.y == -8) {
+					if (wCurPos.y == -8) {
 						if (GameObject.Find ("I041a").guiText.text == string.Empty) {
-							Kz4Y9hY = 72;
+							wCurY = 72;
 						}
 					}
-					if (Kz4Y9rT.y == -88) {
+					if (wCurPos.y == -88) {
 						if (GameObject.Find ("I051a").guiText.text == string.Empty) {
-							Kz4Y9hY = -8;
+							wCurY = -8;
 						}
 					}
-					if (Kz4Y9rT.y == -168) {
+					if (wCurPos.y == -168) {
 						if (GameObject.Find ("I061a").guiText.text == string.Empty) {
-							Kz4Y9hY = -88;
+							wCurY = -88;
 						}
 					}
-					GameObject.Find ("Cursor580").transform.position = new Vector3(Kz4Y9rT.x, Kz4Y9hY, Kz4Y9rT.z);
+					GameObject.Find ("Cursor580").transform.position = new Vector3(wCurPos.x, wCurY, wCurPos.z);
 				}
 			}
 		}
@@ -683,8 +683,8 @@ public partial class CSakaba : MonoBehaviour {
 				EnterSW = 998;
 				
 				//最後に画面位置を移動する
-				Vector3 ZAZG845 = GameObject.Find ("Cursor210").transform.position;
-				GameObject.Find ("Cursor210").transform.position = new Vector3(ZAZG845.x, ZAZG845.y, 100);
+				Vector3 wCurPos = GameObject.Find ("Cursor210").transform.position;
+				GameObject.Find ("Cursor210").transform.position = new Vector3(wCurPos.x, wCurPos.y, 100);
 				
 				return;
 			}
@@ -721,8 +721,8 @@ public partial class CSakaba : MonoBehaviour {
 			if (ErrorSW >= 3 ) {
 				EnterSW = 998;
 				//最後に画面位置を移動する
-				Vector3 kPh0kxjy = GameObject.Find ("Cursor210").transform.position;
-				GameObject.Find ("Cursor210").transform.position = new Vector3(kPh0kxjy.x, kPh0kxjy.y, 100);
+				Vector3 wCurPos = GameObject.Find ("Cursor210").transform.position;
+				GameObject.Find ("Cursor210").transform.position = new Vector3(wCurPos.x, wCurPos.y, 100);
 				return;
 			}
 			
@@ -763,8 +763,8 @@ public partial class CSakaba : MonoBehaviour {
 				EnterSW = 998;
 				
 				//最後に画面位置を移動する
-				Vector3 imHiy2f = GameObject.Find ("Cursor210").transform.position;
-				GameObject.Find ("Cursor210").transform.position = new Vector3(imHiy2f.x, imHiy2f.y, 100);
+				Vector3 wCurPos = GameObject.Find ("Cursor210").transform.position;
+				GameObject.Find ("Cursor210").transform.position = new Vector3(wCurPos.x, wCurPos.y, 100);
 				
 				return;
 			}
@@ -809,8 +809,8 @@ public partial class CSakaba : MonoBehaviour {
 				EnterSW = 998;
 				
 				//最後に画面位置を移動する
-				Vector3 jGVA5k = GameObject.Find ("Cursor210").transform.position;
-				GameObject.Find ("Cursor210").transform.position = new Vector3(jGVA5k.x, jGVA5k.y, 100);
+				Vector3 wCurPos = GameObject.Find ("Cursor210").transform.position;
+				GameObject.Find ("Cursor210").transform.position = new Vector3(wCurPos.x, wCurPos.y, 100);
 				return;
 			}
 			
@@ -854,8 +854,8 @@ public partial class CSakaba : MonoBehaviour {
 			
 			EnterSW = 998;
 			//最後に画面位置を移動する
-			Vector3 gKmiSx = GameObject.Find ("Cursor210").transform.position;
-			GameObject.Find ("Cursor210").transform.position = new Vector3(gKmiSx.x, gKmiSx.y, 100);
+			Vector3 wCurPos = GameObject.Find ("Cursor210").transform.position;
+			GameObject.Find ("Cursor210").transform.position = new Vector3(wCurPos.x, wCurPos.y, 100);
 		}
 		
 		// EnterSW 28 restores the top tavern menu. Free mode greys out and blanks the chat entry.
