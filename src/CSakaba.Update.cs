@@ -966,35 +966,35 @@ public partial class CSakaba : MonoBehaviour {
 				HnListPos = 0;
 				GameObject.Find("Script_Itiran").SendMessage("ItiranCreate", ("1" + "," + HnListPos + "," + HnListSnd));
 				
-				Vector3 JDMJAzsy1 = GameObject.Find ("Cursor580").transform.position;
+				Vector3 wCurPos = GameObject.Find ("Cursor580").transform.position;
 				//下から新規に挿入される場合には一段あげる
-				if (JDMJAzsy1.z == -110) {
-					if (JDMJAzsy1.y == -168) {
+				if (wCurPos.z == -110) {
+					if (wCurPos.y == -168) {
 						if (GameObject.Find ("I061a").guiText.text == string.Empty) {
-							JDMJAzsy1.y = -88;
+							wCurPos.y = -88;
 						}
 					}
-					if (JDMJAzsy1.y == -88) {
+					if (wCurPos.y == -88) {
 						if (GameObject.Find ("I051a").guiText.text == string.Empty) {
-							JDMJAzsy1.y = -8;
+							wCurPos.y = -8;
 						}
 					}
-					if (JDMJAzsy1.y == -8) {
+					if (wCurPos.y == -8) {
 						if (GameObject.Find ("I041a").guiText.text == string.Empty) {
-							JDMJAzsy1.y = 72;
+							wCurPos.y = 72;
 						}
 					}
-					if (JDMJAzsy1.y == 72) {
+					if (wCurPos.y == 72) {
 						if (GameObject.Find ("I031a").guiText.text == string.Empty) {
-							JDMJAzsy1.y =152;
+							wCurPos.y =152;
 						}
 					}
-					if (JDMJAzsy1.y == 152) {
+					if (wCurPos.y == 152) {
 						if (GameObject.Find ("I021a").guiText.text == string.Empty) {
-							JDMJAzsy1.y = 232;
+							wCurPos.y = 232;
 						}
 					}
-					GameObject.Find ("Cursor580").transform.position = JDMJAzsy1;
+					GameObject.Find ("Cursor580").transform.position = wCurPos;
 				}
 			}
 		}
@@ -1090,9 +1090,9 @@ public partial class CSakaba : MonoBehaviour {
 			// When the chosen adventurer belongs to the current party, the return ID is 28, which
 			// replaces 22 or 24.
 			if (CDB.CDB50ETC.SW[3] > 0) {
-				// zDA is -1 if the ID is not in CDB01PC, and reading SzkSW with it would fail.
-				short zDA = (short)System.Array.IndexOf<short>(CDB.CDB01PC.ID,UDB.Matagi.ItemShort [0]);
-				if (CDB.CDB50ETC.SW[3] == CDB.CDB01PC.SzkSW[zDA]) {
+				// wPcIx is -1 if the ID is not in CDB01PC, and reading SzkSW with it would fail.
+				short wPcIx = (short)System.Array.IndexOf<short>(CDB.CDB01PC.ID,UDB.Matagi.ItemShort [0]);
+				if (CDB.CDB50ETC.SW[3] == CDB.CDB01PC.SzkSW[wPcIx]) {
 					UDB.Matagi.ID = 28; //パーティの編成から・・・
 				}
 			}
@@ -1148,8 +1148,8 @@ public partial class CSakaba : MonoBehaviour {
 				EnterSW = 998;
 				
 				//最後に画面位置を移動する
-				Vector3 TaK9r2 = GameObject.Find ("Cursor210").transform.position;
-				GameObject.Find ("Cursor210").transform.position = new Vector3(TaK9r2.x, TaK9r2.y, 100);
+				Vector3 wCurPos = GameObject.Find ("Cursor210").transform.position;
+				GameObject.Find ("Cursor210").transform.position = new Vector3(wCurPos.x, wCurPos.y, 100);
 			}
 			else {
 				//Itiran01を表示する
@@ -1184,33 +1184,33 @@ public partial class CSakaba : MonoBehaviour {
 		//パーティを解散する（冒険者を外す場合）
 		//
 		if (EnterSW >= 71 && EnterSW <= 76 && EnterCnt >= KDB.KeyResponse) {
-			short Bbq4kwT = 0;
+			short wPtID = 0;
 			if (EnterSW == 71) {
-				Bbq4kwT = short.Parse(HnListStr[(int)HnListPos]);
+				wPtID = short.Parse(HnListStr[(int)HnListPos]);
 			}
 			if (EnterSW == 72) {
-				Bbq4kwT = short.Parse(HnListStr[HnListPos + 1]);
+				wPtID = short.Parse(HnListStr[HnListPos + 1]);
 			}
 			if (EnterSW == 73) {
-				Bbq4kwT = short.Parse(HnListStr[HnListPos + 2]);
+				wPtID = short.Parse(HnListStr[HnListPos + 2]);
 			}
 			if (EnterSW == 74) {
-				Bbq4kwT = short.Parse(HnListStr[HnListPos + 3]);
+				wPtID = short.Parse(HnListStr[HnListPos + 3]);
 			}
 			if (EnterSW == 75) {
-				Bbq4kwT = short.Parse(HnListStr[HnListPos + 4]);
+				wPtID = short.Parse(HnListStr[HnListPos + 4]);
 			}
 			if (EnterSW == 76) {
-				Bbq4kwT = short.Parse(HnListStr[HnListPos + 5]);
+				wPtID = short.Parse(HnListStr[HnListPos + 5]);
 			}
 			
 			//パーティ削除の場合・・・ペットのデータを使う時が来るかも・・・（パーティ）
-			delResult = CDBSort.CDB05PtDelete(Bbq4kwT , 0);
+			delResult = CDBSort.CDB05PtDelete(wPtID , 0);
 			if (delResult == 0) {ErrorSW = 9;}
 			if (delResult >= 1) {ErrorSW = 22;} //パーティの削除の際にはマタギリセットいらね・・・
 
 			// If the party being disbanded is the current one, the current party is cleared.
-			if (CDB.CDB50ETC.SW[3] == Bbq4kwT) {
+			if (CDB.CDB50ETC.SW[3] == wPtID) {
 				CDB.CDB50ETC.SW[3] = 0;
 			} //現在編成中のパーティIDをリセットする
 
@@ -1221,8 +1221,8 @@ public partial class CSakaba : MonoBehaviour {
 			EnterSW = 998;
 			
 			//選択カーソルはもどしておく
-			Vector3 Bbq4z3x = GameObject.Find ("Cursor580").transform.position;
-			GameObject.Find ("Cursor580").transform.position = new Vector3(Bbq4z3x.x, Bbq4z3x.y, 100);
+			Vector3 wCurPos = GameObject.Find ("Cursor580").transform.position;
+			GameObject.Find ("Cursor580").transform.position = new Vector3(wCurPos.x, wCurPos.y, 100);
 		}
 		
 		//パーティを解散する一覧を表示した後
@@ -1270,8 +1270,8 @@ public partial class CSakaba : MonoBehaviour {
 			//キーボード設定後
 			//データが空白だった場合・・・エラー
 			if (wkNameArea == string.Empty || wkNameArea == null) {
-				Vector3 Ge1k4Kd = GameObject.Find ("Cursor170").transform.position;
-				GameObject.Find ("Cursor170").transform.position = new Vector3(Ge1k4Kd.x, Ge1k4Kd.y, 100);
+				Vector3 wCurPos = GameObject.Find ("Cursor170").transform.position;
+				GameObject.Find ("Cursor170").transform.position = new Vector3(wCurPos.x, wCurPos.y, 100);
 				
 				ErrorSW = 13;
 				EnterSW = 998;
@@ -1284,8 +1284,8 @@ public partial class CSakaba : MonoBehaviour {
 			short wNameIdx = (short)System.Array.IndexOf <string>(CDB.CDB05Syozoku.PTName,wkNameArea1);
 			//エラー
 			if (wNameIdx >= 0) {
-				Vector3 u052V6 = GameObject.Find ("Cursor170").transform.position;
-				GameObject.Find ("Cursor170").transform.position = new Vector3(u052V6.x, u052V6.y, 100);
+				Vector3 wCurPos = GameObject.Find ("Cursor170").transform.position;
+				GameObject.Find ("Cursor170").transform.position = new Vector3(wCurPos.x, wCurPos.y, 100);
 				
 				ErrorSW = 14;
 				EnterSW = 998;
@@ -1302,8 +1302,8 @@ public partial class CSakaba : MonoBehaviour {
 		}
 		
 		if (EnterSW == 89 && EnterCnt >= KDB.KeyResponse) {
-			Vector3 u0527wQ = GameObject.Find ("Cursor580").transform.position;
-			GameObject.Find ("Cursor580").transform.position = new Vector3(u0527wQ.x, u0527wQ.y, -110);
+			Vector3 wCurPos = GameObject.Find ("Cursor580").transform.position;
+			GameObject.Find ("Cursor580").transform.position = new Vector3(wCurPos.x, wCurPos.y, -110);
 			//ランク他への反映
 			GameObject.Find ("Cursor170").layer = 0;
 			GameObject.Find ("NameCube").layer = 0;
@@ -1453,8 +1453,8 @@ public partial class CSakaba : MonoBehaviour {
 			if (EnterSW == 123) {wRnk1st = CDB.CDB05Syozoku.PC05[SkPTIx];}
 			if (EnterSW == 124) {wRnk1st = CDB.CDB05Syozoku.PC06[SkPTIx];}
 			ObjSet((short)3);
-			Vector3 Awv6rB = GameObject.Find ("Cursor090").transform.position;
-			GameObject.Find ("Cursor090").transform.position = new Vector3(Awv6rB.x, Awv6rB.y, 100);
+			Vector3 wCurPos = GameObject.Find ("Cursor090").transform.position;
+			GameObject.Find ("Cursor090").transform.position = new Vector3(wCurPos.x, wCurPos.y, 100);
 			GameObject.Find ("Cursor170").transform.position = new Vector3(-85, 100, -160);
 			GameObject.Find ("CampTanWaku").transform.position = new Vector3(0, 100, -150);
 			GameObject.Find ("CampTanWaku").layer = 9;
@@ -1520,8 +1520,8 @@ public partial class CSakaba : MonoBehaviour {
 			// Error 4 asks whether to switch to it.
 			if (CDB.CDB50ETC.SW[3] != 0) {
 				//最後に画面位置を移動する
-				Vector3 METj6aXsn = GameObject.Find ("Cursor210").transform.position;
-				GameObject.Find ("Cursor210").transform.position = new Vector3(METj6aXsn.x, METj6aXsn.y, 100);
+				Vector3 wCurPos = GameObject.Find ("Cursor210").transform.position;
+				GameObject.Find ("Cursor210").transform.position = new Vector3(wCurPos.x, wCurPos.y, 100);
 				ErrorSW = 4;
 				EnterSW = 50;
 			}
@@ -1647,18 +1647,18 @@ public partial class CSakaba : MonoBehaviour {
 			
 			// If the cursor row is now empty, it moves up one row each step, 80 apart, and the
 			// steps chain to the last filled row.
-			Vector3 UBJK4v = GameObject.Find ("Cursor590").transform.position;
-			if (UBJK4v.y == -190 && GameObject.Find ("GuiPt6M").guiText.text == "（─）") {UBJK4v.y = -110;}
-			if (UBJK4v.y == -110 && GameObject.Find ("GuiPt5M").guiText.text == "（─）") {UBJK4v.y = -30;}
-			if (UBJK4v.y == -30 && GameObject.Find ("GuiPt4M").guiText.text == "（─）") {UBJK4v.y = 50;}
-			if (UBJK4v.y == 50 && GameObject.Find ("GuiPt3M").guiText.text == "（─）") {UBJK4v.y = 130;}
-			if (UBJK4v.y == 130 && GameObject.Find ("GuiPt2M").guiText.text == "（─）") {UBJK4v.y = 210;}
-			GameObject.Find ("Cursor590").transform.position = UBJK4v;
+			Vector3 wCurPos = GameObject.Find ("Cursor590").transform.position;
+			if (wCurPos.y == -190 && GameObject.Find ("GuiPt6M").guiText.text == "（─）") {wCurPos.y = -110;}
+			if (wCurPos.y == -110 && GameObject.Find ("GuiPt5M").guiText.text == "（─）") {wCurPos.y = -30;}
+			if (wCurPos.y == -30 && GameObject.Find ("GuiPt4M").guiText.text == "（─）") {wCurPos.y = 50;}
+			if (wCurPos.y == 50 && GameObject.Find ("GuiPt3M").guiText.text == "（─）") {wCurPos.y = 130;}
+			if (wCurPos.y == 130 && GameObject.Find ("GuiPt2M").guiText.text == "（─）") {wCurPos.y = 210;}
+			GameObject.Find ("Cursor590").transform.position = wCurPos;
 			
 			//パーティランクは１か２である必要がある場合・・・
 			if (delResult >= 1) {
-				Vector3 f0eyR7 = GameObject.Find ("Cursor590").transform.position;
-				GameObject.Find ("Cursor590").transform.position = new Vector3(f0eyR7.x, f0eyR7.y, 100);
+				Vector3 wCurPos2 = GameObject.Find ("Cursor590").transform.position;
+				GameObject.Find ("Cursor590").transform.position = new Vector3(wCurPos2.x, wCurPos2.y, 100);
 				
 				ErrorSW = 12;
 				EnterSW = 998;
@@ -1690,8 +1690,8 @@ public partial class CSakaba : MonoBehaviour {
 			GameObject.Find ("Script_Rank").SendMessage("RankDispCursorSet", SkPTID);
 			
 			ObjVisible((short)3);
-			Vector3 AK4TjK = GameObject.Find ("Cursor090").transform.position;
-			GameObject.Find ("Cursor090").transform.position = new Vector3(AK4TjK.x, AK4TjK.y, -110);
+			Vector3 wCurPos = GameObject.Find ("Cursor090").transform.position;
+			GameObject.Find ("Cursor090").transform.position = new Vector3(wCurPos.x, wCurPos.y, -110);
 			GameObject.Find ("Cursor170").transform.position = new Vector3(-85, 100, 100);
 			GameObject.Find ("CampTanWaku").transform.position = new Vector3(0, 100, 100);
 			GameObject.Find ("CampTanWaku").layer = 0;
