@@ -1739,11 +1739,11 @@ public partial class CSakaba : MonoBehaviour {
 				EnterCnt = 0;
 			}
 			else {
-				string aIaIa = "呪文書：";
-				if (LListMot == 0) {aIaIa = aIaIa + "全て";}
-				if (LListMot == 1) {aIaIa = aIaIa + "パーティ所持品から";}
-				if (LListMot == 2) {aIaIa = aIaIa + "倉庫から";}
-				aIaIa = aIaIa + "　　魔法系統：全て";
+				string wMajic1 = "呪文書：";
+				if (LListMot == 0) {wMajic1 = wMajic1 + "全て";}
+				if (LListMot == 1) {wMajic1 = wMajic1 + "パーティ所持品から";}
+				if (LListMot == 2) {wMajic1 = wMajic1 + "倉庫から";}
+				wMajic1 = wMajic1 + "　　魔法系統：全て";
 				
 				ObjVisible((short)9);
 				ItiranHyouReady((short)6);
@@ -1758,7 +1758,7 @@ public partial class CSakaba : MonoBehaviour {
 				GameObject.Find ("IRe2a").guiText.text = "魔法系統";
 				GameObject.Find ("IRe3a").guiText.text = "ひとつ戻る";
 				
-				GameObject.Find ("I000b").guiText.text = aIaIa;
+				GameObject.Find ("I000b").guiText.text = wMajic1;
 				CtrlSW = 32;
 				EnterSW = 0;
 				EnterCnt = 0;
@@ -1811,23 +1811,23 @@ public partial class CSakaba : MonoBehaviour {
 			
 			SoukoCreate ((short)4);
 			//最後に画面位置を移動する
-			Vector3 iyr9GG = GameObject.Find ("Cursor290").transform.position;
-			Vector3 iyr9HH = GameObject.Find ("Cursor270").transform.position;
-			float fHH = 0;
-			GameObject.Find ("Cursor29w").transform.position = iyr9GG;
+			Vector3 wCurPos290 = GameObject.Find ("Cursor290").transform.position;
+			Vector3 wCurPos270 = GameObject.Find ("Cursor270").transform.position;
+			float wCurY = 0;
+			GameObject.Find ("Cursor29w").transform.position = wCurPos290;
 			GameObject.Find ("Cursor29w").layer = 10;
 			
 			//消さないとね・・・
 			GameObject.Find ("Cursor290").layer = 0;
 			//選択可能な一番上の行にカーソルを合わせる
-			if (GameObject.Find ("GJum07").guiText.material.color != KDB.Iro[4]) {fHH = -255;}
-			if (GameObject.Find ("GJum06").guiText.material.color != KDB.Iro[4]) {fHH = -175;}
-			if (GameObject.Find ("GJum05").guiText.material.color != KDB.Iro[4]) {fHH = -95;}
-			if (GameObject.Find ("GJum04").guiText.material.color != KDB.Iro[4]) {fHH = -15;}
-			if (GameObject.Find ("GJum03").guiText.material.color != KDB.Iro[4]) {fHH = 65;}
-			if (GameObject.Find ("GJum02").guiText.material.color != KDB.Iro[4]) {fHH = 145;}
-			if (GameObject.Find ("GJum01").guiText.material.color != KDB.Iro[4]) {fHH = 225;}
-			GameObject.Find ("Cursor270").transform.position = new Vector3(iyr9HH.x, fHH, iyr9HH.z);
+			if (GameObject.Find ("GJum07").guiText.material.color != KDB.Iro[4]) {wCurY = -255;}
+			if (GameObject.Find ("GJum06").guiText.material.color != KDB.Iro[4]) {wCurY = -175;}
+			if (GameObject.Find ("GJum05").guiText.material.color != KDB.Iro[4]) {wCurY = -95;}
+			if (GameObject.Find ("GJum04").guiText.material.color != KDB.Iro[4]) {wCurY = -15;}
+			if (GameObject.Find ("GJum03").guiText.material.color != KDB.Iro[4]) {wCurY = 65;}
+			if (GameObject.Find ("GJum02").guiText.material.color != KDB.Iro[4]) {wCurY = 145;}
+			if (GameObject.Find ("GJum01").guiText.material.color != KDB.Iro[4]) {wCurY = 225;}
+			GameObject.Find ("Cursor270").transform.position = new Vector3(wCurPos270.x, wCurY, wCurPos270.z);
 			
 			EnterSW = 0;
 			EnterCnt = 0;
@@ -1894,8 +1894,8 @@ public partial class CSakaba : MonoBehaviour {
 			if (EnterSW == 162) {
 				GameObject.Find ("Cursor190").transform.position = new Vector3(0, -267, -110);
 			}
-			Vector3 iyr9CD = GameObject.Find ("Cursor290").transform.position;
-			GameObject.Find ("Cursor290").transform.position = new Vector3(iyr9CD.x, -267, 100);
+			Vector3 wCurPos = GameObject.Find ("Cursor290").transform.position;
+			GameObject.Find ("Cursor290").transform.position = new Vector3(wCurPos.x, -267, 100);
 			
 			EnterSW = 0;
 			EnterCnt = 0;
@@ -1918,23 +1918,23 @@ public partial class CSakaba : MonoBehaviour {
 		
 		//呪文修得一覧　指導を了解した場合
 		if (EnterSW >= 164 && EnterSW <= 169 && EnterCnt >= KDB.KeyResponse) {
-			short Pl4Vo = CDB.CDB50ETC.SW[3];
-			short Pl4Id = (short)System.Array.IndexOf <short>(CDB.CDB05Syozoku.PTID , Pl4Vo);
+			short wPtID = CDB.CDB50ETC.SW[3];
+			short wPtIx = (short)System.Array.IndexOf <short>(CDB.CDB05Syozoku.PTID , wPtID);
 			// If the item has no action, the index is -1 and the ID read that follows it fails.
-			short Act0RM = (short)System.Array.IndexOf<int>(UDB.UDB05Action.ItemID,(short)UDB.wkArea.wkAreaInt[1]);
-			short Act0rW = (short)UDB.UDB05Action.ID[Act0RM];
+			short wActIx = (short)System.Array.IndexOf<int>(UDB.UDB05Action.ItemID,(short)UDB.wkArea.wkAreaInt[1]);
+			short wActID = (short)UDB.UDB05Action.ID[wActIx];
 
-			short RaKuwa = 0;
+			short wPcID = 0;
 			short wNokori = 0;
 			//インサートの場合
-			if (EnterSW == 164) {RaKuwa = CDB.CDB05Syozoku.PC01[Pl4Id];}
-			if (EnterSW == 165) {RaKuwa = CDB.CDB05Syozoku.PC02[Pl4Id];}
-			if (EnterSW == 166) {RaKuwa = CDB.CDB05Syozoku.PC03[Pl4Id];}
-			if (EnterSW == 167) {RaKuwa = CDB.CDB05Syozoku.PC04[Pl4Id];}
-			if (EnterSW == 168) {RaKuwa = CDB.CDB05Syozoku.PC05[Pl4Id];}
-			if (EnterSW == 169) {RaKuwa = CDB.CDB05Syozoku.PC06[Pl4Id];}
+			if (EnterSW == 164) {wPcID = CDB.CDB05Syozoku.PC01[wPtIx];}
+			if (EnterSW == 165) {wPcID = CDB.CDB05Syozoku.PC02[wPtIx];}
+			if (EnterSW == 166) {wPcID = CDB.CDB05Syozoku.PC03[wPtIx];}
+			if (EnterSW == 167) {wPcID = CDB.CDB05Syozoku.PC04[wPtIx];}
+			if (EnterSW == 168) {wPcID = CDB.CDB05Syozoku.PC05[wPtIx];}
+			if (EnterSW == 169) {wPcID = CDB.CDB05Syozoku.PC06[wPtIx];}
 			
-			short mizuki = CDBSort.CDB03Insert(RaKuwa, Act0rW);
+			short mizuki = CDBSort.CDB03Insert(wPcID, wActID);
 			if (mizuki == 0) {
 				//倉庫から引き出された場合には倉庫の削除もしてから・・・
 				if (UDB.wkArea.wkAreaInt[3] >= 1) {
@@ -1951,12 +1951,12 @@ public partial class CSakaba : MonoBehaviour {
 				// compacted. The ID has to be present, since -1 would fail.
 				if (UDB.wkArea.wkAreaInt[2] >= 1) {
 					//Index NO から倉庫情報だから・・・
-					short wNokor2t = (short)System.Array.IndexOf <short>(CDB.CDB12Souko.sID, (short)UDB.wkArea.wkAreaInt[2]);
-					CDB.CDB12Souko.sID[wNokor2t] = 0;
-					CDB.CDB12Souko.sItID[wNokor2t] = 0;
+					short wSoukoIx = (short)System.Array.IndexOf <short>(CDB.CDB12Souko.sID, (short)UDB.wkArea.wkAreaInt[2]);
+					CDB.CDB12Souko.sID[wSoukoIx] = 0;
+					CDB.CDB12Souko.sItID[wSoukoIx] = 0;
 					CDBSort.CDB12SortSect();
 				}
-				CDBSort.CDB08Insert(RaKuwa, Act0rW);
+				CDBSort.CDB08Insert(wPcID, wActID);
 				
 				ErrorSW = 18;
 				EnterSW = 998;
@@ -1981,9 +1981,9 @@ public partial class CSakaba : MonoBehaviour {
 //素材一覧表示
 //素材ひとつ上
 		if (EnterSW >= 201 && EnterSW <= 208 && EnterCnt >= KDB.KeyResponse) {
-			short StZ5vw = (short)(EnterSW - 200);
+			short wSozaiIx = (short)(EnterSW - 200);
 			GameObject.Find ("Script_Sozai").SendMessage ("SozaiDispEraser");
-			GameObject.Find ("Script_Sozai").SendMessage("SozaiDispPosSetTextOnly",StZ5vw);
+			GameObject.Find ("Script_Sozai").SendMessage("SozaiDispPosSetTextOnly",wSozaiIx);
 			CtrlSW = 52;
 			EnterSW = 0;
 			EnterCnt = 0;
