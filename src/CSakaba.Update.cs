@@ -2081,7 +2081,7 @@ public partial class CSakaba : MonoBehaviour {
 			//カーソルの再設定を行う
 			GameObject.Find ("Cursor420").transform.position = new Vector3(0, 65, -140);
 			
-			short qwer = (short)System.Array.IndexOf<short>(CDB.CDB05Syozoku.PTID,CDB.CDB50ETC.SW[3]);
+			short wPtIx = (short)System.Array.IndexOf<short>(CDB.CDB05Syozoku.PTID,CDB.CDB50ETC.SW[3]);
 			if (CtrlSW == 42) {
 				TsyRnkPC = (short)(EnterSW - 213);
 				CtrlSW = 44;
@@ -2091,12 +2091,12 @@ public partial class CSakaba : MonoBehaviour {
 				CtrlSW = 45;
 			}
 			
-			if (TsyRnkPC == 1) {TsyRnkPCID = CDB.CDB05Syozoku.PC01[qwer];}
-			if (TsyRnkPC == 2) {TsyRnkPCID = CDB.CDB05Syozoku.PC02[qwer];}
-			if (TsyRnkPC == 3) {TsyRnkPCID = CDB.CDB05Syozoku.PC03[qwer];}
-			if (TsyRnkPC == 4) {TsyRnkPCID = CDB.CDB05Syozoku.PC04[qwer];}
-			if (TsyRnkPC == 5) {TsyRnkPCID = CDB.CDB05Syozoku.PC05[qwer];}
-			if (TsyRnkPC == 6) {TsyRnkPCID = CDB.CDB05Syozoku.PC06[qwer];}
+			if (TsyRnkPC == 1) {TsyRnkPCID = CDB.CDB05Syozoku.PC01[wPtIx];}
+			if (TsyRnkPC == 2) {TsyRnkPCID = CDB.CDB05Syozoku.PC02[wPtIx];}
+			if (TsyRnkPC == 3) {TsyRnkPCID = CDB.CDB05Syozoku.PC03[wPtIx];}
+			if (TsyRnkPC == 4) {TsyRnkPCID = CDB.CDB05Syozoku.PC04[wPtIx];}
+			if (TsyRnkPC == 5) {TsyRnkPCID = CDB.CDB05Syozoku.PC05[wPtIx];}
+			if (TsyRnkPC == 6) {TsyRnkPCID = CDB.CDB05Syozoku.PC06[wPtIx];}
 			SoukoCreate((short)2);
 			ObjVisible((short)6);
 			ObjSet((short)7);
@@ -2161,9 +2161,9 @@ public partial class CSakaba : MonoBehaviour {
 			// The keypad gets the adventurer and the direction: 1 is deposit (mode 46) and 2 is
 			// withdraw (mode 47).
 			string aTeNki = "1" + "," + TsyRnkPCID + ",";
-			Vector3 Tk36z5 = GameObject.Find ("Cursor420").transform.position;
+			Vector3 wCurPos = GameObject.Find ("Cursor420").transform.position;
 			GameObject.Find ("Cursor420").layer = 0;
-			GameObject.Find ("Cursor420").transform.position = new Vector3(Tk36z5.x, Tk36z5.y, 100);
+			GameObject.Find ("Cursor420").transform.position = new Vector3(wCurPos.x, wCurPos.y, 100);
 			
 			if (CtrlSW == 44) {CtrlSW = 46;aTeNki = aTeNki + "1,";}
 			if (CtrlSW == 45) {CtrlSW = 47;aTeNki = aTeNki + "2,";}
@@ -2227,7 +2227,7 @@ public partial class CSakaba : MonoBehaviour {
 		
 //引き出しの額を指定する
 		if (EnterSW >= 240 && EnterSW <= 249 && EnterCnt >= KDB.KeyResponse) {
-			short w246 = (short)System.Array.IndexOf<short>(CDB.CDB01PC.ID, TsyRnkPCID);
+			short wPcIx = (short)System.Array.IndexOf<short>(CDB.CDB01PC.ID, TsyRnkPCID);
 			short NumL4 = 0;
 			int wMM = 0;
 			int wMM2 = 0;
@@ -2247,25 +2247,25 @@ public partial class CSakaba : MonoBehaviour {
 			if (TsyInsKin != string.Empty) {wMM = int.Parse(TsyInsKin);}
 			NumL4 = (short)TsyInsKin.Length;
 			if (NumL4 >= 2) {
-				string aIaa = TsyInsKin.Substring(0 , 1);
-				if (aIaa == "0") {
+				string wTopMoji = TsyInsKin.Substring(0 , 1);
+				if (wTopMoji == "0") {
 					TsyInsKin = TsyInsKin.Substring(1);
 				}
 			}
 			
 			//所持金額
-			wMM3 = (CDB.CDB01PC.GP[w246] + CDB.CDB12Souko.sGP);
+			wMM3 = (CDB.CDB01PC.GP[wPcIx] + CDB.CDB12Souko.sGP);
 			if (wMM3 > 99999999) {
 				if (CtrlSW == 46) {
 					wMM2 = 99999999 - CDB.CDB12Souko.sGP;
 				}
 				if (CtrlSW == 47) {
-					wMM2 = 99999999 - CDB.CDB01PC.GP[w246];
+					wMM2 = 99999999 - CDB.CDB01PC.GP[wPcIx];
 				}
 			}
 			else {
 				if (CtrlSW == 46) {
-					wMM2 = CDB.CDB01PC.GP[w246];
+					wMM2 = CDB.CDB01PC.GP[wPcIx];
 				}
 				if (CtrlSW == 47) {
 					wMM2 = CDB.CDB12Souko.sGP;
@@ -2292,21 +2292,21 @@ public partial class CSakaba : MonoBehaviour {
 
 		// EnterSW 251 fills in the largest amount allowed, using the same rule as above.
 		if (EnterSW == 251 && EnterCnt >= KDB.KeyResponse) {
-			string aSsssss = string.Empty;
-			short w246 = (short)System.Array.IndexOf<short>(CDB.CDB01PC.ID, TsyRnkPCID);
-			int wMM = (CDB.CDB01PC.GP[w246] + CDB.CDB12Souko.sGP);
+			string wKinDisp = string.Empty;
+			short wPcIx = (short)System.Array.IndexOf<short>(CDB.CDB01PC.ID, TsyRnkPCID);
+			int wMM = (CDB.CDB01PC.GP[wPcIx] + CDB.CDB12Souko.sGP);
 			int wMM2 = 0;
 			if (wMM > 99999999) {
 				if (CtrlSW == 46) {
 					wMM2 = 99999999 - CDB.CDB12Souko.sGP;
 				}
 				if (CtrlSW == 47) {
-					wMM2 = 99999999 - CDB.CDB01PC.GP[w246];
+					wMM2 = 99999999 - CDB.CDB01PC.GP[wPcIx];
 				}
 			}
 			else {
 				if (CtrlSW == 46) {
-					wMM2 = CDB.CDB01PC.GP[w246];
+					wMM2 = CDB.CDB01PC.GP[wPcIx];
 				}
 				if (CtrlSW == 47) {
 					wMM2 = CDB.CDB12Souko.sGP;
@@ -2314,18 +2314,18 @@ public partial class CSakaba : MonoBehaviour {
 			}
 			TsyInsKin = string.Empty + wMM2;
 			
-			if (CtrlSW == 46) {aSsssss = TsyInsKin + ",1,";}
-			if (CtrlSW == 47) {aSsssss = TsyInsKin + ",2,";}
-			GameObject.Find ("Script_SujiBan").SendMessage ("SujiBanInpKinDisp" , aSsssss);
+			if (CtrlSW == 46) {wKinDisp = TsyInsKin + ",1,";}
+			if (CtrlSW == 47) {wKinDisp = TsyInsKin + ",2,";}
+			GameObject.Find ("Script_SujiBan").SendMessage ("SujiBanInpKinDisp" , wKinDisp);
 			EnterSW = 0;
 			EnterCnt = 0;
 		}
 
 		if (EnterSW == 252 && EnterCnt >= KDB.KeyResponse) {
 			//いったんテンキー君を眠らせる
-			Vector3 Tk36vvz5 = GameObject.Find ("Cursor420").transform.position;
+			Vector3 wCurPos = GameObject.Find ("Cursor420").transform.position;
 			GameObject.Find ("Script_SujiBan").SendMessage ("SujiBanEraser");
-			GameObject.Find ("Cursor420").transform.position = new Vector3(Tk36vvz5.x, Tk36vvz5.y, -140);
+			GameObject.Find ("Cursor420").transform.position = new Vector3(wCurPos.x, wCurPos.y, -140);
 			GameObject.Find ("Cursor420").layer = 9;
 			
 			if (CtrlSW == 46) {CtrlSW = 44;}
@@ -2358,20 +2358,20 @@ public partial class CSakaba : MonoBehaviour {
 		if (EnterSW == 254 && EnterCnt >= KDB.KeyResponse) {
 			if (TsyInsKin == string.Empty) {TsyInsKin = "0";}
 		
-			short w246 = (short)System.Array.IndexOf<short>(CDB.CDB01PC.ID, TsyRnkPCID);
+			short wPcIx = (short)System.Array.IndexOf<short>(CDB.CDB01PC.ID, TsyRnkPCID);
 			int wMM = int.Parse(TsyInsKin);
-			Vector3 Tk36vz5 = GameObject.Find ("Cursor420").transform.position;
+			Vector3 wCurPos = GameObject.Find ("Cursor420").transform.position;
 			GameObject.Find ("Script_SujiBan").SendMessage ("SujiBanEraser");
-			GameObject.Find ("Cursor420").transform.position = new Vector3(Tk36vz5.x, Tk36vz5.y, -140);
+			GameObject.Find ("Cursor420").transform.position = new Vector3(wCurPos.x, wCurPos.y, -140);
 			GameObject.Find ("Cursor420").layer = 9;
 			
 			if (CtrlSW == 46) {
-				CDB.CDB01PC.GP[w246] = CDB.CDB01PC.GP[w246] - wMM;
+				CDB.CDB01PC.GP[wPcIx] = CDB.CDB01PC.GP[wPcIx] - wMM;
 				CDB.CDB12Souko.sGP = CDB.CDB12Souko.sGP + wMM;
 				CtrlSW = 44;
 			}
 			if (CtrlSW == 47) {
-				CDB.CDB01PC.GP[w246] = CDB.CDB01PC.GP[w246] + wMM;
+				CDB.CDB01PC.GP[wPcIx] = CDB.CDB01PC.GP[wPcIx] + wMM;
 				CDB.CDB12Souko.sGP = CDB.CDB12Souko.sGP - wMM;
 				CtrlSW = 45;
 			}
@@ -2392,27 +2392,27 @@ public partial class CSakaba : MonoBehaviour {
 				ErrorSW = 16;
 				EnterSW = 998;
 				//最後に画面位置を移動する
-				Vector3 Tk36z5 = GameObject.Find ("Cursor210").transform.position;
-				GameObject.Find ("Cursor210").transform.position = new Vector3(Tk36z5.x, Tk36z5.y, 100);
+				Vector3 wCurPos = GameObject.Find ("Cursor210").transform.position;
+				GameObject.Find ("Cursor210").transform.position = new Vector3(wCurPos.x, wCurPos.y, 100);
 			}
 			else {
-				string wId432 = "引き出す";
-				if (HnListBun == 0) {wId432 = wId432 + "（全て）";}
-				if (HnListBun == 1) {wId432 = wId432 + "（武器）";}
-				if (HnListBun == 2) {wId432 = wId432 + "（防具）";}
-				if (HnListBun == 3) {wId432 = wId432 + "（呪文書）";}
-				if (HnListBun == 4) {wId432 = wId432 + "（道具･素材）";}
+				string wTitleStr = "引き出す";
+				if (HnListBun == 0) {wTitleStr = wTitleStr + "（全て）";}
+				if (HnListBun == 1) {wTitleStr = wTitleStr + "（武器）";}
+				if (HnListBun == 2) {wTitleStr = wTitleStr + "（防具）";}
+				if (HnListBun == 3) {wTitleStr = wTitleStr + "（呪文書）";}
+				if (HnListBun == 4) {wTitleStr = wTitleStr + "（道具･素材）";}
 				
 				if (KDB.KDBSoukSW == 0) {
-					wId432 = "【預入順】" + wId432;
+					wTitleStr = "【預入順】" + wTitleStr;
 					GameObject.Find ("IRe2a").guiText.text = "分類順に変更";
 				}
 				if (KDB.KDBSoukSW == 1) {
-					wId432 = "【分類順】" + wId432;
+					wTitleStr = "【分類順】" + wTitleStr;
 					GameObject.Find ("IRe2a").guiText.text = "預入順に変更";
 				}
 				
-				GameObject.Find ("Gui00").guiText.text = wId432;
+				GameObject.Find ("Gui00").guiText.text = wTitleStr;
 				GameObject.Find ("IReta").guiText.text = string.Empty;
 				GameObject.Find ("IRe1a").guiText.text = "表示変更";
 				GameObject.Find ("IRe3a").guiText.text = "ひとつ戻る";
@@ -2463,26 +2463,26 @@ public partial class CSakaba : MonoBehaviour {
 		//引き出し中
 		if (EnterSW >= 261 && EnterSW <= 270 && EnterCnt >= KDB.KeyResponse) {
 			//移動先の巻きが変る・・・
-			short Obsp49 = (short)(EnterSW % 2);
-			if (Obsp49 == 0) {
+			short wEdaSide = (short)(EnterSW % 2);
+			if (wEdaSide == 0) {
 				GameObject.Find ("Script_Itiran").SendMessage ("ItiranEdaSet" , (short)1);
 				CtrlSW = 491;
 			}
-			if (Obsp49 == 1) {
+			if (wEdaSide == 1) {
 				GameObject.Find ("Script_Itiran").SendMessage ("ItiranEdaSet" , (short)2);
 				CtrlSW = 492;
 			}
 			
 			//最後に画面位置を移動する
-			Vector3 iyr9KK = GameObject.Find ("Cursor290").transform.position;
+			Vector3 wCurPos = GameObject.Find ("Cursor290").transform.position;
 			GameObject.Find ("Arrow").renderer.material.color = KDB.Iro[0];
-			GameObject.Find ("Cursor29w").transform.position = new Vector3(iyr9KK.x, iyr9KK.y , -110);
-			GameObject.Find ("Cursor290").transform.position = new Vector3(iyr9KK.x, iyr9KK.y , 100);
+			GameObject.Find ("Cursor29w").transform.position = new Vector3(wCurPos.x, wCurPos.y , -110);
+			GameObject.Find ("Cursor290").transform.position = new Vector3(wCurPos.x, wCurPos.y , 100);
 			GameObject.Find ("Cursor230").layer = 10;
 			GameObject.Find ("Cursor29w").layer = 10;
 			GameObject.Find ("Cursor290").layer = 0;
 			
-			if (Obsp49 == 0) {
+			if (wEdaSide == 0) {
 				GameObject.Find ("Cursor230").transform.position = new Vector3(-140, 75, -110);
 				GameObject.Find ("Arrow").transform.localRotation = Quaternion.Euler(0, 8, 90);
 				if (EnterSW == 262) {GameObject.Find ("Arrow").transform.position = new Vector3(-10 , 150 , -150);}
@@ -2491,7 +2491,7 @@ public partial class CSakaba : MonoBehaviour {
 				if (EnterSW == 268) {GameObject.Find ("Arrow").transform.position = new Vector3(-10 , -90 , -150);}
 				if (EnterSW == 270) {GameObject.Find ("Arrow").transform.position = new Vector3(-10 , -170 , -150);}
 			}
-			if (Obsp49 == 1) {
+			if (wEdaSide == 1) {
 				GameObject.Find ("Cursor230").transform.position = new Vector3(130, 75, -110);
 				GameObject.Find ("Arrow").transform.localRotation = Quaternion.Euler(0, 0, 270);
 				if (EnterSW == 261) {GameObject.Find ("Arrow").transform.position = new Vector3(0 , 150 , -150);}
@@ -2502,58 +2502,58 @@ public partial class CSakaba : MonoBehaviour {
 			}
 			
 			//再表示用変数
-			short wZx1d = (short)(EnterSW - 261 + HnListPos);
-			TsyHiSID = short.Parse(HnListStr [(int)wZx1d]);
+			short wListIx = (short)(EnterSW - 261 + HnListPos);
+			TsyHiSID = short.Parse(HnListStr [(int)wListIx]);
 			
 			//残数制限もあわせて判断する
-			string[] HiZx = CKansu.HaveItem2(TsyRnkPCID, (short)1).Split (',');
+			string[] wHaveItm = CKansu.HaveItem2(TsyRnkPCID, (short)1).Split (',');
 			// The first field of HaveItem2 is the adventurer's item count. At 10 or more,
 			// withdrawing is greyed out.
-			short wZx1s = short.Parse (HiZx [0]);
+			short wItemCnt = short.Parse (wHaveItm [0]);
 			
 			//冒険者が所持できるアイテム容重量を越えているかどうか
-			short wz38 = (short)System.Array.IndexOf<short>(CDB.CDB12Souko.sID , TsyHiSID);
-			short wZx2d = CDB.CDB12Souko.sItID[wz38];
-			short wZx3s = CDB.CDB12Souko.Siki[wz38];
+			short wSoukoIx = (short)System.Array.IndexOf<short>(CDB.CDB12Souko.sID , TsyHiSID);
+			short wItemID = CDB.CDB12Souko.sItID[wSoukoIx];
+			short wSiki = CDB.CDB12Souko.Siki[wSoukoIx];
 			
 			//個数限界
-			if (wZx1s >= 10) {
+			if (wItemCnt >= 10) {
 				GameObject.Find ("IEda02").guiText.material.color = KDB.Iro[4];
 			}
-			if (wZx1s < 10) {
+			if (wItemCnt < 10) {
 				GameObject.Find ("IEda02").guiText.material.color = KDB.Iro[0];
 			}
 			
 			// Siki 0 marks an unidentified item, for which fitness cannot be shown.
-			if (wZx3s == 0) {
+			if (wSiki == 0) {
 				GameObject.Find ("IEda03").guiText.material.color = KDB.Iro[4];
 				GameObject.Find ("IEda05").guiText.material.color = KDB.Iro[4];
 				GameObject.Find ("IEda06").guiText.material.color = KDB.Iro[4];
 				GameObject.Find ("IEda05").guiText.text = "不明？";
 				GameObject.Find ("IEda06").guiText.text = "不明？";
 			}
-			if (wZx3s == 1) {
+			if (wSiki == 1) {
 				//装備出来るかどうか
-				string[] wZx1x = CKansu2.KakuninSoubi(TsyRnkPCID, wZx2d).Split(',');
+				string[] wSoubiKa = CKansu2.KakuninSoubi(TsyRnkPCID, wItemID).Split(',');
 				
 				//修得がある場合には注意書きが割り込む
-				string wZx2x = CKansu2.KakuninSyutoku(TsyRnkPCID, wZx2d);
+				string wSyutokuKa = CKansu2.KakuninSyutoku(TsyRnkPCID, wItemID);
 				
-				GameObject.Find ("IEda05").guiText.text = wZx1x[0];
-				GameObject.Find ("IEda06").guiText.text = wZx2x;
+				GameObject.Find ("IEda05").guiText.text = wSoubiKa[0];
+				GameObject.Find ("IEda06").guiText.text = wSyutokuKa;
 				
 				GameObject.Find ("IEda03").guiText.material.color = KDB.Iro[0];
-				if (wZx1x[0] == "装備可") {
+				if (wSoubiKa[0] == "装備可") {
 					GameObject.Find ("IEda05").guiText.material.color = KDB.Iro[0];
 				}
-				if (wZx1x[0] != "装備可") {
+				if (wSoubiKa[0] != "装備可") {
 					GameObject.Find ("IEda05").guiText.material.color = KDB.Iro[4];
 				}
 				
-				if (wZx2x == "修得可") {
+				if (wSyutokuKa == "修得可") {
 					GameObject.Find ("IEda06").guiText.material.color = KDB.Iro[0];
 				}
-				if (wZx2x != "修得可") {
+				if (wSyutokuKa != "修得可") {
 					GameObject.Find ("IEda06").guiText.material.color = KDB.Iro[4];
 				}
 			}
@@ -2574,7 +2574,7 @@ public partial class CSakaba : MonoBehaviour {
 			}
 			if (EnterSW == 272) {
 				//預入順・分類順の違い
-				string wZx2c = string.Empty;
+				string wTitleStr = string.Empty;
 				if (KDB.KDBSoukSW == 1) {
 					KDB.KDBSoukSW = 0;
 				}
@@ -2585,22 +2585,22 @@ public partial class CSakaba : MonoBehaviour {
 				HnListStr = HnListSnd.Split(',');
 				HnListLen = (short)HnListStr.Length;
 				HnListPos = 0;
-				wZx2c = "引き出す";
-				if (HnListBun == 0) {wZx2c = wZx2c + "（全て）";}
-				if (HnListBun == 1) {wZx2c = wZx2c + "（武器）";}
-				if (HnListBun == 2) {wZx2c = wZx2c + "（防具）";}
-				if (HnListBun == 3) {wZx2c = wZx2c + "（呪文書）";}
-				if (HnListBun == 4) {wZx2c = wZx2c + "（道具･素材）";}
+				wTitleStr = "引き出す";
+				if (HnListBun == 0) {wTitleStr = wTitleStr + "（全て）";}
+				if (HnListBun == 1) {wTitleStr = wTitleStr + "（武器）";}
+				if (HnListBun == 2) {wTitleStr = wTitleStr + "（防具）";}
+				if (HnListBun == 3) {wTitleStr = wTitleStr + "（呪文書）";}
+				if (HnListBun == 4) {wTitleStr = wTitleStr + "（道具･素材）";}
 				
 				if (KDB.KDBSoukSW == 0) {
-					wZx2c = "【預入順】" + wZx2c;
+					wTitleStr = "【預入順】" + wTitleStr;
 					GameObject.Find ("IRe2a").guiText.text = "分類順に変更";
 				}
 				if (KDB.KDBSoukSW == 1) {
-					wZx2c = "【分類順】" + wZx2c;
+					wTitleStr = "【分類順】" + wTitleStr;
 					GameObject.Find ("IRe2a").guiText.text = "預入順に変更";
 				}
-				GameObject.Find ("Gui00").guiText.text = wZx2c;
+				GameObject.Find ("Gui00").guiText.text = wTitleStr;
 			}
 			//高速で戻した時にエラーを避けるために非表示に
 			GameObject.Find ("Cursor290").transform.position = new Vector3(-150, 152, -110);
@@ -2642,7 +2642,7 @@ public partial class CSakaba : MonoBehaviour {
 
 		//素材取得の場合
 		if (EnterSW == 274 && EnterCnt >= KDB.KeyResponse) {
-			short Oko4bk = CDBSort.CDB12Delete(TsyRnkPCID , TsyHiSID);
+			short wFullSW = CDBSort.CDB12Delete(TsyRnkPCID , TsyHiSID);
 			// Saved at once so the warehouse file matches the change.
 			CPositionSet.ManualSaveSort("2,12");
 			GameObject.Find ("Script_Itiran").SendMessage ("ItiranEdaEraser");
@@ -2657,9 +2657,9 @@ public partial class CSakaba : MonoBehaviour {
 			HnListStr = HnListSnd.Split(',');
 			HnListLen = (short)HnListStr.Length;
 			HnListPos = 0;
-			if (HnListStr [0] == string.Empty || Oko4bk == 1) {
+			if (HnListStr [0] == string.Empty || wFullSW == 1) {
 				ItiranHyouDelete();
-				if (Oko4bk == 0) {
+				if (wFullSW == 0) {
 					GameObject.Find ("TitleWk140").layer = 0;
 					GameObject.Find ("TitleWk300").layer = 0;
 
@@ -2675,7 +2675,7 @@ public partial class CSakaba : MonoBehaviour {
 					CtrlSW = 48;
 					ObjSet((short)8);
 				}
-				if (Oko4bk == 1) {
+				if (wFullSW == 1) {
 					GameObject.Find ("TitleWk140").layer = 0;
 					GameObject.Find ("TitleWk300").layer = 0;
 					
@@ -2694,7 +2694,7 @@ public partial class CSakaba : MonoBehaviour {
 				SoukoCreate((short)2);
 				ObjSet ((short)2);
 			}
-			if (HnListStr [0] != string.Empty && Oko4bk == 0) {
+			if (HnListStr [0] != string.Empty && wFullSW == 0) {
 				GameObject.Find ("Cursor290").transform.position = new Vector3(-150, 152, -110);
 				GameObject.Find ("Cursor290").layer = 10;
 				SoukoCreate((short)3);
@@ -2709,10 +2709,10 @@ public partial class CSakaba : MonoBehaviour {
 		if (EnterSW == 275 && EnterCnt >= KDB.KeyResponse) {
 			// -2 marks the item as coming from the warehouse for the status view. The mode is
 			// saved in CtrlSWSv, and 277 restores it.
-			short Pid5g = (short)System.Array.IndexOf <short>(CDB.CDB12Souko.sID, TsyHiSID);
-			short Iid4g = CDB.CDB12Souko.sItID [Pid5g];
-			string Receives89 = Iid4g + ",-2," + TsyHiSID;
-			GameObject.Find ("ScriptItemStatus").SendMessage ("StatusItemSet", Receives89);
+			short wSoukoIx = (short)System.Array.IndexOf <short>(CDB.CDB12Souko.sID, TsyHiSID);
+			short wItemID = CDB.CDB12Souko.sItID [wSoukoIx];
+			string wStatusArg = wItemID + ",-2," + TsyHiSID;
+			GameObject.Find ("ScriptItemStatus").SendMessage ("StatusItemSet", wStatusArg);
 			GameObject.Find ("CameraItemStatus").camera.enabled = true;
 			CtrlSWSv = CtrlSW;
 			CtrlSW = 493;
@@ -2722,13 +2722,13 @@ public partial class CSakaba : MonoBehaviour {
 		
 		//one back
 		if (EnterSW == 276 && EnterCnt >= KDB.KeyResponse) {
-			Vector3 iyr9KK = GameObject.Find ("Cursor290").transform.position;
+			Vector3 wCurPos = GameObject.Find ("Cursor290").transform.position;
 			
 			GameObject.Find ("Script_Itiran").SendMessage ("ItiranEdaEraser");
 			GameObject.Find ("Arrow").transform.position = new Vector3(0 , 2000 , -150);
 			
-			GameObject.Find ("Cursor29w").transform.position = new Vector3(iyr9KK.x, iyr9KK.y, 100);
-			GameObject.Find ("Cursor290").transform.position = new Vector3(iyr9KK.x, iyr9KK.y , -110);
+			GameObject.Find ("Cursor29w").transform.position = new Vector3(wCurPos.x, wCurPos.y, 100);
+			GameObject.Find ("Cursor290").transform.position = new Vector3(wCurPos.x, wCurPos.y , -110);
 			GameObject.Find ("Cursor230").transform.position = new Vector3(-115, 225, 100);
 			
 			//消さないとね・・・
@@ -2876,9 +2876,9 @@ public partial class CSakaba : MonoBehaviour {
 		// The rank swap animation runs every 2 frames for 10 steps (0 to 9). Its y tables load
 		// from wkAreaStr[0] after the first step, and that string must hold at least 9 numbers.
 		if (EnterSW == 302 && EnterCnt >= 2) {
-			string aRra = wRnkEffCnt + "," + wRnk1st + "," + wRnk2nd + "," + wRnkEffY1[wRnkEffCnt] + "," + 
+			string wEffArg = wRnkEffCnt + "," + wRnk1st + "," + wRnk2nd + "," + wRnkEffY1[wRnkEffCnt] + "," + 
 				wRnkEffY2[wRnkEffCnt] + ",";
-			GameObject.Find ("Script_Rank").SendMessage ("RankChangeEffect", aRra);
+			GameObject.Find ("Script_Rank").SendMessage ("RankChangeEffect", wEffArg);
 			wRnkEffCnt++;
 			
 			//１回目だけの特別なＹ処理
@@ -2936,14 +2936,14 @@ public partial class CSakaba : MonoBehaviour {
 			// The adventurer comes from Matagi, and the slot is found by matching against the
 			// current party. If no slot matches, TsyRnkPC keeps its old value.
 			TsyRnkPCID = UDB.Matagi.ItemShort [0];
-			short Pl4Vo = CDB.CDB50ETC.SW[3];
-			short Pl4Id = (short)System.Array.IndexOf<short>(CDB.CDB05Syozoku.PTID , Pl4Vo);
-			if (CDB.CDB05Syozoku.PC01[Pl4Id] == TsyRnkPCID) {TsyRnkPC = 1;}
-			if (CDB.CDB05Syozoku.PC02[Pl4Id] == TsyRnkPCID) {TsyRnkPC = 2;}
-			if (CDB.CDB05Syozoku.PC03[Pl4Id] == TsyRnkPCID) {TsyRnkPC = 3;}
-			if (CDB.CDB05Syozoku.PC04[Pl4Id] == TsyRnkPCID) {TsyRnkPC = 4;}
-			if (CDB.CDB05Syozoku.PC05[Pl4Id] == TsyRnkPCID) {TsyRnkPC = 5;}
-			if (CDB.CDB05Syozoku.PC06[Pl4Id] == TsyRnkPCID) {TsyRnkPC = 6;}
+			short wPtID = CDB.CDB50ETC.SW[3];
+			short wPtIx = (short)System.Array.IndexOf<short>(CDB.CDB05Syozoku.PTID , wPtID);
+			if (CDB.CDB05Syozoku.PC01[wPtIx] == TsyRnkPCID) {TsyRnkPC = 1;}
+			if (CDB.CDB05Syozoku.PC02[wPtIx] == TsyRnkPCID) {TsyRnkPC = 2;}
+			if (CDB.CDB05Syozoku.PC03[wPtIx] == TsyRnkPCID) {TsyRnkPC = 3;}
+			if (CDB.CDB05Syozoku.PC04[wPtIx] == TsyRnkPCID) {TsyRnkPC = 4;}
+			if (CDB.CDB05Syozoku.PC05[wPtIx] == TsyRnkPCID) {TsyRnkPC = 5;}
+			if (CDB.CDB05Syozoku.PC06[wPtIx] == TsyRnkPCID) {TsyRnkPC = 6;}
 			
 			CPositionSet.MatagiFormat();
 			
@@ -2986,25 +2986,25 @@ public partial class CSakaba : MonoBehaviour {
 				GameObject.Find ("I0bAt").guiText.pixelOffset = xAtPos [1];
 			}
 			
-			short wx4M = 0;
+			short wMoveEnd = 0;
 			if (EnterSW == 304 && xCnPos [0].x <= xBfPos [1].x) {
-				wx4M = 1;
+				wMoveEnd = 1;
 			}
 			if (EnterSW == 305 && xCnPos [0].x >= xAtPos [1].x) {
-				wx4M = 1;
+				wMoveEnd = 1;
 			}
-			if (wx4M == 1) {
+			if (wMoveEnd == 1) {
 				//PTリストから・・・データを生成する
-				string[] wxs5N = SoukoPartyMembers().Split(',');
+				string[] wPtMemSpt = SoukoPartyMembers().Split(',');
 				if (EnterSW == 304) {
 					// SoukoPartyMembers lists previous and next in this order: IDs in fields 1 and
 					// 2, slots in fields 3 and 4.
-					TsyRnkPCID = short.Parse(wxs5N[1]);
-					TsyRnkPC = short.Parse(wxs5N[3]);
+					TsyRnkPCID = short.Parse(wPtMemSpt[1]);
+					TsyRnkPC = short.Parse(wPtMemSpt[3]);
 				}
 				if (EnterSW == 305) {
-					TsyRnkPCID = short.Parse(wxs5N[2]);
-					TsyRnkPC = short.Parse(wxs5N[4]);
+					TsyRnkPCID = short.Parse(wPtMemSpt[2]);
+					TsyRnkPC = short.Parse(wPtMemSpt[4]);
 				}
 				SoukoCreate((short)3);
 				
