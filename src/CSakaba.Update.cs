@@ -3028,12 +3028,12 @@ public partial class CSakaba : MonoBehaviour {
 		//
 		if (EnterSW == 991) {
 			ErrorSW = 15;
-			float fnXX = (KDB.KeyResponse - EnterCnt) * 6.2f;
-			if (fnXX <= 0) {
-				fnXX = 0;
+			float wFadeAlp = (KDB.KeyResponse - EnterCnt) * 6.2f;
+			if (wFadeAlp <= 0) {
+				wFadeAlp = 0;
 			}
 			if (EnterCnt + 40 >= KDB.KeyResponse) {
-				CPositionSet.ObjFadeOut(1, fnXX);
+				CPositionSet.ObjFadeOut(1, wFadeAlp);
 			}
 			
 			if (EnterCnt >= KDB.KeyResponse) {
@@ -3103,8 +3103,8 @@ public partial class CSakaba : MonoBehaviour {
 				//ここから帰還しても・・・登録保留する
 				InsCDB05AreaFormat ();
 				//最後に画面位置を移動する
-				Vector3 RaGc5 = GameObject.Find ("Cursor210").transform.position;
-				GameObject.Find ("Cursor210").transform.position = new Vector3(RaGc5.x, RaGc5.y, -110);
+				Vector3 wCurPos = GameObject.Find ("Cursor210").transform.position;
+				GameObject.Find ("Cursor210").transform.position = new Vector3(wCurPos.x, wCurPos.y, -110);
 				
 				GameObject.Find ("Gui00").guiText.text = "パーティの編成";
 				EnterSW = 0;
@@ -3125,8 +3125,8 @@ public partial class CSakaba : MonoBehaviour {
 						OpenOfficialCommunity_android();
 					}
 				}
-				Vector3 wEr5 = GameObject.Find ("Cursor210").transform.position;
-				GameObject.Find ("Cursor210").transform.position = new Vector3(wEr5.x, wEr5.y, -110);
+				Vector3 wCurPos = GameObject.Find ("Cursor210").transform.position;
+				GameObject.Find ("Cursor210").transform.position = new Vector3(wCurPos.x, wCurPos.y, -110);
 				EnterSW = 999;
 				CtrlSW = 0;
 			}
@@ -3138,35 +3138,35 @@ public partial class CSakaba : MonoBehaviour {
 			GameObject.Find ("ErrCube").transform.position = new Vector3(0, 90, 120);
 			GameObject.Find ("ErrPoint").transform.position = new Vector3(0, 5, 110);
 			
-			string aEErrEE = string.Empty;
-			if (ErrorSW == 1) {aEErrEE = sMsg01;}
-			if (ErrorSW == 2) {aEErrEE = sMsg02;}
-			if (ErrorSW == 3) {aEErrEE = sMsg03;}
-			if (ErrorSW == 5) {aEErrEE = sMsg04;}
-			if (ErrorSW == 6) {aEErrEE = sMsg05;}
-			if (ErrorSW == 7) {aEErrEE = sMsg06;}
-			if (ErrorSW == 8) {aEErrEE = sMsg07;}
-			if (ErrorSW == 9) {aEErrEE = sMsg08;}
-			if (ErrorSW == 10) {aEErrEE = sMsg09;}
-			if (ErrorSW == 11) {aEErrEE = sMsg10;}
-			if (ErrorSW == 12) {aEErrEE = sMsg11;}
+			string wErrMsg = string.Empty;
+			if (ErrorSW == 1) {wErrMsg = sMsg01;}
+			if (ErrorSW == 2) {wErrMsg = sMsg02;}
+			if (ErrorSW == 3) {wErrMsg = sMsg03;}
+			if (ErrorSW == 5) {wErrMsg = sMsg04;}
+			if (ErrorSW == 6) {wErrMsg = sMsg05;}
+			if (ErrorSW == 7) {wErrMsg = sMsg06;}
+			if (ErrorSW == 8) {wErrMsg = sMsg07;}
+			if (ErrorSW == 9) {wErrMsg = sMsg08;}
+			if (ErrorSW == 10) {wErrMsg = sMsg09;}
+			if (ErrorSW == 11) {wErrMsg = sMsg10;}
+			if (ErrorSW == 12) {wErrMsg = sMsg11;}
 			// Errors 13 and 14 reset the name input focus so the user can type again.
-			if (ErrorSW == 13) {aEErrEE = sMsg12; wkNameFocus = 0;}
-			if (ErrorSW == 14) {aEErrEE = sMsg13; wkNameFocus = 0;}
-			if (ErrorSW == 16) {aEErrEE = sMsg14;}
-			if (ErrorSW == 17) {aEErrEE = sMsg15;}
-			if (ErrorSW == 20) {aEErrEE = sMsg16;}
-			if (ErrorSW == 21) {aEErrEE = sMsg17;}
-			if (ErrorSW == 22) {aEErrEE = sMsg18;}
-			if (ErrorSW == 23) {aEErrEE = sMsg19;}
+			if (ErrorSW == 13) {wErrMsg = sMsg12; wkNameFocus = 0;}
+			if (ErrorSW == 14) {wErrMsg = sMsg13; wkNameFocus = 0;}
+			if (ErrorSW == 16) {wErrMsg = sMsg14;}
+			if (ErrorSW == 17) {wErrMsg = sMsg15;}
+			if (ErrorSW == 20) {wErrMsg = sMsg16;}
+			if (ErrorSW == 21) {wErrMsg = sMsg17;}
+			if (ErrorSW == 22) {wErrMsg = sMsg18;}
+			if (ErrorSW == 23) {wErrMsg = sMsg19;}
 			if (ErrorSW >= 18 && ErrorSW <= 19) {
-				short AAC5vc = (short)System.Array.IndexOf<int>(UDB.UDB05Action.ItemID,UDB.wkArea.wkAreaInt[1]);
+				short wActIx = (short)System.Array.IndexOf<int>(UDB.UDB05Action.ItemID,UDB.wkArea.wkAreaInt[1]);
 				
-				if (ErrorSW == 18) {aEErrEE = "＊" + UDB.UDB05Action.ActName[AAC5vc] + sMsg31;}
-				if (ErrorSW == 19) {aEErrEE = "＊" + UDB.UDB05Action.ActName[AAC5vc] + sMsg32;}
+				if (ErrorSW == 18) {wErrMsg = "＊" + UDB.UDB05Action.ActName[wActIx] + sMsg31;}
+				if (ErrorSW == 19) {wErrMsg = "＊" + UDB.UDB05Action.ActName[wActIx] + sMsg32;}
 			}
 			
-			GameObject.Find ("ErrText").guiText.text = aEErrEE;
+			GameObject.Find ("ErrText").guiText.text = wErrMsg;
 			CPositionSet.GUItextPositionSetTantai(GameObject.Find ("ErrText"), ErrTP);
 			
 			EnterSW = 0;
@@ -3183,15 +3183,15 @@ public partial class CSakaba : MonoBehaviour {
 			if (ErrorSW == 1 || ErrorSW == 2 || ErrorSW == 12 || ErrorSW == 13 ||ErrorSW == 14 || ErrorSW == 16 || ErrorSW == 24) {
 				if (ErrorSW <= 2) {
 					CtrlSW = 0;
-					Vector3 tyhr5 = GameObject.Find ("Cursor210").transform.position;
-					tyhr5.z = -110;
-					GameObject.Find ("Cursor210").transform.position = tyhr5;
+					Vector3 wCurPos = GameObject.Find ("Cursor210").transform.position;
+					wCurPos.z = -110;
+					GameObject.Find ("Cursor210").transform.position = wCurPos;
 				}
 				if (ErrorSW == 12) {
 					CtrlSW = 14;
-					Vector3 et6R5 = GameObject.Find ("Cursor590").transform.position;
-					et6R5.z = -110;
-					GameObject.Find ("Cursor590").transform.position = et6R5;
+					Vector3 wCurPos = GameObject.Find ("Cursor590").transform.position;
+					wCurPos.z = -110;
+					GameObject.Find ("Cursor590").transform.position = wCurPos;
 				}
 				if (ErrorSW == 13) {
 					CtrlSW = 26;
@@ -3208,9 +3208,9 @@ public partial class CSakaba : MonoBehaviour {
 				
 				if (ErrorSW == 16) {
 					CtrlSW = 48;
-					Vector3 n3x3x1 = GameObject.Find ("Cursor210").transform.position;
-					n3x3x1.z = -140;
-					GameObject.Find ("Cursor210").transform.position = n3x3x1;
+					Vector3 wCurPos = GameObject.Find ("Cursor210").transform.position;
+					wCurPos.z = -140;
+					GameObject.Find ("Cursor210").transform.position = wCurPos;
 				}
 				if (ErrorSW == 24) {
 					CtrlSW = 0;
@@ -3221,8 +3221,8 @@ public partial class CSakaba : MonoBehaviour {
 				if (ErrorSW == 3 || ErrorSW == 5 || ErrorSW == 6 || ErrorSW == 7 || ErrorSW == 8 || ErrorSW == 10 ||
 					ErrorSW == 11 || ErrorSW == 17 || ErrorSW == 21 || ErrorSW == 23 || ErrorSW == 24) {
 				//最後に画面位置を移動する
-				Vector3 fghhj = GameObject.Find ("Cursor210").transform.position;
-				GameObject.Find ("Cursor210").transform.position = new Vector3(fghhj.x, fghhj.y, - 110);
+				Vector3 wCurPos = GameObject.Find ("Cursor210").transform.position;
+				GameObject.Find ("Cursor210").transform.position = new Vector3(wCurPos.x, wCurPos.y, - 110);
 				
 				// A top-menu error keeps mode 0. Any other mode returns to party editing (10).
 				if (CtrlSW == 0) {
@@ -3239,8 +3239,8 @@ public partial class CSakaba : MonoBehaviour {
 			// code returns before ErrorSW is cleared below.
 			if (ErrorSW == 9 || ErrorSW == 22) {
 				//最後に画面位置を移動する
-				Vector3 Ge1r8 = GameObject.Find ("Cursor580").transform.position;
-				GameObject.Find ("Cursor580").transform.position = new Vector3(Ge1r8.x, Ge1r8.y, -110);
+				Vector3 wCurPos = GameObject.Find ("Cursor580").transform.position;
+				GameObject.Find ("Cursor580").transform.position = new Vector3(wCurPos.x, wCurPos.y, -110);
 				
 				ErrorSW = 0;
 				//パーティ一覧をリロードする
