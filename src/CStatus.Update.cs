@@ -311,10 +311,10 @@ public partial class CStatus : MonoBehaviour
 		// 255 is passed explicitly.
 		if (EnterSW == 9)
 		{
-			float num = (float)(KDB.KeyResponse - EnterCnt) * 6.2f;
+			float wkAlpha = (float)(KDB.KeyResponse - EnterCnt) * 6.2f;
 			if (EnterCnt + 40 >= KDB.KeyResponse)
 			{
-				CPositionSet.ObjFadeOut(2, num);
+				CPositionSet.ObjFadeOut(2, wkAlpha);
 			}
 			if (EnterCnt >= KDB.KeyResponse)
 			{
@@ -374,13 +374,13 @@ public partial class CStatus : MonoBehaviour
 			UDB.Matagi.ID = 11;
 			ErrorSW = 1;
 			EnterSW = 998;
-			Vector3 position = GameObject.Find("Cursor110").transform.position;
-			GameObject.Find("Cursor110").transform.position = new Vector3(position.x, position.y, 100f);
-			short num2 = (short)Array.IndexOf(CDB.CDB21Trophy.ID, (short)1);
-			if (CDB.CDB21Trophy.okSW[(int)num2] == 0)
+			Vector3 wkRegCurPos = GameObject.Find("Cursor110").transform.position;
+			GameObject.Find("Cursor110").transform.position = new Vector3(wkRegCurPos.x, wkRegCurPos.y, 100f);
+			short wRegTrpIx = (short)Array.IndexOf(CDB.CDB21Trophy.ID, (short)1);
+			if (CDB.CDB21Trophy.okSW[(int)wRegTrpIx] == 0)
 			{
-				CDB.CDB21Trophy.okSW[(int)num2] = 1;
-				CDB.CDB21Trophy.flg1[(int)num2] = 1;
+				CDB.CDB21Trophy.okSW[(int)wRegTrpIx] = 1;
+				CDB.CDB21Trophy.flg1[(int)wRegTrpIx] = 1;
 			}
 		}
 		// Code 14 maps the Matagi.ID the screen was entered with to the ID for the return trip. It
@@ -389,54 +389,54 @@ public partial class CStatus : MonoBehaviour
 		// not tested after that.
 		if (EnterSW == 14 && EnterCnt >= KDB.KeyResponse)
 		{
-			short num3 = 0;
+			short wRetGrp = 0;
 			if (UDB.Matagi.ID == 1)
 			{
 				UDB.Matagi.ID = 12;
-				num3 = 1;
+				wRetGrp = 1;
 			}
 			if (UDB.Matagi.ID == 3)
 			{
 				UDB.Matagi.ID = 14;
-				num3 = 1;
+				wRetGrp = 1;
 			}
 			if (UDB.Matagi.ID == 4)
 			{
 				UDB.Matagi.ID = 16;
-				num3 = 1;
+				wRetGrp = 1;
 			}
 			if (UDB.Matagi.ID == 5)
 			{
 				UDB.Matagi.ID = 18;
-				num3 = 1;
+				wRetGrp = 1;
 			}
 			if (UDB.Matagi.ID == 19)
 			{
 				UDB.Matagi.ID = 21;
-				num3 = 1;
+				wRetGrp = 1;
 			}
 			if (UDB.Matagi.ID == 22)
 			{
 				UDB.Matagi.ID = 23;
-				num3 = 2;
+				wRetGrp = 2;
 			}
 			if (UDB.Matagi.ID == 24)
 			{
 				UDB.Matagi.ID = 25;
-				num3 = 2;
+				wRetGrp = 2;
 			}
 			if (UDB.Matagi.ID == 29)
 			{
 				UDB.Matagi.ID = 27;
-				num3 = 2;
+				wRetGrp = 2;
 			}
-			if (num3 > 0)
+			if (wRetGrp > 0)
 			{
-				if (num3 == 1)
+				if (wRetGrp == 1)
 				{
 					Application.LoadLevel("Guild01");
 				}
-				if (num3 == 2)
+				if (wRetGrp == 2)
 				{
 					Application.LoadLevel("Sakaba01");
 				}
@@ -453,13 +453,13 @@ public partial class CStatus : MonoBehaviour
 		{
 			EnterSW = 995;
 			ErrorSW = 3;
-			Vector3 position2 = GameObject.Find("Cursor110").transform.position;
-			GameObject.Find("Cursor110").transform.position = new Vector3(position2.x, position2.y, 100f);
-			short num4 = (short)Array.IndexOf(CDB.CDB21Trophy.ID, (short)7);
-			if (CDB.CDB21Trophy.okSW[(int)num4] == 0)
+			Vector3 wkDelCurPos = GameObject.Find("Cursor110").transform.position;
+			GameObject.Find("Cursor110").transform.position = new Vector3(wkDelCurPos.x, wkDelCurPos.y, 100f);
+			short wDelTrpIx = (short)Array.IndexOf(CDB.CDB21Trophy.ID, (short)7);
+			if (CDB.CDB21Trophy.okSW[(int)wDelTrpIx] == 0)
 			{
-				CDB.CDB21Trophy.okSW[(int)num4] = 1;
-				CDB.CDB21Trophy.flg1[(int)num4] = 1;
+				CDB.CDB21Trophy.okSW[(int)wDelTrpIx] = 1;
+				CDB.CDB21Trophy.flg1[(int)wDelTrpIx] = 1;
 			}
 		}
 		if (EnterSW >= 17 && EnterSW <= 19 && EnterCnt >= KDB.KeyResponse)
@@ -518,19 +518,19 @@ public partial class CStatus : MonoBehaviour
 		if (EnterSW >= 31 && EnterSW <= 40 && EnterCnt >= KDB.KeyResponse)
 		{
 			wkSjPos = (short)(EnterSW - 30);
-			string[] array = CKansu.HaveItem1(UDB.Matagi.ItemShort[0], wkSjPos).Split(new char[]
+			string[] wkSjItm = CKansu.HaveItem1(UDB.Matagi.ItemShort[0], wkSjPos).Split(new char[]
 			{
 				','
 			});
-			string str = array[0] + "," + UDB.Matagi.ItemShort[0] + "," + wkSjPos;
+			string wkItmStsArg = wkSjItm[0] + "," + UDB.Matagi.ItemShort[0] + "," + wkSjPos;
 			// wkMoraID above 0 means a hand-over is in progress and this slot is the destination.
 			// Handing over an equipped item first asks to unequip it (ErrorSW 9). wkWatSob then
 			// records that the question has been asked, so the next pass goes straight through.
 			if (wkMoraID > 0)
 			{
-				wkUItmID = short.Parse(array[0]);
-				wkUItmSk = short.Parse(array[1]);
-				wkUItmSb = short.Parse(array[2]);
+				wkUItmID = short.Parse(wkSjItm[0]);
+				wkUItmSk = short.Parse(wkSjItm[1]);
+				wkUItmSb = short.Parse(wkSjItm[2]);
 				if (wkWatSob == 0 && wkUItmSb == 1)
 				{
 					wkWatSob = 1;
@@ -552,11 +552,11 @@ public partial class CStatus : MonoBehaviour
 					wkMoraID = 999;
 					wkMoraPs = 0;
 					wkWatSob = 0;
-					string[] array2 = PartyMembers(UDB.Matagi.ItemShort[0], 0).Split(new char[]
+					string[] wkMoraPtMem = PartyMembers(UDB.Matagi.ItemShort[0], 0).Split(new char[]
 					{
 						','
 					});
-					GameObject.Find("Gui26PtMm").guiText.text = array2[8];
+					GameObject.Find("Gui26PtMm").guiText.text = wkMoraPtMem[8];
 					if (UDB.Matagi.ID != 30)
 					{
 						GameObject.Find("Gui00Title").guiText.text = "道具";
@@ -566,11 +566,11 @@ public partial class CStatus : MonoBehaviour
 						GameObject.Find("Gui00Title").guiText.text = "預ける";
 					}
 					CPositionSet.ManualSaveSort("2");
-					Vector3 position3 = GameObject.Find("Cursor29w").transform.position;
+					Vector3 wkMoraCurPos = GameObject.Find("Cursor29w").transform.position;
 					GameObject.Find("Cursor290").layer = 8;
 					GameObject.Find("Cursor29w").layer = 0;
-					GameObject.Find("Cursor290").transform.position = new Vector3(position3.x, position3.y, -140f);
-					GameObject.Find("Cursor29w").transform.position = new Vector3(position3.x, position3.y, 100f);
+					GameObject.Find("Cursor290").transform.position = new Vector3(wkMoraCurPos.x, wkMoraCurPos.y, -140f);
+					GameObject.Find("Cursor29w").transform.position = new Vector3(wkMoraCurPos.x, wkMoraCurPos.y, 100f);
 					CPositionSet.KeyImageDepth(0);
 					ItemCursorPos(1);
 				}
@@ -584,10 +584,10 @@ public partial class CStatus : MonoBehaviour
 				if (UseKeng >= 1)
 				{
 					GameObject.Find("CameraSub").camera.enabled = true;
-					Vector3 position4 = GameObject.Find("Cursor290").transform.position;
-					GameObject.Find("Cursor290").transform.position = new Vector3(position4.x, position4.y, 100f);
-					GameObject.Find("Cursor29w").transform.position = new Vector3(position4.x, position4.y, -110f);
-					if (array[0] == string.Empty)
+					Vector3 wkSelCurPos = GameObject.Find("Cursor290").transform.position;
+					GameObject.Find("Cursor290").transform.position = new Vector3(wkSelCurPos.x, wkSelCurPos.y, 100f);
+					GameObject.Find("Cursor29w").transform.position = new Vector3(wkSelCurPos.x, wkSelCurPos.y, -110f);
+					if (wkSjItm[0] == string.Empty)
 					{
 						wkMoraID = UDB.Matagi.ItemShort[0];
 						wkMoraPs = wkSjPos;
@@ -610,9 +610,9 @@ public partial class CStatus : MonoBehaviour
 					{
 						GameObject.Find("StaItmSelWk").layer = 9;
 						GameObject.Find("Cursor110").layer = 9;
-						wkUItmID = short.Parse(array[0]);
-						wkUItmSk = short.Parse(array[1]);
-						wkUItmSb = short.Parse(array[2]);
+						wkUItmID = short.Parse(wkSjItm[0]);
+						wkUItmSk = short.Parse(wkSjItm[1]);
+						wkUItmSb = short.Parse(wkSjItm[2]);
 						ObjTextUpd(2);
 						ItemUseSWChk(wkUItmID, wkUItmSk, wkUItmSb);
 						if (EnterSW <= 35)
@@ -632,17 +632,17 @@ public partial class CStatus : MonoBehaviour
 				// wkCtrlSv so the details view (CtrlSW 2) can return to it.
 				if (UseKeng == 0)
 				{
-					if (short.Parse(array[1]) == 0)
+					if (short.Parse(wkSjItm[1]) == 0)
 					{
 						ErrorSW = 2;
 						EnterSW = 998;
-						Vector3 position5 = GameObject.Find("Cursor110").transform.position;
-						GameObject.Find("Cursor110").transform.position = new Vector3(position5.x, position5.y, 100f);
+						Vector3 wkViewCurPos = GameObject.Find("Cursor110").transform.position;
+						GameObject.Find("Cursor110").transform.position = new Vector3(wkViewCurPos.x, wkViewCurPos.y, 100f);
 						return;
 					}
 					else
 					{
-						GameObject.Find("ScriptItemStatus").SendMessage("StatusItemSet", str);
+						GameObject.Find("ScriptItemStatus").SendMessage("StatusItemSet", wkItmStsArg);
 						GameObject.Find("CameraItemStatus").camera.enabled = true;
 						wkCtrlSv = CtrlSW;
 						CtrlSW = 2;
