@@ -755,13 +755,13 @@ public partial class CStatus : MonoBehaviour
 			}
 			else
 			{
-				short num5 = CDBSort.CDB12Insert(UDB.Matagi.ItemShort[0], wkSjPos);
+				short wSokFull = CDBSort.CDB12Insert(UDB.Matagi.ItemShort[0], wkSjPos);
 				CPositionSet.KeyImageDepth(0);
 				GameObject.Find("CameraSub").camera.enabled = false;
 				GameObject.Find("CameraSub1").camera.enabled = false;
-				Vector3 position6 = GameObject.Find("Cursor29w").transform.position;
-				GameObject.Find("Cursor29w").transform.position = new Vector3(position6.x, position6.y, 100f);
-				GameObject.Find("Cursor290").transform.position = new Vector3(position6.x, position6.y, -110f);
+				Vector3 wkSokCurPos = GameObject.Find("Cursor29w").transform.position;
+				GameObject.Find("Cursor29w").transform.position = new Vector3(wkSokCurPos.x, wkSokCurPos.y, 100f);
+				GameObject.Find("Cursor290").transform.position = new Vector3(wkSokCurPos.x, wkSokCurPos.y, -110f);
 				GameObject.Find("StaItmSelWk").transform.position = new Vector3(130f, -50f, 100f);
 				GameObject.Find("Cursor110").transform.position = new Vector3(-240f, -267f, 100f);
 				GameObject.Find("Cursor110").layer = 0;
@@ -772,7 +772,7 @@ public partial class CStatus : MonoBehaviour
 				EnterCnt = 0;
 				ItemTextSet(2);
 				ItemCursorPos(1);
-				if (num5 == 1)
+				if (wSokFull == 1)
 				{
 					ErrorSW = 13;
 					EnterSW = 998;
@@ -791,9 +791,9 @@ public partial class CStatus : MonoBehaviour
 		if (EnterSW == 51 && EnterCnt >= KDB.KeyResponse)
 		{
 			short pc_ID = UDB.Matagi.ItemShort[0];
-			short num6 = 0;
-			Vector3 position7 = GameObject.Find("Cursor290").transform.position;
-			GameObject.Find("Cursor290").transform.position = new Vector3(position7.x, position7.y, 100f);
+			short wSbGen = 0;
+			Vector3 wkSbCurPos = GameObject.Find("Cursor290").transform.position;
+			GameObject.Find("Cursor290").transform.position = new Vector3(wkSbCurPos.x, wkSbCurPos.y, 100f);
 			StatusSet(1, UDB.Matagi.ItemShort[0]);
 			if (wkUItmSb == 0)
 			{
@@ -810,38 +810,38 @@ public partial class CStatus : MonoBehaviour
 				});
 			}
 			CDBSort.CDB02SortKojin(pc_ID);
-			num6 = CDBSort.CDB02SoubiGen(pc_ID);
-			if (num6 == 1 && SbHen[5] == string.Empty)
+			wSbGen = CDBSort.CDB02SoubiGen(pc_ID);
+			if (wSbGen == 1 && SbHen[5] == string.Empty)
 			{
 				SbHen[5] = "・能力値の足りない武具があります";
-				num6 = 0;
+				wSbGen = 0;
 			}
-			if (num6 == 1 && SbHen[6] == string.Empty)
+			if (wSbGen == 1 && SbHen[6] == string.Empty)
 			{
 				SbHen[6] = "・能力値の足りない武具があります";
-				num6 = 0;
+				wSbGen = 0;
 			}
-			if (num6 == 1 && SbHen[7] == string.Empty)
+			if (wSbGen == 1 && SbHen[7] == string.Empty)
 			{
 				SbHen[7] = "・能力値の足りない武具があります";
-				num6 = 0;
+				wSbGen = 0;
 			}
 			// On success, the slot position after sorting is looked up by matching the character
 			// and item ID, so the cursor follows the item. If no row matches, the position 0 is
 			// sent.
 			if (short.Parse(SbHen[0]) <= 0)
 			{
-				short num7 = (short)CDB.CDB02SyojiItem.ID.Length;
-				short num8 = 0;
-				for (short num9 = 0; num9 < num7; num9 += 1)
+				short wSjCnt = (short)CDB.CDB02SyojiItem.ID.Length;
+				short wSbNewPos = 0;
+				for (short wSjRow = 0; wSjRow < wSjCnt; wSjRow += 1)
 				{
-					if (CDB.CDB02SyojiItem.ID[(int)num9] == UDB.Matagi.ItemShort[0] && CDB.CDB02SyojiItem.ItemID[(int)num9] == wkUItmID)
+					if (CDB.CDB02SyojiItem.ID[(int)wSjRow] == UDB.Matagi.ItemShort[0] && CDB.CDB02SyojiItem.ItemID[(int)wSjRow] == wkUItmID)
 					{
-						num8 = CDB.CDB02SyojiItem.Pos[(int)num9];
+						wSbNewPos = CDB.CDB02SyojiItem.Pos[(int)wSjRow];
 						break;
 					}
 				}
-				GameObject.Find("Script_Assist").SendMessage("SoubiCursorNew", num8);
+				GameObject.Find("Script_Assist").SendMessage("SoubiCursorNew", wSbNewPos);
 				StatusSet(2, UDB.Matagi.ItemShort[0]);
 				ItemSoubiHikaku();
 				CDBSort.CDB03UpdateKari(UDB.Matagi.ItemShort[0]);
@@ -960,38 +960,38 @@ public partial class CStatus : MonoBehaviour
 		// list. Later code checks for 9 to decide where to return to.
 		if (EnterSW == 53 && EnterCnt >= KDB.KeyResponse)
 		{
-			string[] array3 = CKansu.HaveItem1(UDB.Matagi.ItemShort[0], wkSjPos).Split(new char[]
+			string[] wkUseItm = CKansu.HaveItem1(UDB.Matagi.ItemShort[0], wkSjPos).Split(new char[]
 			{
 				','
 			});
-			short num10 = short.Parse(array3[0]);
-			short num11 = 0;
-			short num12 = 0;
-			if (num10 >= 2000 && num10 <= 2999)
+			short wUseItmID = short.Parse(wkUseItm[0]);
+			short wItmTbIx = 0;
+			short wItmTaiKbn = 0;
+			if (wUseItmID >= 2000 && wUseItmID <= 2999)
 			{
-				num11 = (short)Array.IndexOf(UDB.UDB06Buki.ID, (int)num10);
-				wkMgcID = (short)UDB.UDB06Buki.ActID[(int)num11];
+				wItmTbIx = (short)Array.IndexOf(UDB.UDB06Buki.ID, (int)wUseItmID);
+				wkMgcID = (short)UDB.UDB06Buki.ActID[(int)wItmTbIx];
 			}
-			if (num10 >= 3000 && num10 <= 3999)
+			if (wUseItmID >= 3000 && wUseItmID <= 3999)
 			{
-				num11 = (short)Array.IndexOf(UDB.UDB07Bougu.ID, (int)num10);
-				wkMgcID = (short)UDB.UDB07Bougu.ActID[(int)num11];
+				wItmTbIx = (short)Array.IndexOf(UDB.UDB07Bougu.ID, (int)wUseItmID);
+				wkMgcID = (short)UDB.UDB07Bougu.ActID[(int)wItmTbIx];
 			}
-			if (num10 >= 6000 && num10 <= 6999)
+			if (wUseItmID >= 6000 && wUseItmID <= 6999)
 			{
-				num11 = (short)Array.IndexOf(UDB.UDB10Item.ID, (int)num10);
-				wkMgcID = (short)UDB.UDB10Item.ActID[(int)num11];
+				wItmTbIx = (short)Array.IndexOf(UDB.UDB10Item.ID, (int)wUseItmID);
+				wkMgcID = (short)UDB.UDB10Item.ActID[(int)wItmTbIx];
 			}
 			wkMgcIx = (short)Array.IndexOf(UDB.UDB05Action.ID, (int)wkMgcID);
-			num12 = (short)UDB.UDB05Action.TaiKBN[(int)wkMgcIx];
-			wkMgcKakuU[0] = num10;
+			wItmTaiKbn = (short)UDB.UDB05Action.TaiKBN[(int)wkMgcIx];
+			wkMgcKakuU[0] = wUseItmID;
 			wkMgcKakuU[1] = wkSjPos;
 			wkMgcKakuU[2] = 0;
 			wkMgcKakuU[3] = 9;
 			// TaiKBN is the target type. Type 1 needs a party member chosen, so 3 or 4 goes to 16
 			// or 17. Types 2 and 12 cast at once. Type 8 casts and saves the cursor state for the
 			// return. Type 9 opens the three-axis warp input.
-			if (num12 == 1)
+			if (wItmTaiKbn == 1)
 			{
 				if (CtrlSW == 3)
 				{
@@ -1005,7 +1005,7 @@ public partial class CStatus : MonoBehaviour
 				CtrlSW += 13;
 				GameObject.Find("Script_Assist").SendMessage("ColorJtyPtMen");
 			}
-			if (num12 == 2 || num12 == 12)
+			if (wItmTaiKbn == 2 || wItmTaiKbn == 12)
 			{
 				// Action 183 needs a confirmation first (ErrorSW 16). wkAreaInt[1] is set to 1
 				// only when that confirmation is answered yes, and the code then comes back here.
@@ -1017,52 +1017,52 @@ public partial class CStatus : MonoBehaviour
 					ErrorSW = 16;
 					return;
 				}
-				string str2 = string.Empty;
-				str2 = str2 + UDB.Matagi.ItemShort[0] + ",";
-				str2 = str2 + wkMgcID + ",";
-				str2 = str2 + wkMgcKakuU[0] + ",";
-				str2 = str2 + wkMgcKakuU[1] + ",";
-				str2 = str2 + wkMgcKakuU[2] + ",";
-				str2 = str2 + wkMgcKakuU[3] + ",";
-				str2 += "0";
-				GameObject.Find("Script_Magic").SendMessage("MgcInCampMain", str2);
+				string wkItmCastArg = string.Empty;
+				wkItmCastArg = wkItmCastArg + UDB.Matagi.ItemShort[0] + ",";
+				wkItmCastArg = wkItmCastArg + wkMgcID + ",";
+				wkItmCastArg = wkItmCastArg + wkMgcKakuU[0] + ",";
+				wkItmCastArg = wkItmCastArg + wkMgcKakuU[1] + ",";
+				wkItmCastArg = wkItmCastArg + wkMgcKakuU[2] + ",";
+				wkItmCastArg = wkItmCastArg + wkMgcKakuU[3] + ",";
+				wkItmCastArg += "0";
+				GameObject.Find("Script_Magic").SendMessage("MgcInCampMain", wkItmCastArg);
 				GameObject.Find("Script_Assist").SendMessage("ObjVisible", (short)17);
 				CtrlSW = 1;
 				ErrorSW = 30;
 			}
-			if (num12 == 8)
+			if (wItmTaiKbn == 8)
 			{
-				string str3 = string.Empty;
-				string str4 = string.Empty;
-				Vector3 position8 = GameObject.Find("Cursor29w").transform.position;
-				int layer = GameObject.Find("Cursor29w").layer;
-				float x = position8.x;
-				float y = position8.y;
-				float z = position8.z;
+				string wkItmMapArg = string.Empty;
+				string wkItmMapSv = string.Empty;
+				Vector3 wkItmMapPos = GameObject.Find("Cursor29w").transform.position;
+				int wkItmMapLy = GameObject.Find("Cursor29w").layer;
+				float wkItmMapX = wkItmMapPos.x;
+				float wkItmMapY = wkItmMapPos.y;
+				float wkItmMapZ = wkItmMapPos.z;
 				// The cursor position and layer are saved in Matagi.ItemString[0] because the cast
 				// may leave this scene and come back.
-				str4 = str4 + UDB.Matagi.ItemShort[0] + ",";
-				str4 = str4 + x + ",";
-				str4 = str4 + y + ",";
-				str4 = str4 + z + ",";
-				str4 = str4 + layer + ",";
-				str4 += UDB.Matagi.ID;
-				str3 = str3 + UDB.Matagi.ItemShort[0] + ",";
-				str3 = str3 + wkMgcID + ",";
-				str3 = str3 + wkMgcKakuU[0] + ",";
-				str3 = str3 + wkMgcKakuU[1] + ",";
-				str3 = str3 + wkMgcKakuU[2] + ",";
-				str3 = str3 + wkMgcKakuU[3] + ",";
-				str3 += "0";
-				UDB.Matagi.ItemString[0] = str4;
-				GameObject.Find("Script_Magic").SendMessage("MgcInCampMain", str3);
+				wkItmMapSv = wkItmMapSv + UDB.Matagi.ItemShort[0] + ",";
+				wkItmMapSv = wkItmMapSv + wkItmMapX + ",";
+				wkItmMapSv = wkItmMapSv + wkItmMapY + ",";
+				wkItmMapSv = wkItmMapSv + wkItmMapZ + ",";
+				wkItmMapSv = wkItmMapSv + wkItmMapLy + ",";
+				wkItmMapSv += UDB.Matagi.ID;
+				wkItmMapArg = wkItmMapArg + UDB.Matagi.ItemShort[0] + ",";
+				wkItmMapArg = wkItmMapArg + wkMgcID + ",";
+				wkItmMapArg = wkItmMapArg + wkMgcKakuU[0] + ",";
+				wkItmMapArg = wkItmMapArg + wkMgcKakuU[1] + ",";
+				wkItmMapArg = wkItmMapArg + wkMgcKakuU[2] + ",";
+				wkItmMapArg = wkItmMapArg + wkMgcKakuU[3] + ",";
+				wkItmMapArg += "0";
+				UDB.Matagi.ItemString[0] = wkItmMapSv;
+				GameObject.Find("Script_Magic").SendMessage("MgcInCampMain", wkItmMapArg);
 				GameObject.Find("Cursor110").renderer.material.color = (Color)KDB.Iro[15];
 				ErrorSW = 30;
 			}
-			if (num12 == 9)
+			if (wItmTaiKbn == 9)
 			{
-				Vector3 position9 = GameObject.Find("Cursor290").transform.position;
-				int layer2 = GameObject.Find("Cursor290").layer;
+				Vector3 wkItmWarpPos = GameObject.Find("Cursor290").transform.position;
+				int wkItmWarpLy = GameObject.Find("Cursor290").layer;
 				GameObject.Find("Script_Assist").SendMessage("ObjVisible", (short)7);
 				GameObject.Find("Script_Assist").SendMessage("ObjVisible", (short)8);
 				GameObject.Find("Script_Assist").SendMessage("ObjVisible", (short)17);
@@ -1070,9 +1070,9 @@ public partial class CStatus : MonoBehaviour
 				CPositionSet.KeyImageDepth(11);
 				GameObject.Find("CameraSub").camera.enabled = true;
 				GameObject.Find("CameraSub1").camera.enabled = true;
-				GameObject.Find("Cursor29w").transform.position = position9;
-				GameObject.Find("Cursor29w").layer = layer2;
-				GameObject.Find("Cursor290").transform.position = new Vector3(position9.x, position9.y, 100f);
+				GameObject.Find("Cursor29w").transform.position = wkItmWarpPos;
+				GameObject.Find("Cursor29w").layer = wkItmWarpLy;
+				GameObject.Find("Cursor290").transform.position = new Vector3(wkItmWarpPos.x, wkItmWarpPos.y, 100f);
 				GameObject.Find("Cursor290").layer = 0;
 				GameObject.Find("Cursor190").layer = 0;
 				GameObject.Find("Arrow").transform.position = new Vector3(0f, 0f, 100f);
@@ -1081,7 +1081,7 @@ public partial class CStatus : MonoBehaviour
 				CtrlSW = 118;
 				// The cursor position is saved as text so code 194 can put the cursor back after
 				// the warp is cancelled.
-				UDB.wkArea.wkAreaStr[0] = position9.x + "," + position9.y + "," + position9.z;
+				UDB.wkArea.wkAreaStr[0] = wkItmWarpPos.x + "," + wkItmWarpPos.y + "," + wkItmWarpPos.z;
 			}
 			EnterSW = 0;
 			EnterCnt = 0;
@@ -1090,12 +1090,12 @@ public partial class CStatus : MonoBehaviour
 		// which code 58 closes the menu. Any other item is passed to the SP script.
 		if (EnterSW == 54 && EnterCnt >= KDB.KeyResponse)
 		{
-			short num13 = 0;
+			short wIsSozai = 0;
 			if (wkUItmID >= 4000 && wkUItmID <= 4999)
 			{
-				num13 = 1;
+				wIsSozai = 1;
 			}
-			if (num13 == 1)
+			if (wIsSozai == 1)
 			{
 				CDBSort.CDB06Insert(wkUItmID);
 				CDBSort.CDB02DeleteKobetu(UDB.Matagi.ItemShort[0], wkSjPos);
@@ -1104,19 +1104,19 @@ public partial class CStatus : MonoBehaviour
 				EnterSW = 58;
 				EnterCnt = KDB.KeyResponse;
 			}
-			if (num13 == 0)
+			if (wIsSozai == 0)
 			{
-				string str5 = UDB.Matagi.ItemShort[0] + "," + wkUItmID + "," + wkSjPos;
-				Vector3 position10 = GameObject.Find("Cursor29w").transform.position;
-				GameObject.Find("Script_SP").SendMessage("SPMain", str5);
+				string wkSPArg = UDB.Matagi.ItemShort[0] + "," + wkUItmID + "," + wkSjPos;
+				Vector3 wkSPCurPos = GameObject.Find("Cursor29w").transform.position;
+				GameObject.Find("Script_SP").SendMessage("SPMain", wkSPArg);
 				GameObject.Find("Script_Assist").SendMessage("ObjVisible", (short)7);
 				GameObject.Find("CameraSub").camera.enabled = false;
 				GameObject.Find("CameraSub1").camera.enabled = false;
 				GameObject.Find("StaItmSelWk").transform.position = new Vector3(150f, -70f, 100f);
 				GameObject.Find("Cursor110").transform.position = new Vector3(-240f, -267f, 100f);
 				GameObject.Find("Arrow").transform.position = new Vector3(0f, 0f, 100f);
-				GameObject.Find("Cursor29w").transform.position = new Vector3(position10.x, position10.y, 100f);
-				GameObject.Find("Cursor290").transform.position = new Vector3(position10.x, position10.y, -110f);
+				GameObject.Find("Cursor29w").transform.position = new Vector3(wkSPCurPos.x, wkSPCurPos.y, 100f);
+				GameObject.Find("Cursor290").transform.position = new Vector3(wkSPCurPos.x, wkSPCurPos.y, -110f);
 				GameObject.Find("StaItmSelWk").layer = 0;
 				GameObject.Find("Cursor29w").layer = 0;
 				GameObject.Find("Cursor110").layer = 0;
@@ -1165,35 +1165,35 @@ public partial class CStatus : MonoBehaviour
 		// one by one starting at the first.
 		if (EnterSW == 56 && EnterCnt >= KDB.KeyResponse)
 		{
-			short num14 = 0;
+			short wDtlMode = 0;
 			if (CtrlSW >= 3 && CtrlSW <= 4 && GameObject.Find("Gui17B").guiText.text == "詳細")
 			{
-				num14 = 1;
+				wDtlMode = 1;
 			}
 			if (CtrlSW >= 3 && CtrlSW <= 4 && GameObject.Find("Gui17B").guiText.text != "詳細")
 			{
-				num14 = 2;
+				wDtlMode = 2;
 			}
 			if (CtrlSW >= 7 && CtrlSW <= 8)
 			{
-				num14 = 1;
+				wDtlMode = 1;
 			}
-			if (num14 == 1)
+			if (wDtlMode == 1)
 			{
 				short pc_ID2 = UDB.Matagi.ItemShort[0];
-				string[] array4 = CKansu.HaveItem1(pc_ID2, wkSjPos).Split(new char[]
+				string[] wkDtlItm = CKansu.HaveItem1(pc_ID2, wkSjPos).Split(new char[]
 				{
 					','
 				});
-				string str6 = array4[0] + "," + pc_ID2 + "," + wkSjPos;
-				GameObject.Find("ScriptItemStatus").SendMessage("StatusItemSet", str6);
+				string wkDtlArg = wkDtlItm[0] + "," + pc_ID2 + "," + wkSjPos;
+				GameObject.Find("ScriptItemStatus").SendMessage("StatusItemSet", wkDtlArg);
 				GameObject.Find("CameraItemStatus").camera.enabled = true;
 				wkCtrlSv = CtrlSW;
 				CtrlSW = 2;
 				EnterSW = 0;
 				EnterCnt = 0;
 			}
-			if (num14 == 2)
+			if (wDtlMode == 2)
 			{
 				ErrorSW = SikibetuAutoSect();
 				EnterSW = 998;
@@ -1208,9 +1208,9 @@ public partial class CStatus : MonoBehaviour
 		{
 			GameObject.Find("Script_Assist").SendMessage("ObjVisible", (short)17);
 			GameObject.Find("Script_Assist").SendMessage("ObjVisible", (short)8);
-			Vector3 position11 = GameObject.Find("Cursor290").transform.position;
-			GameObject.Find("Cursor290").transform.position = new Vector3(position11.x, position11.y, 100f);
-			GameObject.Find("Cursor29w").transform.position = new Vector3(position11.x, position11.y, -110f);
+			Vector3 wkSuteCurPos = GameObject.Find("Cursor290").transform.position;
+			GameObject.Find("Cursor290").transform.position = new Vector3(wkSuteCurPos.x, wkSuteCurPos.y, 100f);
+			GameObject.Find("Cursor29w").transform.position = new Vector3(wkSuteCurPos.x, wkSuteCurPos.y, -110f);
 			GameObject.Find("Cursor29w").layer = 0;
 			EnterSW = 995;
 			ErrorSW = 11;
@@ -1223,9 +1223,9 @@ public partial class CStatus : MonoBehaviour
 		{
 			GameObject.Find("CameraSub").camera.enabled = false;
 			GameObject.Find("CameraSub1").camera.enabled = false;
-			Vector3 position12 = GameObject.Find("Cursor29w").transform.position;
-			GameObject.Find("Cursor29w").transform.position = new Vector3(position12.x, position12.y, 100f);
-			GameObject.Find("Cursor290").transform.position = new Vector3(position12.x, position12.y, -110f);
+			Vector3 wkCloseCurPos = GameObject.Find("Cursor29w").transform.position;
+			GameObject.Find("Cursor29w").transform.position = new Vector3(wkCloseCurPos.x, wkCloseCurPos.y, 100f);
+			GameObject.Find("Cursor290").transform.position = new Vector3(wkCloseCurPos.x, wkCloseCurPos.y, -110f);
 			GameObject.Find("StaItmSelWk").transform.position = new Vector3(130f, -50f, 100f);
 			GameObject.Find("Cursor110").transform.position = new Vector3(-240f, -267f, 100f);
 			GameObject.Find("Cursor110").layer = 0;
@@ -1267,7 +1267,7 @@ public partial class CStatus : MonoBehaviour
 				}
 				if (KDB.SozaiAuto == 0)
 				{
-					GameObject.Find("Cursor290").transform.position = new Vector3(position12.x, position12.y, 100f);
+					GameObject.Find("Cursor290").transform.position = new Vector3(wkCloseCurPos.x, wkCloseCurPos.y, 100f);
 					EnterSW = 995;
 					ErrorSW = 12;
 				}
