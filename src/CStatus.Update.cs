@@ -1280,7 +1280,7 @@ public partial class CStatus : MonoBehaviour
 		// saved.
 		if (EnterSW >= 61 && EnterSW <= 66 && EnterCnt >= KDB.KeyResponse)
 		{
-			string[] array5 = PartyMembers(UDB.Matagi.ItemShort[0], 0).Split(new char[]
+			string[] wkPtSelMem = PartyMembers(UDB.Matagi.ItemShort[0], 0).Split(new char[]
 			{
 				','
 			});
@@ -1288,33 +1288,33 @@ public partial class CStatus : MonoBehaviour
 			{
 				if (EnterSW == 61)
 				{
-					UDB.Matagi.ItemShort[0] = short.Parse(array5[1]);
+					UDB.Matagi.ItemShort[0] = short.Parse(wkPtSelMem[1]);
 				}
 				if (EnterSW == 62)
 				{
-					UDB.Matagi.ItemShort[0] = short.Parse(array5[2]);
+					UDB.Matagi.ItemShort[0] = short.Parse(wkPtSelMem[2]);
 				}
 				if (EnterSW == 63)
 				{
-					UDB.Matagi.ItemShort[0] = short.Parse(array5[3]);
+					UDB.Matagi.ItemShort[0] = short.Parse(wkPtSelMem[3]);
 				}
 				if (EnterSW == 64)
 				{
-					UDB.Matagi.ItemShort[0] = short.Parse(array5[4]);
+					UDB.Matagi.ItemShort[0] = short.Parse(wkPtSelMem[4]);
 				}
 				if (EnterSW == 65)
 				{
-					UDB.Matagi.ItemShort[0] = short.Parse(array5[5]);
+					UDB.Matagi.ItemShort[0] = short.Parse(wkPtSelMem[5]);
 				}
 				if (EnterSW == 66)
 				{
-					UDB.Matagi.ItemShort[0] = short.Parse(array5[6]);
+					UDB.Matagi.ItemShort[0] = short.Parse(wkPtSelMem[6]);
 				}
-				array5 = PartyMembers(UDB.Matagi.ItemShort[0], 0).Split(new char[]
+				wkPtSelMem = PartyMembers(UDB.Matagi.ItemShort[0], 0).Split(new char[]
 				{
 					','
 				});
-				GameObject.Find("Gui26PtMm").guiText.text = array5[8];
+				GameObject.Find("Gui26PtMm").guiText.text = wkPtSelMem[8];
 				StatusSet(1, UDB.Matagi.ItemShort[0]);
 				ItemTextSet(2);
 				GameObject.Find("Script_Assist").SendMessage("ObjVisible", (short)17);
@@ -1328,27 +1328,27 @@ public partial class CStatus : MonoBehaviour
 			{
 				if (EnterSW == 61)
 				{
-					CDBSort.CDB02Watas(UDB.Matagi.ItemShort[0], wkSjPos, short.Parse(array5[1]));
+					CDBSort.CDB02Watas(UDB.Matagi.ItemShort[0], wkSjPos, short.Parse(wkPtSelMem[1]));
 				}
 				if (EnterSW == 62)
 				{
-					CDBSort.CDB02Watas(UDB.Matagi.ItemShort[0], wkSjPos, short.Parse(array5[2]));
+					CDBSort.CDB02Watas(UDB.Matagi.ItemShort[0], wkSjPos, short.Parse(wkPtSelMem[2]));
 				}
 				if (EnterSW == 63)
 				{
-					CDBSort.CDB02Watas(UDB.Matagi.ItemShort[0], wkSjPos, short.Parse(array5[3]));
+					CDBSort.CDB02Watas(UDB.Matagi.ItemShort[0], wkSjPos, short.Parse(wkPtSelMem[3]));
 				}
 				if (EnterSW == 64)
 				{
-					CDBSort.CDB02Watas(UDB.Matagi.ItemShort[0], wkSjPos, short.Parse(array5[4]));
+					CDBSort.CDB02Watas(UDB.Matagi.ItemShort[0], wkSjPos, short.Parse(wkPtSelMem[4]));
 				}
 				if (EnterSW == 65)
 				{
-					CDBSort.CDB02Watas(UDB.Matagi.ItemShort[0], wkSjPos, short.Parse(array5[5]));
+					CDBSort.CDB02Watas(UDB.Matagi.ItemShort[0], wkSjPos, short.Parse(wkPtSelMem[5]));
 				}
 				if (EnterSW == 66)
 				{
-					CDBSort.CDB02Watas(UDB.Matagi.ItemShort[0], wkSjPos, short.Parse(array5[6]));
+					CDBSort.CDB02Watas(UDB.Matagi.ItemShort[0], wkSjPos, short.Parse(wkPtSelMem[6]));
 				}
 				StatusSet(1, UDB.Matagi.ItemShort[0]);
 				ItemTextSet(2);
@@ -1373,11 +1373,11 @@ public partial class CStatus : MonoBehaviour
 				EnterSW = 0;
 				EnterCnt = 0;
 				CPositionSet.ManualSaveSort("2");
-				Vector3 position13 = GameObject.Find("Cursor29w").transform.position;
+				Vector3 wkWatCurPos = GameObject.Find("Cursor29w").transform.position;
 				GameObject.Find("Cursor290").layer = 8;
 				GameObject.Find("Cursor29w").layer = 0;
-				GameObject.Find("Cursor290").transform.position = new Vector3(position13.x, position13.y, -140f);
-				GameObject.Find("Cursor29w").transform.position = new Vector3(position13.x, position13.y, 100f);
+				GameObject.Find("Cursor290").transform.position = new Vector3(wkWatCurPos.x, wkWatCurPos.y, -140f);
+				GameObject.Find("Cursor29w").transform.position = new Vector3(wkWatCurPos.x, wkWatCurPos.y, 100f);
 				ItemCursorPos(1);
 			}
 		}
@@ -1411,21 +1411,21 @@ public partial class CStatus : MonoBehaviour
 		// result is failure, a positive one is failure with fear, and 0 is success.
 		if (EnterSW >= 71 && EnterSW <= 76 && EnterCnt >= KDB.KeyResponse)
 		{
-			string[] array6 = PartyMembers(UDB.Matagi.ItemShort[0], 0).Split(new char[]
+			string[] wkSkPtMem = PartyMembers(UDB.Matagi.ItemShort[0], 0).Split(new char[]
 			{
 				','
 			});
-			short pc_ID3 = short.Parse(array6[EnterSW - 70]);
-			short num15 = SikibetuSect(wkUItmID, pc_ID3);
-			if (num15 <= -1)
+			short pc_ID3 = short.Parse(wkSkPtMem[EnterSW - 70]);
+			short wSkRes = SikibetuSect(wkUItmID, pc_ID3);
+			if (wSkRes <= -1)
 			{
 				ErrorSW = 6;
 			}
-			if (num15 >= 1)
+			if (wSkRes >= 1)
 			{
 				ErrorSW = 7;
 			}
-			if (num15 == 0)
+			if (wSkRes == 0)
 			{
 				ErrorSW = 8;
 			}
@@ -1459,11 +1459,11 @@ public partial class CStatus : MonoBehaviour
 			if (EnterSW == 81)
 			{
 				short pc_ID4 = UDB.Matagi.ItemShort[0];
-				string[] array7 = CKansu.HaveItem1(pc_ID4, wkSjPos).Split(new char[]
+				string[] wkRenItm = CKansu.HaveItem1(pc_ID4, wkSjPos).Split(new char[]
 				{
 					','
 				});
-				if (wkNameArea == array7[7])
+				if (wkNameArea == wkRenItm[7])
 				{
 					wkNameArea = string.Empty;
 				}
@@ -1498,11 +1498,11 @@ public partial class CStatus : MonoBehaviour
 			if (EnterSW == 83)
 			{
 				short pc_ID5 = UDB.Matagi.ItemShort[0];
-				string[] array8 = CKansu.HaveItem1(pc_ID5, wkSjPos).Split(new char[]
+				string[] wkDefItm = CKansu.HaveItem1(pc_ID5, wkSjPos).Split(new char[]
 				{
 					','
 				});
-				wkNameArea = array8[7];
+				wkNameArea = wkDefItm[7];
 				EnterSW = 0;
 				EnterCnt = 0;
 			}
