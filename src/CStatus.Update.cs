@@ -1794,7 +1794,7 @@ public partial class CStatus : MonoBehaviour
 		// changes.
 		if (EnterSW == 152 && EnterCnt >= KDB.KeyResponse)
 		{
-			short num16 = (short)UDB.UDB05Action.TaiKBN[(int)wkMgcIx];
+			short wMgTaiKbn = (short)UDB.UDB05Action.TaiKBN[(int)wkMgcIx];
 			wkMgcKakuU = new short[4];
 			if (GameObject.Find("GuiMu2").guiText.material.color == (Color)KDB.Iro[3])
 			{
@@ -1812,7 +1812,7 @@ public partial class CStatus : MonoBehaviour
 			{
 				wkMgcKakuU[3] = 1;
 			}
-			if (num16 == 1 || num16 == 3)
+			if (wMgTaiKbn == 1 || wMgTaiKbn == 3)
 			{
 				if (CtrlSW == 110)
 				{
@@ -1822,12 +1822,12 @@ public partial class CStatus : MonoBehaviour
 				{
 					ObjSet(32);
 				}
-				if (num16 == 1)
+				if (wMgTaiKbn == 1)
 				{
 					ObjTextUpd(6);
 					CtrlSW += 2;
 				}
-				if (num16 == 3)
+				if (wMgTaiKbn == 3)
 				{
 					ObjTextUpd(7);
 					CtrlSW += 4;
@@ -1835,7 +1835,7 @@ public partial class CStatus : MonoBehaviour
 				}
 				GameObject.Find("Script_Assist").SendMessage("ColorJtyPtMen");
 			}
-			if (num16 == 2 || num16 == 12)
+			if (wMgTaiKbn == 2 || wMgTaiKbn == 12)
 			{
 				if (wkMgcID == 183 && UDB.wkArea.wkAreaInt[1] == 0)
 				{
@@ -1845,15 +1845,15 @@ public partial class CStatus : MonoBehaviour
 					ErrorSW = 16;
 					return;
 				}
-				string str7 = string.Empty;
-				str7 = str7 + UDB.Matagi.ItemShort[0] + ",";
-				str7 = str7 + wkMgcID + ",";
-				str7 = str7 + wkMgcKakuU[0] + ",";
-				str7 = str7 + wkMgcKakuU[1] + ",";
-				str7 = str7 + wkMgcKakuU[2] + ",";
-				str7 = str7 + wkMgcKakuU[3] + ",";
-				str7 += "0";
-				GameObject.Find("Script_Magic").SendMessage("MgcInCampMain", str7);
+				string wkMgCastArg = string.Empty;
+				wkMgCastArg = wkMgCastArg + UDB.Matagi.ItemShort[0] + ",";
+				wkMgCastArg = wkMgCastArg + wkMgcID + ",";
+				wkMgCastArg = wkMgCastArg + wkMgcKakuU[0] + ",";
+				wkMgCastArg = wkMgCastArg + wkMgcKakuU[1] + ",";
+				wkMgCastArg = wkMgCastArg + wkMgcKakuU[2] + ",";
+				wkMgCastArg = wkMgCastArg + wkMgcKakuU[3] + ",";
+				wkMgCastArg += "0";
+				GameObject.Find("Script_Magic").SendMessage("MgcInCampMain", wkMgCastArg);
 				GameObject.Find("Script_Assist").SendMessage("ObjVisible", (short)25);
 				if (KDB.KDBMgcSort == 0)
 				{
@@ -1867,32 +1867,32 @@ public partial class CStatus : MonoBehaviour
 				CtrlSW = 102;
 				ErrorSW = 30;
 			}
-			if (num16 == 8)
+			if (wMgTaiKbn == 8)
 			{
-				string str8 = string.Empty;
-				string str9 = string.Empty;
-				Vector3 position14 = GameObject.Find("Cursor29w").transform.position;
-				int layer3 = GameObject.Find("Cursor29w").layer;
-				float x2 = position14.x;
-				float y2 = position14.y;
-				float z2 = position14.z;
-				str9 = str9 + UDB.Matagi.ItemShort[0] + ",";
-				str9 = str9 + MgSyubetu + "," + KDB.KDBMgcSort + ",";
-				str9 = str9 + MgListPos + ",";
-				str9 = str9 + x2 + ",";
-				str9 = str9 + y2 + ",";
-				str9 = str9 + z2 + ",";
-				str9 = str9 + layer3 + ",";
-				str9 += UDB.Matagi.ID;
-				str8 = str8 + UDB.Matagi.ItemShort[0] + ",";
-				str8 = str8 + wkMgcID + ",";
-				str8 = str8 + wkMgcKakuU[0] + ",";
-				str8 = str8 + wkMgcKakuU[1] + ",";
-				str8 = str8 + wkMgcKakuU[2] + ",";
-				str8 = str8 + wkMgcKakuU[3] + ",";
-				str8 += "0";
-				UDB.Matagi.ItemString[0] = str9;
-				GameObject.Find("Script_Magic").SendMessage("MgcInCampMain", str8);
+				string wkMgMapArg = string.Empty;
+				string wkMgMapSv = string.Empty;
+				Vector3 wkMgMapPos = GameObject.Find("Cursor29w").transform.position;
+				int wkMgMapLy = GameObject.Find("Cursor29w").layer;
+				float wkMgMapX = wkMgMapPos.x;
+				float wkMgMapY = wkMgMapPos.y;
+				float wkMgMapZ = wkMgMapPos.z;
+				wkMgMapSv = wkMgMapSv + UDB.Matagi.ItemShort[0] + ",";
+				wkMgMapSv = wkMgMapSv + MgSyubetu + "," + KDB.KDBMgcSort + ",";
+				wkMgMapSv = wkMgMapSv + MgListPos + ",";
+				wkMgMapSv = wkMgMapSv + wkMgMapX + ",";
+				wkMgMapSv = wkMgMapSv + wkMgMapY + ",";
+				wkMgMapSv = wkMgMapSv + wkMgMapZ + ",";
+				wkMgMapSv = wkMgMapSv + wkMgMapLy + ",";
+				wkMgMapSv += UDB.Matagi.ID;
+				wkMgMapArg = wkMgMapArg + UDB.Matagi.ItemShort[0] + ",";
+				wkMgMapArg = wkMgMapArg + wkMgcID + ",";
+				wkMgMapArg = wkMgMapArg + wkMgcKakuU[0] + ",";
+				wkMgMapArg = wkMgMapArg + wkMgcKakuU[1] + ",";
+				wkMgMapArg = wkMgMapArg + wkMgcKakuU[2] + ",";
+				wkMgMapArg = wkMgMapArg + wkMgcKakuU[3] + ",";
+				wkMgMapArg += "0";
+				UDB.Matagi.ItemString[0] = wkMgMapSv;
+				GameObject.Find("Script_Magic").SendMessage("MgcInCampMain", wkMgMapArg);
 				GameObject.Find("Script_Assist").SendMessage("ObjVisible", (short)25);
 				if (KDB.KDBMgcSort == 0)
 				{
@@ -1905,15 +1905,15 @@ public partial class CStatus : MonoBehaviour
 				CtrlSW = 102;
 				ErrorSW = 30;
 			}
-			if (num16 == 9)
+			if (wMgTaiKbn == 9)
 			{
 				GameObject.Find("Script_Assist").SendMessage("ObjVisible", (short)25);
 				GameObject.Find("Script_Assist").SendMessage("ObjSet2", (short)33);
-				Vector3 position15 = GameObject.Find("Cursor290").transform.position;
-				int layer4 = GameObject.Find("Cursor290").layer;
-				GameObject.Find("Cursor29w").transform.position = position15;
-				GameObject.Find("Cursor29w").layer = layer4;
-				GameObject.Find("Cursor290").transform.position = new Vector3(position15.x, position15.y, 100f);
+				Vector3 wkMgWarpPos = GameObject.Find("Cursor290").transform.position;
+				int wkMgWarpLy = GameObject.Find("Cursor290").layer;
+				GameObject.Find("Cursor29w").transform.position = wkMgWarpPos;
+				GameObject.Find("Cursor29w").layer = wkMgWarpLy;
+				GameObject.Find("Cursor290").transform.position = new Vector3(wkMgWarpPos.x, wkMgWarpPos.y, 100f);
 				GameObject.Find("Cursor290").layer = 0;
 				wkWarpMv = new short[3];
 				CtrlSW = 118;
@@ -1921,12 +1921,12 @@ public partial class CStatus : MonoBehaviour
 			EnterSW = 0;
 			EnterCnt = 0;
 		}
-		// Codes 153 to 155 toggle a mode between Iro[0] and Iro[3]. num17 stops the second check
+		// Codes 153 to 155 toggle a mode between Iro[0] and Iro[3]. wTglDone stops the second check
 		// from undoing the first.
 		if (EnterSW >= 153 && EnterSW <= 155 && EnterCnt >= KDB.KeyResponse)
 		{
 			GameObject gameObject = GameObject.Find("GuiMu2");
-			short num17 = 0;
+			short wTglDone = 0;
 			if (EnterSW == 153)
 			{
 				gameObject = GameObject.Find("GuiMu2");
@@ -1939,15 +1939,15 @@ public partial class CStatus : MonoBehaviour
 			{
 				gameObject = GameObject.Find("GuiMu4");
 			}
-			if (num17 == 0 && gameObject.guiText.material.color == (Color)KDB.Iro[3])
+			if (wTglDone == 0 && gameObject.guiText.material.color == (Color)KDB.Iro[3])
 			{
 				gameObject.guiText.material.color = (Color)KDB.Iro[0];
-				num17 = 1;
+				wTglDone = 1;
 			}
-			if (num17 == 0 && gameObject.guiText.material.color == (Color)KDB.Iro[0])
+			if (wTglDone == 0 && gameObject.guiText.material.color == (Color)KDB.Iro[0])
 			{
 				gameObject.guiText.material.color = (Color)KDB.Iro[3];
-				num17 = 1;
+				wTglDone = 1;
 			}
 			EnterSW = 0;
 			EnterCnt = 0;
@@ -1963,42 +1963,42 @@ public partial class CStatus : MonoBehaviour
 		// that party ID is not found, IndexOf returns -1.
 		if (EnterSW >= 161 && EnterSW <= 166 && EnterCnt >= KDB.KeyResponse)
 		{
-			string str10 = string.Empty;
+			string wkMgPtArg = string.Empty;
 			short sW = CDB.CDB50ETC.SW[3];
-			short num18 = (short)Array.IndexOf(CDB.CDB05Syozoku.PTID, sW);
-			short num19 = 0;
+			short wMgPtIx = (short)Array.IndexOf(CDB.CDB05Syozoku.PTID, sW);
+			short wMgTgtID = 0;
 			if (EnterSW == 161)
 			{
-				num19 = CDB.CDB05Syozoku.PC01[(int)num18];
+				wMgTgtID = CDB.CDB05Syozoku.PC01[(int)wMgPtIx];
 			}
 			if (EnterSW == 162)
 			{
-				num19 = CDB.CDB05Syozoku.PC02[(int)num18];
+				wMgTgtID = CDB.CDB05Syozoku.PC02[(int)wMgPtIx];
 			}
 			if (EnterSW == 163)
 			{
-				num19 = CDB.CDB05Syozoku.PC03[(int)num18];
+				wMgTgtID = CDB.CDB05Syozoku.PC03[(int)wMgPtIx];
 			}
 			if (EnterSW == 164)
 			{
-				num19 = CDB.CDB05Syozoku.PC04[(int)num18];
+				wMgTgtID = CDB.CDB05Syozoku.PC04[(int)wMgPtIx];
 			}
 			if (EnterSW == 165)
 			{
-				num19 = CDB.CDB05Syozoku.PC05[(int)num18];
+				wMgTgtID = CDB.CDB05Syozoku.PC05[(int)wMgPtIx];
 			}
 			if (EnterSW == 166)
 			{
-				num19 = CDB.CDB05Syozoku.PC06[(int)num18];
+				wMgTgtID = CDB.CDB05Syozoku.PC06[(int)wMgPtIx];
 			}
-			str10 = str10 + UDB.Matagi.ItemShort[0] + ",";
-			str10 = str10 + wkMgcID + ",";
-			str10 = str10 + wkMgcKakuU[0] + ",";
-			str10 = str10 + wkMgcKakuU[1] + ",";
-			str10 = str10 + wkMgcKakuU[2] + ",";
-			str10 = str10 + wkMgcKakuU[3] + ",";
-			str10 += num19;
-			GameObject.Find("Script_Magic").SendMessage("MgcInCampMain", str10);
+			wkMgPtArg = wkMgPtArg + UDB.Matagi.ItemShort[0] + ",";
+			wkMgPtArg = wkMgPtArg + wkMgcID + ",";
+			wkMgPtArg = wkMgPtArg + wkMgcKakuU[0] + ",";
+			wkMgPtArg = wkMgPtArg + wkMgcKakuU[1] + ",";
+			wkMgPtArg = wkMgPtArg + wkMgcKakuU[2] + ",";
+			wkMgPtArg = wkMgPtArg + wkMgcKakuU[3] + ",";
+			wkMgPtArg += wMgTgtID;
+			GameObject.Find("Script_Magic").SendMessage("MgcInCampMain", wkMgPtArg);
 			GameObject.Find("Script_Assist").SendMessage("ObjVisible", (short)25);
 			if (KDB.KDBMgcSort == 0)
 			{
@@ -2033,56 +2033,56 @@ public partial class CStatus : MonoBehaviour
 		if (EnterSW >= 168 && EnterSW <= 173 && EnterCnt >= KDB.KeyResponse)
 		{
 			short sW2 = CDB.CDB50ETC.SW[3];
-			short num20 = (short)Array.IndexOf(CDB.CDB05Syozoku.PTID, sW2);
-			short num21 = 0;
+			short wKbn3PtIx = (short)Array.IndexOf(CDB.CDB05Syozoku.PTID, sW2);
+			short wKbn3PcID = 0;
 			if (EnterSW == 168)
 			{
-				num21 = CDB.CDB05Syozoku.PC01[(int)num20];
+				wKbn3PcID = CDB.CDB05Syozoku.PC01[(int)wKbn3PtIx];
 			}
 			if (EnterSW == 169)
 			{
-				num21 = CDB.CDB05Syozoku.PC02[(int)num20];
+				wKbn3PcID = CDB.CDB05Syozoku.PC02[(int)wKbn3PtIx];
 			}
 			if (EnterSW == 170)
 			{
-				num21 = CDB.CDB05Syozoku.PC03[(int)num20];
+				wKbn3PcID = CDB.CDB05Syozoku.PC03[(int)wKbn3PtIx];
 			}
 			if (EnterSW == 171)
 			{
-				num21 = CDB.CDB05Syozoku.PC04[(int)num20];
+				wKbn3PcID = CDB.CDB05Syozoku.PC04[(int)wKbn3PtIx];
 			}
 			if (EnterSW == 172)
 			{
-				num21 = CDB.CDB05Syozoku.PC05[(int)num20];
+				wKbn3PcID = CDB.CDB05Syozoku.PC05[(int)wKbn3PtIx];
 			}
 			if (EnterSW == 173)
 			{
-				num21 = CDB.CDB05Syozoku.PC06[(int)num20];
+				wKbn3PcID = CDB.CDB05Syozoku.PC06[(int)wKbn3PtIx];
 			}
 			UDB.Matagi.ItemShort[1] = UDB.Matagi.ItemShort[0];
-			UDB.Matagi.ItemShort[0] = num21;
-			StatusSet(0, num21);
-			string[] array9 = PartyMembers(num21, 0).Split(new char[]
+			UDB.Matagi.ItemShort[0] = wKbn3PcID;
+			StatusSet(0, wKbn3PcID);
+			string[] wkKbn3PtMem = PartyMembers(wKbn3PcID, 0).Split(new char[]
 			{
 				','
 			});
 			GameObject.Find("Script_Assist").SendMessage("ObjVisible", (short)25);
 			GameObject.Find("Script_Itiran").SendMessage("ItiranEraser");
-			GameObject.Find("Gui26PtMm").guiText.text = array9[8];
-			short num22 = (short)Array.IndexOf(UDB.UDB05Action.ID, (int)wkMgcID);
-			string text = UDB.UDB05Action.ActName[(int)num22];
-			GameObject.Find("Gui00Title").guiText.text = text;
+			GameObject.Find("Gui26PtMm").guiText.text = wkKbn3PtMem[8];
+			short wKbn3ActIx = (short)Array.IndexOf(UDB.UDB05Action.ID, (int)wkMgcID);
+			string wkKbn3MgName = UDB.UDB05Action.ActName[(int)wKbn3ActIx];
+			GameObject.Find("Gui00Title").guiText.text = wkKbn3MgName;
 			GameObject.Find("Gui00Title").layer = 8;
 			CPositionSet.GUItextPositionSetTantai(GameObject.Find("Gui01Pow"), Gtp01P1);
 			CPositionSet.GUItextPositionSetTantai(GameObject.Find("Gui02Dex"), Gtp02P1);
 			ObjSet(11);
-			short[] array10 = new short[]
+			short[] wkKbn3Gray = new short[]
 			{
 				UDB.Matagi.ItemShort[0],
 				wkMgcID
 			};
 			GameObject.Find("Script_Assist").SendMessage("ObjSetAssist", (short)11);
-			GameObject.Find("Script_Assist").SendMessage("ColorGrayMgcForItem", array10);
+			GameObject.Find("Script_Assist").SendMessage("ColorGrayMgcForItem", wkKbn3Gray);
 			GameObject.Find("StaItmTtlWk").transform.position = new Vector3(0f, 295f, 100f);
 			GameObject.Find("StaMgcTtlWk230").transform.position = new Vector3(0f, 295f, -101f);
 			GameObject.Find("StaMgcTtlWk230").layer = 8;
@@ -2112,18 +2112,18 @@ public partial class CStatus : MonoBehaviour
 		// 101 shows the curse-removed message.
 		if (EnterSW >= 175 && EnterSW <= 184 && EnterCnt >= KDB.KeyResponse)
 		{
-			short num23 = (short)(EnterSW - 174);
-			string str11 = UDB.Matagi.ItemShort[0] + "," + num23 + "," + wkMgcID;
-			string str12 = string.Empty;
-			str12 = str12 + MgcKbn3UID + ",";
-			str12 = str12 + wkMgcID + ",";
-			str12 = str12 + wkMgcKakuU[0] + ",";
-			str12 = str12 + wkMgcKakuU[1] + ",";
-			str12 = str12 + wkMgcKakuU[2] + ",";
-			str12 = str12 + wkMgcKakuU[3] + ",";
-			str12 += UDB.Matagi.ItemShort[0];
-			UDB.wkArea.wkAreaStr[1] = str11;
-			GameObject.Find("Script_Magic").SendMessage("MgcInCampMain", str12);
+			short wKbn3SjPos = (short)(EnterSW - 174);
+			string wkKbn3Tgt = UDB.Matagi.ItemShort[0] + "," + wKbn3SjPos + "," + wkMgcID;
+			string wkKbn3Arg = string.Empty;
+			wkKbn3Arg = wkKbn3Arg + MgcKbn3UID + ",";
+			wkKbn3Arg = wkKbn3Arg + wkMgcID + ",";
+			wkKbn3Arg = wkKbn3Arg + wkMgcKakuU[0] + ",";
+			wkKbn3Arg = wkKbn3Arg + wkMgcKakuU[1] + ",";
+			wkKbn3Arg = wkKbn3Arg + wkMgcKakuU[2] + ",";
+			wkKbn3Arg = wkKbn3Arg + wkMgcKakuU[3] + ",";
+			wkKbn3Arg += UDB.Matagi.ItemShort[0];
+			UDB.wkArea.wkAreaStr[1] = wkKbn3Tgt;
+			GameObject.Find("Script_Magic").SendMessage("MgcInCampMain", wkKbn3Arg);
 			GameObject.Find("SEPlayer").SendMessage("SE05Play");
 			EnterSW = 0;
 			EnterCnt = 0;
@@ -2165,12 +2165,12 @@ public partial class CStatus : MonoBehaviour
 			}
 			ItemTextSet(2);
 			ItemCursorPos(1);
-			short[] array11 = new short[]
+			short[] wkSwGray = new short[]
 			{
 				UDB.Matagi.ItemShort[0],
 				wkMgcID
 			};
-			GameObject.Find("Script_Assist").SendMessage("ColorGrayMgcForItem", array11);
+			GameObject.Find("Script_Assist").SendMessage("ColorGrayMgcForItem", wkSwGray);
 			EnterSW = 0;
 			EnterCnt = 0;
 		}
@@ -2178,12 +2178,12 @@ public partial class CStatus : MonoBehaviour
 		{
 			UDB.Matagi.ItemShort[0] = UDB.Matagi.ItemShort[1];
 			UDB.Matagi.ItemShort[1] = 0;
-			string[] array12 = PartyMembers(UDB.Matagi.ItemShort[0], 0).Split(new char[]
+			string[] wkBackPtMem = PartyMembers(UDB.Matagi.ItemShort[0], 0).Split(new char[]
 			{
 				','
 			});
 			StatusSet(0, UDB.Matagi.ItemShort[0]);
-			GameObject.Find("Gui26PtMm").guiText.text = array12[8];
+			GameObject.Find("Gui26PtMm").guiText.text = wkBackPtMem[8];
 			GameObject.Find("IRe1a").guiText.text = "表示変更";
 			GameObject.Find("IRe2a").guiText.text = "ソート順変更";
 			GameObject.Find("IRe3a").guiText.text = "ひとつ戻る";
@@ -2270,20 +2270,20 @@ public partial class CStatus : MonoBehaviour
 		}
 		if (EnterSW == 193 && EnterCnt >= KDB.KeyResponse)
 		{
-			string str13 = string.Empty;
-			string str14 = string.Empty;
-			str13 = str13 + wkWarpMv[0] + ",";
-			str13 = str13 + wkWarpMv[1] + ",";
-			str13 += wkWarpMv[2];
-			str14 = str14 + UDB.Matagi.ItemShort[0] + ",";
-			str14 = str14 + wkMgcID + ",";
-			str14 = str14 + wkMgcKakuU[0] + ",";
-			str14 = str14 + wkMgcKakuU[1] + ",";
-			str14 = str14 + wkMgcKakuU[2] + ",";
-			str14 = str14 + wkMgcKakuU[3] + ",";
-			str14 += "0";
-			UDB.Matagi.ItemString[0] = str13;
-			GameObject.Find("Script_Magic").SendMessage("MgcInCampMain", str14);
+			string wkWarpStr = string.Empty;
+			string wkWarpArg = string.Empty;
+			wkWarpStr = wkWarpStr + wkWarpMv[0] + ",";
+			wkWarpStr = wkWarpStr + wkWarpMv[1] + ",";
+			wkWarpStr += wkWarpMv[2];
+			wkWarpArg = wkWarpArg + UDB.Matagi.ItemShort[0] + ",";
+			wkWarpArg = wkWarpArg + wkMgcID + ",";
+			wkWarpArg = wkWarpArg + wkMgcKakuU[0] + ",";
+			wkWarpArg = wkWarpArg + wkMgcKakuU[1] + ",";
+			wkWarpArg = wkWarpArg + wkMgcKakuU[2] + ",";
+			wkWarpArg = wkWarpArg + wkMgcKakuU[3] + ",";
+			wkWarpArg += "0";
+			UDB.Matagi.ItemString[0] = wkWarpStr;
+			GameObject.Find("Script_Magic").SendMessage("MgcInCampMain", wkWarpArg);
 			UDB.Matagi.ItemString[0] = string.Empty;
 			// A kind 9 value means the spell came from an item, so control returns to the item
 			// list (1) and not the spell list (102).
@@ -2316,16 +2316,16 @@ public partial class CStatus : MonoBehaviour
 			}
 			if (wkMgcKakuU[3] == 9)
 			{
-				string[] array13 = UDB.wkArea.wkAreaStr[0].Split(new char[]
+				string[] wkCurSvStr = UDB.wkArea.wkAreaStr[0].Split(new char[]
 				{
 					','
 				});
-				float x3 = float.Parse(array13[0]);
-				float y3 = float.Parse(array13[1]);
+				float wkCurSvX = float.Parse(wkCurSvStr[0]);
+				float wkCurSvY = float.Parse(wkCurSvStr[1]);
 				GameObject.Find("Script_Assist").SendMessage("ObjVisible", (short)17);
 				GameObject.Find("Script_Assist").SendMessage("ObjVisible", (short)25);
 				GameObject.Find("Cursor290").layer = 8;
-				GameObject.Find("Cursor290").transform.position = new Vector3(x3, y3, -110f);
+				GameObject.Find("Cursor290").transform.position = new Vector3(wkCurSvX, wkCurSvY, -110f);
 				UDB.wkArea.wkAreaStr[0] = string.Empty;
 				CtrlSW = 1;
 			}
@@ -2339,42 +2339,42 @@ public partial class CStatus : MonoBehaviour
 		{
 			if (EnterCnt >= KDB.KeyResponse)
 			{
-				string str15 = string.Empty;
+				string wkItmPtArg = string.Empty;
 				short sW3 = CDB.CDB50ETC.SW[3];
-				short num24 = (short)Array.IndexOf(CDB.CDB05Syozoku.PTID, sW3);
-				short num25 = 0;
+				short wItmPtIx = (short)Array.IndexOf(CDB.CDB05Syozoku.PTID, sW3);
+				short wItmTgtID = 0;
 				if (EnterSW == 195 || EnterSW == 202)
 				{
-					num25 = CDB.CDB05Syozoku.PC01[(int)num24];
+					wItmTgtID = CDB.CDB05Syozoku.PC01[(int)wItmPtIx];
 				}
 				if (EnterSW == 196 || EnterSW == 203)
 				{
-					num25 = CDB.CDB05Syozoku.PC02[(int)num24];
+					wItmTgtID = CDB.CDB05Syozoku.PC02[(int)wItmPtIx];
 				}
 				if (EnterSW == 197 || EnterSW == 204)
 				{
-					num25 = CDB.CDB05Syozoku.PC03[(int)num24];
+					wItmTgtID = CDB.CDB05Syozoku.PC03[(int)wItmPtIx];
 				}
 				if (EnterSW == 198 || EnterSW == 205)
 				{
-					num25 = CDB.CDB05Syozoku.PC04[(int)num24];
+					wItmTgtID = CDB.CDB05Syozoku.PC04[(int)wItmPtIx];
 				}
 				if (EnterSW == 199 || EnterSW == 206)
 				{
-					num25 = CDB.CDB05Syozoku.PC05[(int)num24];
+					wItmTgtID = CDB.CDB05Syozoku.PC05[(int)wItmPtIx];
 				}
 				if (EnterSW == 200 || EnterSW == 207)
 				{
-					num25 = CDB.CDB05Syozoku.PC06[(int)num24];
+					wItmTgtID = CDB.CDB05Syozoku.PC06[(int)wItmPtIx];
 				}
-				str15 = str15 + UDB.Matagi.ItemShort[0] + ",";
-				str15 = str15 + wkMgcID + ",";
-				str15 = str15 + wkMgcKakuU[0] + ",";
-				str15 = str15 + wkMgcKakuU[1] + ",";
-				str15 = str15 + wkMgcKakuU[2] + ",";
-				str15 = str15 + wkMgcKakuU[3] + ",";
-				str15 += num25;
-				GameObject.Find("Script_Magic").SendMessage("MgcInCampMain", str15);
+				wkItmPtArg = wkItmPtArg + UDB.Matagi.ItemShort[0] + ",";
+				wkItmPtArg = wkItmPtArg + wkMgcID + ",";
+				wkItmPtArg = wkItmPtArg + wkMgcKakuU[0] + ",";
+				wkItmPtArg = wkItmPtArg + wkMgcKakuU[1] + ",";
+				wkItmPtArg = wkItmPtArg + wkMgcKakuU[2] + ",";
+				wkItmPtArg = wkItmPtArg + wkMgcKakuU[3] + ",";
+				wkItmPtArg += wItmTgtID;
+				GameObject.Find("Script_Magic").SendMessage("MgcInCampMain", wkItmPtArg);
 				GameObject.Find("Script_Assist").SendMessage("ObjVisible", (short)17);
 				GameObject.Find("Script_Assist").SendMessage("ObjVisible", (short)25);
 				CtrlSW = 1;
