@@ -2433,18 +2433,18 @@ public partial class CStatus : MonoBehaviour
 				GameObject.Find("Gui02Class").guiText.pixelOffset = ClMtPos[1];
 				GameObject.Find("Gui02ClassN").guiText.pixelOffset = ClNxPos[1];
 			}
-			short num26 = 0;
+			short wMvDone = 0;
 			if (EnterSW == 301 && NmMtPos[0].x <= NmBfPos[1].x)
 			{
 				UDB.Matagi.ItemShort[0] = xPcIDBf;
-				num26 = 1;
+				wMvDone = 1;
 			}
 			if (EnterSW == 302 && NmMtPos[0].x >= NmNxPos[1].x)
 			{
 				UDB.Matagi.ItemShort[0] = xPcIDNx;
-				num26 = 1;
+				wMvDone = 1;
 			}
-			if (num26 == 1)
+			if (wMvDone == 1)
 			{
 				CPositionSet.KeyImageDepth(0);
 				StatusSet(0, UDB.Matagi.ItemShort[0]);
@@ -2527,8 +2527,8 @@ public partial class CStatus : MonoBehaviour
 						{
 							GameObject.Find("Cursor29w").transform.position = new Vector3(145f, -190f, -110f);
 						}
-						Vector3 position16 = GameObject.Find("Cursor29w").transform.position;
-						GameObject.Find("Cursor290").transform.position = new Vector3(position16.x, position16.y, 100f);
+						Vector3 wkMvMoraPos = GameObject.Find("Cursor29w").transform.position;
+						GameObject.Find("Cursor290").transform.position = new Vector3(wkMvMoraPos.x, wkMvMoraPos.y, 100f);
 						ObjTextUpd(5);
 					}
 				}
@@ -2539,18 +2539,18 @@ public partial class CStatus : MonoBehaviour
 				if (CtrlSW >= 116 && CtrlSW <= 117)
 				{
 					ItemTextSet(2);
-					short[] array14 = new short[]
+					short[] wkMvGray = new short[]
 					{
 						UDB.Matagi.ItemShort[0],
 						wkMgcID
 					};
-					GameObject.Find("Script_Assist").SendMessage("ColorGrayMgcForItem", array14);
+					GameObject.Find("Script_Assist").SendMessage("ColorGrayMgcForItem", wkMvGray);
 				}
-				string[] array15 = PartyMembers(UDB.Matagi.ItemShort[0], 0).Split(new char[]
+				string[] wkMvPtMem = PartyMembers(UDB.Matagi.ItemShort[0], 0).Split(new char[]
 				{
 					','
 				});
-				GameObject.Find("Gui26PtMm").guiText.text = array15[8];
+				GameObject.Find("Gui26PtMm").guiText.text = wkMvPtMem[8];
 				GameObject.Find("StaBackWk").layer = 0;
 				GameObject.Find("ErrCamera").camera.enabled = false;
 				GameObject.Find("Gui01Name").guiText.pixelOffset = NmMtPos[0];
@@ -2564,7 +2564,7 @@ public partial class CStatus : MonoBehaviour
 				GameObject.Find("Gui02ClassN").guiText.text = string.Empty;
 				GameObject.Find("Gui02ClassB").guiText.text = string.Empty;
 				// The rank field is offset by 12 to get PtRankPos.
-				KDB.PtRankPos = (short)(short.Parse(array15[7]) + 12);
+				KDB.PtRankPos = (short)(short.Parse(wkMvPtMem[7]) + 12);
 				xMove = 0f;
 				EnterSW = 0;
 				EnterCnt = 0;
@@ -2658,110 +2658,110 @@ public partial class CStatus : MonoBehaviour
 			GameObject.Find("ErrCamera").camera.enabled = true;
 			GameObject.Find("ErrCube1").transform.position = new Vector3(0f, 60f, 120f);
 			GameObject.Find("ErrCursor").transform.position = new Vector3(120f, -25f, 110f);
-			string text2 = string.Empty;
+			string wkAskMsg = string.Empty;
 			if (ErrorSW == 3)
 			{
-				text2 = text2 + "　　　　　＊この冒険者を削除します＊　　　　　" + '\n' + '\n';
-				text2 += "「一度除名しちまったら戻せねぇぞ、いいのか？」";
+				wkAskMsg = wkAskMsg + "　　　　　＊この冒険者を削除します＊　　　　　" + '\n' + '\n';
+				wkAskMsg += "「一度除名しちまったら戻せねぇぞ、いいのか？」";
 			}
 			if (ErrorSW == 9)
 			{
-				text2 = text2 + "　＊装備している道具です＊　" + '\n' + '\n';
+				wkAskMsg = wkAskMsg + "　＊装備している道具です＊　" + '\n' + '\n';
 				if (wkSokSob == 0)
 				{
-					text2 += " 装備を解除して渡しますか？ ";
+					wkAskMsg += " 装備を解除して渡しますか？ ";
 				}
 				if (wkSokSob >= 1)
 				{
-					text2 += " 装備を解除して預けますか？ ";
+					wkAskMsg += " 装備を解除して預けますか？ ";
 				}
-				Vector3 position17 = GameObject.Find("Cursor290").transform.position;
-				GameObject.Find("Cursor290").transform.position = new Vector3(position17.x, position17.y, 100f);
-				GameObject.Find("Cursor29w").transform.position = new Vector3(position17.x, position17.y, -110f);
+				Vector3 wkAskCurPos = GameObject.Find("Cursor290").transform.position;
+				GameObject.Find("Cursor290").transform.position = new Vector3(wkAskCurPos.x, wkAskCurPos.y, 100f);
+				GameObject.Find("Cursor29w").transform.position = new Vector3(wkAskCurPos.x, wkAskCurPos.y, -110f);
 				GameObject.Find("Cursor290").layer = 0;
 				GameObject.Find("Cursor29w").layer = 0;
 			}
 			if (ErrorSW == 11)
 			{
-				string text3 = "捨てる道具：" + CKansu.HaveItem0(UDB.Matagi.ItemShort[0], wkSjPos).Substring(1).Trim();
+				string wkSuteLine = "捨てる道具：" + CKansu.HaveItem0(UDB.Matagi.ItemShort[0], wkSjPos).Substring(1).Trim();
 				// The discard line is centred by padding it to a fixed width. Full-width spaces
 				// count as two and a leading half-width space corrects odd lengths. For example, 7
 				// characters get one space and six full-width spaces on each side.
-				short num27 = (short)text3.Length;
-				if (num27 == 7)
+				short wSuteLen = (short)wkSuteLine.Length;
+				if (wSuteLen == 7)
 				{
-					text3 = " 　　　　　　" + text3 + "　　　　　　 ";
+					wkSuteLine = " 　　　　　　" + wkSuteLine + "　　　　　　 ";
 				}
-				if (num27 == 8)
+				if (wSuteLen == 8)
 				{
-					text3 = "　　　　　　" + text3 + "　　　　　　";
+					wkSuteLine = "　　　　　　" + wkSuteLine + "　　　　　　";
 				}
-				if (num27 == 9)
+				if (wSuteLen == 9)
 				{
-					text3 = " 　　　　　" + text3 + "　　　　　 ";
+					wkSuteLine = " 　　　　　" + wkSuteLine + "　　　　　 ";
 				}
-				if (num27 == 10)
+				if (wSuteLen == 10)
 				{
-					text3 = "　　　　　" + text3 + "　　　　　";
+					wkSuteLine = "　　　　　" + wkSuteLine + "　　　　　";
 				}
-				if (num27 == 11)
+				if (wSuteLen == 11)
 				{
-					text3 = " 　　　　" + text3 + "　　　　 ";
+					wkSuteLine = " 　　　　" + wkSuteLine + "　　　　 ";
 				}
-				if (num27 == 12)
+				if (wSuteLen == 12)
 				{
-					text3 = "　　　　" + text3 + "　　　　";
+					wkSuteLine = "　　　　" + wkSuteLine + "　　　　";
 				}
-				if (num27 == 13)
+				if (wSuteLen == 13)
 				{
-					text3 = " 　　　" + text3 + "　　　 ";
+					wkSuteLine = " 　　　" + wkSuteLine + "　　　 ";
 				}
-				if (num27 == 14)
+				if (wSuteLen == 14)
 				{
-					text3 = "　　　" + text3 + "　　　";
+					wkSuteLine = "　　　" + wkSuteLine + "　　　";
 				}
-				if (num27 == 15)
+				if (wSuteLen == 15)
 				{
-					text3 = " 　　" + text3 + "　　 ";
+					wkSuteLine = " 　　" + wkSuteLine + "　　 ";
 				}
-				if (num27 == 16)
+				if (wSuteLen == 16)
 				{
-					text3 = "　　" + text3 + "　　";
+					wkSuteLine = "　　" + wkSuteLine + "　　";
 				}
-				if (num27 == 17)
+				if (wSuteLen == 17)
 				{
-					text3 = " 　" + text3 + "　 ";
+					wkSuteLine = " 　" + wkSuteLine + "　 ";
 				}
-				if (num27 == 18)
+				if (wSuteLen == 18)
 				{
-					text3 = "　" + text3 + "　";
+					wkSuteLine = "　" + wkSuteLine + "　";
 				}
-				if (num27 == 19)
+				if (wSuteLen == 19)
 				{
-					text3 = " " + text3 + " ";
+					wkSuteLine = " " + wkSuteLine + " ";
 				}
-				text2 = text2 + "　　＊捨てた道具は手元に戻りません＊　　" + '\n';
-				text2 = text2 + " 　　　　　本当に捨てますか？　　　　　 " + '\n' + '\n';
-				text2 += text3;
+				wkAskMsg = wkAskMsg + "　　＊捨てた道具は手元に戻りません＊　　" + '\n';
+				wkAskMsg = wkAskMsg + " 　　　　　本当に捨てますか？　　　　　 " + '\n' + '\n';
+				wkAskMsg += wkSuteLine;
 			}
 			if (ErrorSW == 12)
 			{
-				string text4 = "次からは確認せず素材箱に格納します";
+				string wkTglMsg = "次からは確認せず素材箱に格納します";
 				if (KeyBoardSW == 1)
 				{
-					text4 = text4 + '\n' + "（↑ボタンまたはタップでチェック）";
+					wkTglMsg = wkTglMsg + '\n' + "（↑ボタンまたはタップでチェック）";
 					GameObject.Find("ErrTextT").guiText.lineSpacing = 0.65f;
-					GameObject.Find("ErrTextT").guiText.text = text4;
+					GameObject.Find("ErrTextT").guiText.text = wkTglMsg;
 				}
 				CPositionSet.GUItextPositionSetTantai(GameObject.Find("ErrTextT"), ErrTgl);
 				CPositionSet.GUIButtonPositionSetting(Bt99Tgl, 0f);
 				GameObject.Find("Errtgl0").transform.position = new Vector3(-148f, 61f, -150f);
-				text2 += "＊素材箱に格納しますか？＊";
+				wkAskMsg += "＊素材箱に格納しますか？＊";
 			}
 			if (ErrorSW == 14)
 			{
-				text2 = text2 + "　　　　＊本当に忘れますか？＊　　　　" + '\n' + '\n';
-				text2 += "魔法を忘れると習熟度も消えてしまいます";
+				wkAskMsg = wkAskMsg + "　　　　＊本当に忘れますか？＊　　　　" + '\n' + '\n';
+				wkAskMsg += "魔法を忘れると習熟度も消えてしまいます";
 			}
 			if (ErrorSW == 16)
 			{
@@ -2769,37 +2769,37 @@ public partial class CStatus : MonoBehaviour
 				{
 					UDB.wkArea.wkAreaStr[0] = "＊" + CKansu2.MagicNameStr(wkMgcID) + "を本当に使用しますか？＊";
 					GameObject.Find("Script_Assist").SendMessage("StrHensyu26");
-					text2 = UDB.wkArea.wkAreaStr[0] + '\n' + '\n';
-					text2 = text2 + "　　　　　　　　 街に帰還できますが 　　　　　　　　" + '\n';
-					text2 += "　　　　３分の１の確率で所持金を全て失います　　　　";
+					wkAskMsg = UDB.wkArea.wkAreaStr[0] + '\n' + '\n';
+					wkAskMsg = wkAskMsg + "　　　　　　　　 街に帰還できますが 　　　　　　　　" + '\n';
+					wkAskMsg += "　　　　３分の１の確率で所持金を全て失います　　　　";
 					UDB.wkArea.wkAreaStr[0] = string.Empty;
 				}
 				if (wkMgcKakuU[3] == 9)
 				{
-					string[] array16 = CKansu.HaveItem1(UDB.Matagi.ItemShort[0], wkMgcKakuU[1]).Split(new char[]
+					string[] wkAskItm = CKansu.HaveItem1(UDB.Matagi.ItemShort[0], wkMgcKakuU[1]).Split(new char[]
 					{
 						','
 					});
-					if (array16[8] != string.Empty)
+					if (wkAskItm[8] != string.Empty)
 					{
-						UDB.wkArea.wkAreaStr[0] = "＊" + array16[8] + "＃を本当に使用しますか？＊";
+						UDB.wkArea.wkAreaStr[0] = "＊" + wkAskItm[8] + "＃を本当に使用しますか？＊";
 					}
-					if (array16[8] == string.Empty)
+					if (wkAskItm[8] == string.Empty)
 					{
-						UDB.wkArea.wkAreaStr[0] = "＊" + array16[7] + "を本当に使用しますか？＊";
+						UDB.wkArea.wkAreaStr[0] = "＊" + wkAskItm[7] + "を本当に使用しますか？＊";
 					}
 					GameObject.Find("Script_Assist").SendMessage("StrHensyu26");
-					text2 = UDB.wkArea.wkAreaStr[0] + '\n' + '\n';
-					text2 = text2 + "　　　　　　　　 街に帰還できますが 　　　　　　　　" + '\n';
-					text2 += "　　　　３分の１の確率で所持金を全て失います　　　　";
+					wkAskMsg = UDB.wkArea.wkAreaStr[0] + '\n' + '\n';
+					wkAskMsg = wkAskMsg + "　　　　　　　　 街に帰還できますが 　　　　　　　　" + '\n';
+					wkAskMsg += "　　　　３分の１の確率で所持金を全て失います　　　　";
 				}
 			}
 			if (ErrorSW == 23)
 			{
-				text2 = text2 + "＊スキル「" + UDB.UDB11Skill.Name[(int)wkMgcIx];
-				text2 += "」を忘れますか？＊";
+				wkAskMsg = wkAskMsg + "＊スキル「" + UDB.UDB11Skill.Name[(int)wkMgcIx];
+				wkAskMsg += "」を忘れますか？＊";
 			}
-			GameObject.Find("ErrText").guiText.text = text2;
+			GameObject.Find("ErrText").guiText.text = wkAskMsg;
 			if (ErrorSW != 12)
 			{
 				CPositionSet.GUItextPositionSetTantai(GameObject.Find("ErrText"), ErrTP1);
@@ -2831,8 +2831,8 @@ public partial class CStatus : MonoBehaviour
 			}
 			if (ErrorSW == 3 && EnterSW == 997)
 			{
-				Vector3 position18 = GameObject.Find("Cursor110").transform.position;
-				GameObject.Find("Cursor110").transform.position = new Vector3(position18.x, position18.y, -110f);
+				Vector3 wkNoDelCurPos = GameObject.Find("Cursor110").transform.position;
+				GameObject.Find("Cursor110").transform.position = new Vector3(wkNoDelCurPos.x, wkNoDelCurPos.y, -110f);
 				CtrlSW = 0;
 				EnterSW = 0;
 				ErrorSW = 0;
@@ -2840,27 +2840,27 @@ public partial class CStatus : MonoBehaviour
 			}
 			if (ErrorSW == 9 && EnterSW == 996)
 			{
-				short num28 = 0;
+				short wKaijoGen = 0;
 				StatusSet(1, UDB.Matagi.ItemShort[0]);
 				SbHen = CDBSort.CDB02SoubiKaijo(UDB.Matagi.ItemShort[0], wkSjPos, 0).Split(new char[]
 				{
 					','
 				});
-				num28 = CDBSort.CDB02SoubiGen(UDB.Matagi.ItemShort[0]);
-				if (num28 == 1 && SbHen[5] == string.Empty)
+				wKaijoGen = CDBSort.CDB02SoubiGen(UDB.Matagi.ItemShort[0]);
+				if (wKaijoGen == 1 && SbHen[5] == string.Empty)
 				{
 					SbHen[5] = "・能力値の足りない武具があります";
-					num28 = 0;
+					wKaijoGen = 0;
 				}
-				if (num28 == 1 && SbHen[6] == string.Empty)
+				if (wKaijoGen == 1 && SbHen[6] == string.Empty)
 				{
 					SbHen[6] = "・能力値の足りない武具があります";
-					num28 = 0;
+					wKaijoGen = 0;
 				}
-				if (num28 == 1 && SbHen[7] == string.Empty)
+				if (wKaijoGen == 1 && SbHen[7] == string.Empty)
 				{
 					SbHen[7] = "・能力値の足りない武具があります";
-					num28 = 0;
+					wKaijoGen = 0;
 				}
 				// wkWatSob and wkSokSob move to 2 on success and 3 on failure. The close of the
 				// error window uses 3 to choose its failure text.
@@ -2915,27 +2915,27 @@ public partial class CStatus : MonoBehaviour
 			{
 				if (wkUItmSb == 1)
 				{
-					short num29 = 0;
+					short wSuteGen = 0;
 					StatusSet(1, UDB.Matagi.ItemShort[0]);
 					SbHen = CDBSort.CDB02SoubiKaijo(UDB.Matagi.ItemShort[0], wkSjPos, 0).Split(new char[]
 					{
 						','
 					});
-					num29 = CDBSort.CDB02SoubiGen(UDB.Matagi.ItemShort[0]);
-					if (num29 == 1 && SbHen[5] == string.Empty)
+					wSuteGen = CDBSort.CDB02SoubiGen(UDB.Matagi.ItemShort[0]);
+					if (wSuteGen == 1 && SbHen[5] == string.Empty)
 					{
 						SbHen[5] = "・能力値の足りない武具があります";
-						num29 = 0;
+						wSuteGen = 0;
 					}
-					if (num29 == 1 && SbHen[6] == string.Empty)
+					if (wSuteGen == 1 && SbHen[6] == string.Empty)
 					{
 						SbHen[6] = "・能力値の足りない武具があります";
-						num29 = 0;
+						wSuteGen = 0;
 					}
-					if (num29 == 1 && SbHen[7] == string.Empty)
+					if (wSuteGen == 1 && SbHen[7] == string.Empty)
 					{
 						SbHen[7] = "・能力値の足りない武具があります";
-						num29 = 0;
+						wSuteGen = 0;
 					}
 					if (short.Parse(SbHen[0]) <= 0)
 					{
@@ -2971,9 +2971,9 @@ public partial class CStatus : MonoBehaviour
 			}
 			if (ErrorSW == 11 && EnterSW == 997)
 			{
-				Vector3 position19 = GameObject.Find("Cursor29w").transform.position;
-				GameObject.Find("Cursor29w").transform.position = new Vector3(position19.x, position19.y, 100f);
-				GameObject.Find("Cursor290").transform.position = new Vector3(position19.x, position19.y, -110f);
+				Vector3 wkSuteEndPos = GameObject.Find("Cursor29w").transform.position;
+				GameObject.Find("Cursor29w").transform.position = new Vector3(wkSuteEndPos.x, wkSuteEndPos.y, 100f);
+				GameObject.Find("Cursor290").transform.position = new Vector3(wkSuteEndPos.x, wkSuteEndPos.y, -110f);
 				GameObject.Find("Cursor29w").layer = 9;
 				GameObject.Find("Script_Assist").SendMessage("ObjVisible", (short)7);
 				ItemTextSet(2);
@@ -2998,17 +2998,17 @@ public partial class CStatus : MonoBehaviour
 				EnterSW = 0;
 				EnterCnt = 0;
 				ItemTextSet(2);
-				Vector3 position20 = GameObject.Find("Cursor29w").transform.position;
+				Vector3 wkSzEndPos = GameObject.Find("Cursor29w").transform.position;
 				GameObject.Find("Cursor290").layer = 8;
 				GameObject.Find("Cursor29w").layer = 0;
-				GameObject.Find("Cursor290").transform.position = new Vector3(position20.x, position20.y, -140f);
-				GameObject.Find("Cursor29w").transform.position = new Vector3(position20.x, position20.y, 100f);
+				GameObject.Find("Cursor290").transform.position = new Vector3(wkSzEndPos.x, wkSzEndPos.y, -140f);
+				GameObject.Find("Cursor29w").transform.position = new Vector3(wkSzEndPos.x, wkSzEndPos.y, 100f);
 				ItemCursorPos(1);
 			}
 			if (ErrorSW == 14 && EnterSW == 996)
 			{
-				string text5 = UDB.Matagi.ItemShort[0] + "," + wkMgcID;
-				GameObject.Find("Script_Assist").SendMessage("MagicForget", text5);
+				string wkForgetArg = UDB.Matagi.ItemShort[0] + "," + wkMgcID;
+				GameObject.Find("Script_Assist").SendMessage("MagicForget", wkForgetArg);
 				CPositionSet.ManualSaveSort("3");
 				EnterSW = 997;
 			}
@@ -3123,68 +3123,68 @@ public partial class CStatus : MonoBehaviour
 			GameObject.Find("ErrCamera").camera.enabled = true;
 			GameObject.Find("ErrCube").transform.position = new Vector3(0f, 65f, 120f);
 			GameObject.Find("ErrPoint").transform.position = new Vector3(0f, -20f, 110f);
-			short num30 = 0;
-			string text6 = string.Empty;
+			short wMsgCnt = 0;
+			string wkInfoMsg = string.Empty;
 			if (ErrorSW == 1)
 			{
-				text6 = " 　　　　　＊冒険者を登録しました＊　　　　　 " + '\n' + '\n' + "「これであんたは俺たちの仲間だ。歓迎するぜ！」";
+				wkInfoMsg = " 　　　　　＊冒険者を登録しました＊　　　　　 " + '\n' + '\n' + "「これであんたは俺たちの仲間だ。歓迎するぜ！」";
 			}
 			if (ErrorSW == 4)
 			{
-				text6 = "　　　　＊冒険者を削除しました＊　　　　" + '\n' + '\n' + "「せっかく拾った命だ、達者に暮らせよ。」";
+				wkInfoMsg = "　　　　＊冒険者を削除しました＊　　　　" + '\n' + '\n' + "「せっかく拾った命だ、達者に暮らせよ。」";
 			}
 			if (ErrorSW == 2)
 			{
-				text6 = "＊識別されていません＊";
+				wkInfoMsg = "＊識別されていません＊";
 			}
 			if (ErrorSW == 5)
 			{
 				GameObject.Find("ErrCube").transform.position = new Vector3(0f, 25f, 120f);
 				GameObject.Find("ErrPoint").transform.position = new Vector3(0f, -60f, 110f);
-				text6 = " 　　＊装備変更できません＊　　 ";
+				wkInfoMsg = " 　　＊装備変更できません＊　　 ";
 				if (SbHen[5] != string.Empty)
 				{
-					text6 = text6 + '\n' + '\n' + SbHen[5];
+					wkInfoMsg = wkInfoMsg + '\n' + '\n' + SbHen[5];
 				}
 				if (SbHen[6] != string.Empty)
 				{
-					text6 = text6 + '\n' + SbHen[6];
+					wkInfoMsg = wkInfoMsg + '\n' + SbHen[6];
 				}
 				if (SbHen[7] != string.Empty)
 				{
-					text6 = text6 + '\n' + SbHen[7];
+					wkInfoMsg = wkInfoMsg + '\n' + SbHen[7];
 				}
-				num30 = KDB.KeyResponse;
+				wMsgCnt = KDB.KeyResponse;
 			}
 			if (ErrorSW == 6)
 			{
-				text6 = "＊識別に失敗しました＊";
+				wkInfoMsg = "＊識別に失敗しました＊";
 			}
 			if (ErrorSW == 7)
 			{
-				text6 = "＊識別に失敗し恐怖しました＊";
+				wkInfoMsg = "＊識別に失敗し恐怖しました＊";
 			}
 			if (ErrorSW == 8)
 			{
-				text6 = "＊識別に成功しました＊";
+				wkInfoMsg = "＊識別に成功しました＊";
 			}
 			if (ErrorSW == 13)
 			{
-				text6 = "＊倉庫がいっぱいです＊";
+				wkInfoMsg = "＊倉庫がいっぱいです＊";
 			}
 			if (ErrorSW == 15)
 			{
-				text6 = "＊呪縛されていた装備が解除されました＊";
+				wkInfoMsg = "＊呪縛されていた装備が解除されました＊";
 			}
 			if (ErrorSW == 24)
 			{
-				text6 = "＊スキル「" + UDB.UDB11Skill.Name[(int)wkMgcIx] + "」を忘れました＊";
+				wkInfoMsg = "＊スキル「" + UDB.UDB11Skill.Name[(int)wkMgcIx] + "」を忘れました＊";
 			}
 			if (ErrorSW == 21 || ErrorSW == 22)
 			{
-				text6 = SikibetuAutoStr();
+				wkInfoMsg = SikibetuAutoStr();
 			}
-			GameObject.Find("ErrText").guiText.text = text6;
+			GameObject.Find("ErrText").guiText.text = wkInfoMsg;
 			if (ErrorSW == 1)
 			{
 				CPositionSet.GUItextPositionSetTantai(GameObject.Find("ErrText"), ErrTP);
@@ -3232,7 +3232,7 @@ public partial class CStatus : MonoBehaviour
 				GameObject.Find("ErrText").guiText.lineSpacing = 0.85f;
 			}
 			EnterSW = 0;
-			EnterCnt = num30;
+			EnterCnt = wMsgCnt;
 		}
 		// Code 999 closes the message and decides where to go from ErrorSW. After a delete,
 		// character list code 19 is queued.
@@ -3268,9 +3268,9 @@ public partial class CStatus : MonoBehaviour
 				// unequipping failed. A second message is shown for it, as ErrorSW 10.
 				if (wkWatSob == 3 || wkWatSob == 5 || wkWatSob == 6 || wkSokSob == 3)
 				{
-					Vector3 position21 = GameObject.Find("Cursor290").transform.position;
-					GameObject.Find("Cursor290").transform.position = new Vector3(position21.x, position21.y, 100f);
-					GameObject.Find("Cursor29w").transform.position = new Vector3(position21.x, position21.y, -110f);
+					Vector3 wkFailCurPos = GameObject.Find("Cursor290").transform.position;
+					GameObject.Find("Cursor290").transform.position = new Vector3(wkFailCurPos.x, wkFailCurPos.y, 100f);
+					GameObject.Find("Cursor29w").transform.position = new Vector3(wkFailCurPos.x, wkFailCurPos.y, -110f);
 					GameObject.Find("Cursor290").layer = 0;
 					GameObject.Find("Cursor29w").layer = 0;
 					GameObject.Find("ErrCamera").camera.enabled = true;
@@ -3344,9 +3344,9 @@ public partial class CStatus : MonoBehaviour
 						{
 							GameObject.Find("Gui00Title").guiText.text = "預ける";
 						}
-						Vector3 position22 = GameObject.Find("Cursor29w").transform.position;
-						GameObject.Find("Cursor29w").transform.position = new Vector3(position22.x, position22.y, 100f);
-						GameObject.Find("Cursor290").transform.position = new Vector3(position22.x, position22.y, -110f);
+						Vector3 wkFailEndPos = GameObject.Find("Cursor29w").transform.position;
+						GameObject.Find("Cursor29w").transform.position = new Vector3(wkFailEndPos.x, wkFailEndPos.y, 100f);
+						GameObject.Find("Cursor290").transform.position = new Vector3(wkFailEndPos.x, wkFailEndPos.y, -110f);
 					}
 					if (ErrorSW == 13)
 					{
