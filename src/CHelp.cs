@@ -538,18 +538,18 @@ public class CHelp : MonoBehaviour
             GameObject.Find("SEPlayer").SendMessage("SE02Play"); EnterSW = 14;
             return;
         }
-        if (i == 7) // Ｓ
+        if (i == 7) // Ｆ１２
         { 
             GameObject.Find("SEPlayer").SendMessage("SE04Play"); EnterSW = 7;
             return;
         }
-        if (i == 9) // Ｃ
+        if (i == 9) // Ａ
         { 
             GameObject.Find("SEPlayer").SendMessage("SE01Play"); EnterSW = 14; return;
         }
         // The layout change moves the control buttons, so the page buttons and slide area have to
         // be placed again.
-        if (i == 8) // Ａ
+        if (i == 8) // Ｓ
         { 
             GameObject.Find("SEPlayer").SendMessage("SE01Play");
             CPositionSet.CtrlPositionChange();
