@@ -660,8 +660,8 @@ public class CYadoya : MonoBehaviour
 
 			short wkSW = 0;
 			if (CtrlSW == 51) wkSW = 1;
-			// Party birthday bonus: go on to the next member, or settle and leave the screen if
-			// this was the last one.
+			// Party birthday bonus: go on to the next member, or settle, delete those who died and leave
+			// the screen if this was the last one.
 			if (CtrlSW == 12) {
 				CtrlSW = 11;
 				YdPcIx++;
@@ -680,6 +680,19 @@ public class CYadoya : MonoBehaviour
 
 				if (CtrlSW == 11) {
 					YadoSeisan();						// 宿泊代差引
+					for (short wY = 0; wY < 6; wY++) {	// 死者判定：最終行の誕生日でも削除
+						if (YdDieFlg[wY] != 0) {
+							CDBSort.CDB01Delete(YdPcID[wY]);
+							CDBSort.CDB02Delete(YdPcID[wY]);
+							CDBSort.CDB03Delete(YdPcID[wY]);
+							CDBSort.CDB04Delete(YdPcID[wY]);
+							CDBSort.CDB05PcDelete(YdPcID[wY]);
+							CDBSort.CDB07Delete(YdPcID[wY]);
+							CDBSort.CDB08Delete(YdPcID[wY]);
+						}
+					}
+					YdDieFlg = new short[6];			// 死者クリア
+					GameObject.Find("Script_EzyStatus").SendMessage("CEzyStDisp");
 				}
 				if (CtrlSW == 11) { ObjSetting(0); CtrlSW = 0; EnterSW = 302; }
 				if (CtrlSW == 51) { ObjSetting(2); CtrlSW = 20; EnterSW = 0; }

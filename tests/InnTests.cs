@@ -122,6 +122,25 @@ public class InnTests
 	}
 
 	[Fact]
+	public void AMemberWhoDiesInAPartyStayIsGoneAlsoWhenTheLastMemberHasABirthday()
+	{
+		Party(("アリス", 5, 0, 1000), ("ボブ", 5, 0, 1000));
+		CDB.CDB01PC.Age[0] = 99;
+		CDB.CDB01PC.Day[0] = 359;
+		CDB.CDB01PC.Day[1] = 359;
+		Tap(StayX, StayY);
+		Room(0);
+		Assert.Contains("息をひきとった", Text("GuiLvUp"));
+		Result();
+		Result();
+		Tap(480, 415);						// ボブ's birthday bonus ends the stay
+		Assert.Equal("宿屋ねむり猫", Text("Gui00T"));
+		Assert.Equal(-1, System.Array.IndexOf(CDB.CDB01PC.ID, (short)1));
+		Assert.Equal(2, CDB.CDB05Syozoku.PC01[0]);
+		Assert.Empty(Stage.Errors);
+	}
+
+	[Fact]
 	public void SingleStayChargesOnlyThatMember()
 	{
 		Party(("アリス", 1, 0, 1000), ("ボブ", 1, 0, 1000));
